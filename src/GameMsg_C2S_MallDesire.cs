@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_C2S_MallDesire : GameMsgBase
+{
+    public GameMsg_C2S_MallDesire() : base((UInt16)GameMsgCode.MallDesireC2S)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_C2S_MallDesire();
+    }
+}

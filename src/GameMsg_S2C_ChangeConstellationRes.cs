@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_ChangeConstellationRes : GameMsgBase
+{
+    public GameMsg_S2C_ChangeConstellationRes() : base((UInt16)GameMsgCode.S2CChangeConstellationRes)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_ChangeConstellationRes();
+    }
+}

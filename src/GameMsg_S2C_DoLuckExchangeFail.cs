@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_DoLuckExchangeFail : GameMsgBase
+{
+    public GameMsg_S2C_DoLuckExchangeFail() : base((UInt16)GameMsgCode.S2CDoLuckExchangeFail)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_DoLuckExchangeFail();
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_EnterWeddingPlayer : GameMsgBase
+{
+    public GameMsg_S2C_EnterWeddingPlayer() : base((UInt16)GameMsgCode.ResEnterWeddingPlayer)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_EnterWeddingPlayer();
+    }
+}

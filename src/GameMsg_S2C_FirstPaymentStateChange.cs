@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_FirstPaymentStateChange : GameMsgBase
+{
+    public GameMsg_S2C_FirstPaymentStateChange() : base((UInt16)GameMsgCode.FirstPaymentStateChange)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_FirstPaymentStateChange();
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_GetFestivalFreeGiftInfoSuc : GameMsgBase
+{
+    public GameMsg_S2C_GetFestivalFreeGiftInfoSuc() : base((UInt16)GameMsgCode.GetFestivalFreeGiftInfoSuc)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_GetFestivalFreeGiftInfoSuc();
+    }
+}

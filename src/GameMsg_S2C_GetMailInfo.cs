@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_GetMailInfo : GameMsgBase
+{
+    public GameMsg_S2C_GetMailInfo() : base((UInt16)GameMsgCode.S2CGetMailInfo)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_GetMailInfo();
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_GetMonthCardRewardsSuc : GameMsgBase
+{
+    public GameMsg_S2C_GetMonthCardRewardsSuc() : base((UInt16)GameMsgCode.ResGetMonthCardRewardsSuc)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_GetMonthCardRewardsSuc();
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_OpenVoteSuc : GameMsgBase
+{
+    public GameMsg_S2C_OpenVoteSuc() : base((UInt16)GameMsgCode.ResOpenVoteSuc)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_OpenVoteSuc();
+    }
+}

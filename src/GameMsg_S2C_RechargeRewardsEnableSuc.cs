@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_RechargeRewardsEnableSuc : GameMsgBase
+{
+    public GameMsg_S2C_RechargeRewardsEnableSuc() : base((UInt16)GameMsgCode.RechargerRewardEnabelSuc)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_RechargeRewardsEnableSuc();
+    }
+}

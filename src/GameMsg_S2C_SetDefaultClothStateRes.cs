@@ -1,0 +1,13 @@
+using System;
+
+public class GameMsg_S2C_SetDefaultClothStateRes : GameMsgBase
+{
+    public GameMsg_S2C_SetDefaultClothStateRes() : base((UInt16)GameMsgCode.ResSetDefaultClothState)
+    {
+    }
+
+    public static GameMsgBase CreateMsg()
+    {
+        return new GameMsg_S2C_SetDefaultClothStateRes();
+    }
+}
