@@ -1,8 +1,6 @@
-using Games.GlobeDefine;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using U3D_Render.Common;
 
 /// <summary>
 /// Passed to the window as WndData.ExData. CartGoods is read only for SaveCurrent carts.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using SelmeTro.MirClient.Model.Base;
 
 public class LuckDrawUI_Control : UIWnd
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using SelmeTro.MirClient.Model.Base;
 
 public class LuckDrawUI_Exchange : MonoBehaviour
 {

@@ -1,15 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using U3D_Render.Common;
-using DataCenter;
-using Team;
-using ManagerCenter;
-using ProtoBuf;
-using GameDefine;
-using GameDefine.ItemAttributeIndex;
-using GameFramework;
-using GameFramework.CustomAttribute;
 using UnityEngine;
 using EItemType = System.UInt16;
 using uint64 = System.UInt64;

@@ -1,11 +1,4 @@
 using UnityEngine;
-using GameDefine;
-using U3D_Render.Common;
-using Engine;
-using Engine.Utility;
-using ManagerCenter;
-using Team;
-using GameFramework;
 
 /// <summary>
 /// Landing panel that shows each section's sale state. Opening a section hides this panel.

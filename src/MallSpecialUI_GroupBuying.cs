@@ -2,13 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GameDefine;
-using U3D_Render.Common;
-using Engine;
-using Engine.Utility;
-using ManagerCenter;
-using Team;
-using GameFramework;
 
 /// <summary>
 /// Group-buying section: paging, keyword search, the sale countdown, balances and purchase

@@ -4,7 +4,6 @@ using UnityEngine;
 using QuestEditor.LogicScripts;
 using QuestEditor.LogicScripts.NsytWorld;
 using System.Collections;
-using GameNetClientModule;
 using System;
 
 /// <summary>

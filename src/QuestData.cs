@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using MuGame.SceneSvr;
 
 using System.Linq;
 using QuestEditor.LogicScripts;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using UnityEngine;
-using Framework.Core;
 
 /// <summary>
 /// 商城界面脚本
