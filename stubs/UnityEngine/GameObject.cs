@@ -275,7 +275,9 @@ namespace UnityEngine
             foreach (GameObject go in SelfAndDescendants())
             {
                 foreach (Component c in go.m_Components.ToArray())
-                    c.DoDestroy();
+                    if (!(c is Transform))
+                        c.DoDestroy();
+                go.m_Transform.m_Destroyed = true;
                 go.m_Destroyed = true;
                 s_All.Remove(go);
             }
