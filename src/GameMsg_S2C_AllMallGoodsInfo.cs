@@ -2,6 +2,9 @@ using System;
 
 public class GameMsg_S2C_AllMallGoodsInfo : GameMsgBase
 {
+    public ushort m_CurrentIndex = 0;
+    public ushort m_Total = 0;
+
     public GameMsg_S2C_AllMallGoodsInfo() : base((UInt16)GameMsgCode.AllMallGoodsInfo)
     {
     }
@@ -9,5 +12,12 @@ public class GameMsg_S2C_AllMallGoodsInfo : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_AllMallGoodsInfo();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_CurrentIndex = DataIn.GetUShort();
+        m_Total = DataIn.GetUShort();
+        return true;
     }
 }

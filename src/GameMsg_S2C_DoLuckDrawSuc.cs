@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_DoLuckDrawSuc : GameMsgBase
 {
+    public List<RewardItem> m_listRewardItems = new List<RewardItem>();
+
     public GameMsg_S2C_DoLuckDrawSuc() : base((UInt16)GameMsgCode.S2CDoLuckDrawSuc)
     {
     }
@@ -9,5 +12,18 @@ public class GameMsg_S2C_DoLuckDrawSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_DoLuckDrawSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_listRewardItems.Clear();
+        UInt16 nSize = DataIn.GetUShort();
+        for (int i = 0; i < nSize; i++)
+        {
+            RewardItem item = new RewardItem();
+            item.doDecode(DataIn);
+            m_listRewardItems.Add(item);
+        }
+        return true;
     }
 }

@@ -2,6 +2,9 @@ using System;
 
 public class GameMsg_S2C_RequestLimitedEditionBuyItemRes : GameMsgBase
 {
+    public byte m_ErrorType = 0;
+    public RewardItemElem m_Item = new RewardItemElem();
+
     public GameMsg_S2C_RequestLimitedEditionBuyItemRes() : base((UInt16)GameMsgCode.ResLimitedEditionBuyItem)
     {
     }
@@ -9,5 +12,12 @@ public class GameMsg_S2C_RequestLimitedEditionBuyItemRes : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_RequestLimitedEditionBuyItemRes();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_ErrorType = DataIn.GetByte();
+        m_Item.doDecode(DataIn);
+        return true;
     }
 }
