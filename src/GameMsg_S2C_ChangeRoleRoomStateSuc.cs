@@ -2,6 +2,10 @@ using System;
 
 public class GameMsg_S2C_ChangeRoleRoomStateSuc : GameMsgBase
 {
+    public byte m_nRoleRoomType = 0;
+    public byte m_nRoleRoomPos = 0;
+    public byte m_nRoleRoomState = 0;
+
     public GameMsg_S2C_ChangeRoleRoomStateSuc() : base((UInt16)GameMsgCode.S2CChangeRoleRoomStateSuc)
     {
     }
@@ -9,5 +13,13 @@ public class GameMsg_S2C_ChangeRoleRoomStateSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_ChangeRoleRoomStateSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nRoleRoomType = DataIn.GetByte();
+        m_nRoleRoomPos = DataIn.GetByte();
+        m_nRoleRoomState = DataIn.GetByte();
+        return true;
     }
 }

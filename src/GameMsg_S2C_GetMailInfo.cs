@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_GetMailInfo : GameMsgBase
 {
+    public MailInfo aMailInfo = new MailInfo();
+
     public GameMsg_S2C_GetMailInfo() : base((UInt16)GameMsgCode.S2CGetMailInfo)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_GetMailInfo : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetMailInfo();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        aMailInfo.doDecode(DataIn);
+        return true;
     }
 }

@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_GetTempListPlayerOnlineInfoSuc : GameMsgBase
 {
+    public byte m_nListType = 0;
+    public ushort m_Count = 0;
+    public List<FriendMsgOnlineInfo> list = new List<FriendMsgOnlineInfo>();
+
     public GameMsg_S2C_GetTempListPlayerOnlineInfoSuc() : base((UInt16)GameMsgCode.GetTempListPlayerOnlineInfoSuc)
     {
     }
@@ -9,5 +14,19 @@ public class GameMsg_S2C_GetTempListPlayerOnlineInfoSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetTempListPlayerOnlineInfoSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nListType = DataIn.GetByte();
+        list.Clear();
+        m_Count = DataIn.GetUShort();
+        for (int i = 0; i < m_Count; i++)
+        {
+            FriendMsgOnlineInfo item = new FriendMsgOnlineInfo();
+            item.doDecode(DataIn);
+            list.Add(item);
+        }
+        return true;
     }
 }

@@ -2,6 +2,9 @@ using System;
 
 public class GameMsg_S2C_LoadingStartRoomProgress : GameMsgBase
 {
+    public uint m_nRoleID = 0;
+    public byte m_nRate = 0;
+
     public GameMsg_S2C_LoadingStartRoomProgress() : base((UInt16)GameMsgCode.LoadingStartRoomProgress)
     {
     }
@@ -9,5 +12,12 @@ public class GameMsg_S2C_LoadingStartRoomProgress : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_LoadingStartRoomProgress();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nRoleID = DataIn.GetUInt();
+        m_nRate = DataIn.GetByte();
+        return true;
     }
 }

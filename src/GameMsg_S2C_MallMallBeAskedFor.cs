@@ -2,6 +2,9 @@ using System;
 
 public class GameMsg_S2C_MallMallBeAskedFor : GameMsgBase
 {
+    public uint nAskForRoleID = 0;
+    public string strAskForRoleName = string.Empty;
+
     public GameMsg_S2C_MallMallBeAskedFor() : base((UInt16)GameMsgCode.MallBeAskedForNotice)
     {
     }
@@ -9,5 +12,12 @@ public class GameMsg_S2C_MallMallBeAskedFor : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_MallMallBeAskedFor();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        nAskForRoleID = DataIn.GetUInt();
+        strAskForRoleName = DataIn.GetPerfixString();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_RemoveFriendSuc : GameMsgBase
 {
+    public uint m_nRoleId = 0;
+
     public GameMsg_S2C_RemoveFriendSuc() : base((UInt16)GameMsgCode.RemoveFriendSuc)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_RemoveFriendSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_RemoveFriendSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nRoleId = DataIn.GetUInt();
+        return true;
     }
 }

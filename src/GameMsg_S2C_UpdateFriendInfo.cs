@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_UpdateFriendInfo : GameMsgBase
 {
+    public FriendMsgOnlineInfo m_FriendInfo = new FriendMsgOnlineInfo();
+
     public GameMsg_S2C_UpdateFriendInfo() : base((UInt16)GameMsgCode.UpdateFriendInfo)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_UpdateFriendInfo : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_UpdateFriendInfo();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_FriendInfo.doDecode(DataIn);
+        return true;
     }
 }
