@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_AddDanceGroupMember : GameMsgBase
 {
+    public DanceGroupMember m_MemberInfo = new DanceGroupMember();
+
     public GameMsg_S2C_AddDanceGroupMember() : base((UInt16)GameMsgCode.AddDanceGroupMember)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_AddDanceGroupMember : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_AddDanceGroupMember();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_MemberInfo.doDecode(DataIn);
+        return true;
     }
 }

@@ -2,6 +2,10 @@ using System;
 
 public class GameMsg_S2C_BeInvitedAsDanceGroupMember : GameMsgBase
 {
+    public uint m_DanceGroupId = 0;
+    public string m_DanceGroupName = string.Empty;
+    public string m_InviterName = string.Empty;
+
     public GameMsg_S2C_BeInvitedAsDanceGroupMember() : base((UInt16)GameMsgCode.BeInvitedAsDanceGroupMemberResult)
     {
     }
@@ -9,5 +13,13 @@ public class GameMsg_S2C_BeInvitedAsDanceGroupMember : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_BeInvitedAsDanceGroupMember();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_DanceGroupId = DataIn.GetUInt();
+        m_DanceGroupName = DataIn.GetPerfixString();
+        m_InviterName = DataIn.GetPerfixString();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_ChangeConstellationRes : GameMsgBase
 {
+    public byte m_nRes = 0;
+
     public GameMsg_S2C_ChangeConstellationRes() : base((UInt16)GameMsgCode.S2CChangeConstellationRes)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_ChangeConstellationRes : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_ChangeConstellationRes();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nRes = DataIn.GetByte();
+        return true;
     }
 }

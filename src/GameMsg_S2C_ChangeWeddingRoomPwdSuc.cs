@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_ChangeWeddingRoomPwdSuc : GameMsgBase
 {
+    public string m_NewPwd = string.Empty;
+
     public GameMsg_S2C_ChangeWeddingRoomPwdSuc() : base((UInt16)GameMsgCode.ResChangeWeddingRoomPwdSuc)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_ChangeWeddingRoomPwdSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_ChangeWeddingRoomPwdSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_NewPwd = DataIn.GetPerfixString();
+        return true;
     }
 }

@@ -2,6 +2,9 @@ using System;
 
 public class GameMsg_S2C_GetOnlineRewardSuc : GameMsgBase
 {
+    public byte m_CurIndex = 0;
+    public OnlineRewardInfo m_NextInfo = new OnlineRewardInfo();
+
     public GameMsg_S2C_GetOnlineRewardSuc() : base((UInt16)GameMsgCode.GetOnlineRewardSuc)
     {
     }
@@ -9,5 +12,11 @@ public class GameMsg_S2C_GetOnlineRewardSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetOnlineRewardSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_CurIndex = DataIn.GetByte();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_GetPersonInfoResult : GameMsgBase
 {
+    public PersonInfo personInfo = new PersonInfo();
+
     public GameMsg_S2C_GetPersonInfoResult() : base((UInt16)GameMsgCode.ResGetPersonInfoResult)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_GetPersonInfoResult : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetPersonInfoResult();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        personInfo.doDecode(DataIn);
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_NotifyRequestEnterDanceGroup : GameMsgBase
 {
+    public ApplyMemberInfo m_ApplyInfo = new ApplyMemberInfo();
+
     public GameMsg_S2C_NotifyRequestEnterDanceGroup() : base((UInt16)GameMsgCode.NotifyRequestEnterDanceGroup)
     {
     }
@@ -9,5 +11,10 @@ public class GameMsg_S2C_NotifyRequestEnterDanceGroup : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_NotifyRequestEnterDanceGroup();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        return true;
     }
 }

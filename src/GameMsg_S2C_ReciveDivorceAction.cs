@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_ReciveDivorceAction : GameMsgBase
 {
+    public DivorceActionInfo m_ActInfo = new DivorceActionInfo();
+
     public GameMsg_S2C_ReciveDivorceAction() : base((UInt16)GameMsgCode.ResReciveDivorceAction)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_ReciveDivorceAction : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_ReciveDivorceAction();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_ActInfo.doDecode(DataIn);
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_UpdateCumulativeRechargeNum : GameMsgBase
 {
+    public uint n_nRechargeCount = 0;
+
     public GameMsg_S2C_UpdateCumulativeRechargeNum() : base((UInt16)GameMsgCode.UpdateCumulativeRechargeNum)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_UpdateCumulativeRechargeNum : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_UpdateCumulativeRechargeNum();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        n_nRechargeCount = DataIn.GetUInt();
+        return true;
     }
 }

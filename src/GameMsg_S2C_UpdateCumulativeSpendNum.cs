@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_UpdateCumulativeSpendNum : GameMsgBase
 {
+    public uint n_nSpendCount = 0;
+
     public GameMsg_S2C_UpdateCumulativeSpendNum() : base((UInt16)GameMsgCode.UpdateCumulativeSpendNum)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_UpdateCumulativeSpendNum : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_UpdateCumulativeSpendNum();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        n_nSpendCount = DataIn.GetUInt();
+        return true;
     }
 }

@@ -1,0 +1,9 @@
+public class MallGood
+{
+    public ushort m_nType = 0;
+
+    public void doDecode(NetReadBuffer DataIn)
+    {
+        m_nType = DataIn.GetUShort();
+    }
+}

@@ -1,0 +1,5 @@
+using System.Collections;
+
+public class XQHashtable : Hashtable
+{
+}
