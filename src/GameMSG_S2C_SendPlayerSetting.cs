@@ -2,6 +2,8 @@ using System;
 
 public class GameMSG_S2C_SendPlayerSetting : GameMsgBase
 {
+    public PlayerSettingInfo m_data = new PlayerSettingInfo();
+
     public GameMSG_S2C_SendPlayerSetting() : base((UInt16)GameMsgCode.SendPlayerSetting)
     {
     }
@@ -9,5 +11,11 @@ public class GameMSG_S2C_SendPlayerSetting : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMSG_S2C_SendPlayerSetting();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_data.doDecode(DataIn);
+        return true;
     }
 }

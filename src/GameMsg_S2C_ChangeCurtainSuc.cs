@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_ChangeCurtainSuc : GameMsgBase
 {
+    public byte m_CurtainIndex = 0;
+
     public GameMsg_S2C_ChangeCurtainSuc() : base((UInt16)GameMsgCode.ChangeCurtainSuc)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_ChangeCurtainSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_ChangeCurtainSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_CurtainIndex = DataIn.GetByte();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_FirstPaymentStateChange : GameMsgBase
 {
+    public bool m_bFirstPaymentRewardsIsOpen = false;
+
     public GameMsg_S2C_FirstPaymentStateChange() : base((UInt16)GameMsgCode.FirstPaymentStateChange)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_FirstPaymentStateChange : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_FirstPaymentStateChange();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_bFirstPaymentRewardsIsOpen = DataIn.GetBool();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_GetMonthCardRewardsSuc : GameMsgBase
 {
+    public bool m_GetGift = false;
+
     public GameMsg_S2C_GetMonthCardRewardsSuc() : base((UInt16)GameMsgCode.ResGetMonthCardRewardsSuc)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_GetMonthCardRewardsSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetMonthCardRewardsSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_GetGift = DataIn.GetBool();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_QuitStudioPlayer : GameMsgBase
 {
+    public uint m_QuitPlayerId = 0;
+
     public GameMsg_S2C_QuitStudioPlayer() : base((UInt16)GameMsgCode.QuitStudioPlayer)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_QuitStudioPlayer : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_QuitStudioPlayer();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_QuitPlayerId = DataIn.GetUInt();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_SocialShare : GameMsgBase
 {
+    public string m_strTip = string.Empty;
+
     public GameMsg_S2C_SocialShare() : base((UInt16)GameMsgCode.SocialShare)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_SocialShare : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_SocialShare();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_strTip = DataIn.GetPerfixString();
+        return true;
     }
 }
