@@ -1,0 +1,146 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+/// <summary>
+/// Makes windows and the common boxes from the engine's prefab placeholders, and loads the UI
+/// textures that windows show by name.
+/// </summary>
+public static class UIWndLoader
+{
+    /// <summary>
+    /// The window class of each flag, by name: a class that is not in the build, like a flag that
+    /// is not here, gets a blank window.
+    /// </summary>
+    private static Dictionary<UIFlag, string> s_WndClasses = new Dictionary<UIFlag, string>
+    {
+        { UIFlag.UI_Couple_Remind, "PersonalBoard_CoupleRemind" },
+        { UIFlag.UI_Divorce, "DivorceUI_Control" },
+        { UIFlag.UI_Mall, "UIMallControl" },
+        { UIFlag.UI_MallCart, "CartControl" },
+        { UIFlag.UI_Quest, "Mission_Ctrl" },
+        { UIFlag.UI_Studio_Create, "StudioUI_CreateCtrl" },
+        { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
+    };
+
+    private static Dictionary<string, Type[]> s_Templates;
+    private static Dictionary<string, AssetBundle> s_Textures = new Dictionary<string, AssetBundle>();
+
+    /// <summary>
+    /// data/UITemplates.txt: one line per template field, "Class.field Component...", naming the
+    /// components that clones of the field's template object are asked for.
+    /// </summary>
+    private static Dictionary<string, Type[]> Templates
+    {
+        get
+        {
+            if (s_Templates == null)
+            {
+                s_Templates = new Dictionary<string, Type[]>();
+                string path = Path.Combine(AppContext.BaseDirectory, "data", "UITemplates.txt");
+                foreach (string line in File.ReadAllLines(path))
+                {
+                    string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length == 0)
+                    {
+                        continue;
+                    }
+                    Type[] types = new Type[parts.Length - 1];
+                    for (int i = 1; i < parts.Length; i++)
+                    {
+                        types[i - 1] = FindType(parts[i]);
+                        if (types[i - 1] == null)
+                        {
+                            throw new InvalidDataException(path + ": no component type " + parts[i]);
+                        }
+                    }
+                    s_Templates[parts[0]] = types;
+                }
+            }
+            return s_Templates;
+        }
+    }
+
+    private static Type FindType(string name)
+    {
+        foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+        {
+            Type type = assembly.GetType(name);
+            if (type != null)
+            {
+                return type;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The window for the flag, inactive, named after the flag, with UIID set.
+    /// </summary>
+    internal static UIWnd LoadWnd(UIFlag flag)
+    {
+        Type type = null;
+        string className;
+        if (s_WndClasses.TryGetValue(flag, out className))
+        {
+            type = typeof(UIWndLoader).Assembly.GetType(className);
+        }
+        GameObject go = LoadPrefab(type ?? typeof(UIWnd));
+        go.name = flag.ToString();
+        UIWnd wnd = go.GetComponent<UIWnd>();
+        wnd.UIID = flag;
+        return wnd;
+    }
+
+    /// <summary>
+    /// An inactive placeholder carrying the component; Awake runs when it is made active.
+    /// </summary>
+    internal static GameObject LoadPrefab(Type componentType)
+    {
+        return PrefabPlaceholder.Make(componentType, Templates);
+    }
+
+    public static IEnumerator LoadTexture(string name)
+    {
+        if (s_Textures.ContainsKey(name))
+        {
+            yield break;
+        }
+        WWW www = new WWW(GlobalValue.s_UITextureWWWDir + name + ".texture");
+        yield return www;
+        if (www.error != null)
+        {
+            Debug.LogError("LoadTexture " + name + ": " + www.error);
+        }
+        else
+        {
+            s_Textures[name] = www.assetBundle;
+        }
+        www.Dispose();
+    }
+
+    /// <summary>
+    /// Null until LoadTexture has loaded it.
+    /// </summary>
+    public static Texture GetTexture(string name)
+    {
+        AssetBundle bundle;
+        if (s_Textures.TryGetValue(name, out bundle))
+        {
+            return bundle.mainAsset as Texture;
+        }
+        return null;
+    }
+
+    public static void ReleaseTexture(string name)
+    {
+        AssetBundle bundle;
+        if (s_Textures.TryGetValue(name, out bundle))
+        {
+            bundle.Unload(true);
+            s_Textures.Remove(name);
+        }
+    }
+}

@@ -1,0 +1,91 @@
+// Stand-in for the Unity engine, written for this project; not Unity's code.
+// Prefabs are not written here. A placeholder is made from a component type instead: an object
+// with that component whose unset serialized fields are wired the way the editor would have.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class PrefabPlaceholder
+    {
+        // Returns the object, named after the type, inactive: Awake runs when the caller makes it
+        // active, after every field is wired. templates maps "Class.field" of a GameObject field
+        // to the components its template object carries, for code that asks a clone for them.
+        public static GameObject Make(Type componentType, IDictionary<string, Type[]> templates)
+        {
+            GameObject go = new GameObject(componentType.Name);
+            go.SetActive(false);
+            AddAndWire(go, componentType, componentType.Assembly, templates);
+            return go;
+        }
+
+        // Adds the component (and what it requires) and wires each component that was added.
+        private static Component AddAndWire(GameObject go, Type type, Assembly game, IDictionary<string, Type[]> templates)
+        {
+            int before = go.m_Components.Count;
+            Component added = go.AddComponent(type);
+            foreach (Component c in go.m_Components.GetRange(before, go.m_Components.Count - before))
+                Wire(c, game, templates);
+            return added;
+        }
+
+        // Only fields that the game's own classes declare are wired; plug-in and engine
+        // components keep their defaults.
+        private static void Wire(Component comp, Assembly game, IDictionary<string, Type[]> templates)
+        {
+            for (Type t = comp.GetType(); t != null && t.Assembly == game; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)))
+                        continue;
+                    if (f.GetValue(comp) != null)
+                        continue;
+                    Type ft = f.FieldType;
+                    if (ft.IsArray)
+                        f.SetValue(comp, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                        f.SetValue(comp, Activator.CreateInstance(ft));
+                    else if (ft == typeof(GameObject))
+                        f.SetValue(comp, MakeTemplate(comp.m_GameObject, t.Name + "." + f.Name, game, templates));
+                    else if (ft == typeof(Transform))
+                        f.SetValue(comp, NewChild(comp.m_GameObject, f.Name).m_Transform);
+                    else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
+                        f.SetValue(comp, FindUpwards(comp, ft) ?? AddAndWire(NewChild(comp.m_GameObject, f.Name), ft, game, templates));
+                }
+            }
+        }
+
+        private static GameObject MakeTemplate(GameObject parent, string key, Assembly game, IDictionary<string, Type[]> templates)
+        {
+            GameObject child = NewChild(parent, key.Substring(key.IndexOf('.') + 1));
+            Type[] types;
+            if (templates != null && templates.TryGetValue(key, out types))
+            {
+                foreach (Type type in types)
+                    AddAndWire(child, type, game, templates);
+            }
+            return child;
+        }
+
+        // The same object (other than the field's own component) or an ancestor carrying the type.
+        private static Component FindUpwards(Component comp, Type type)
+        {
+            for (Transform t = comp.m_GameObject.m_Transform; t != null; t = t.m_Parent)
+            {
+                foreach (Component c in t.m_GameObject.m_Components)
+                    if (c != comp && type.IsInstanceOfType(c))
+                        return c;
+            }
+            return null;
+        }
+
+        private static GameObject NewChild(GameObject parent, string name)
+        {
+            GameObject child = new GameObject(name);
+            child.m_Transform.SetParentRaw(parent.m_Transform);
+            return child;
+        }
+    }
+}
