@@ -149,4 +149,23 @@ public class ScenePartTests
         Assert.Equal(2, scroll.CurIndex);
         Assert.Equal(0.5f, bar.scrollValue, 3);
     }
+
+    // The overlay stays up until every show has its hide.
+    [Fact]
+    public void LoadingOverlayCountsItsShows()
+    {
+        LoadingControl loading = Scene.Make<LoadingControl>();
+        Assert.False(loading.gameObject.activeSelf);
+
+        LoadingControl.ShowLoading(true);
+        LoadingControl.ShowLoading(true);
+        LoadingControl.ShowLoading(false);
+        Assert.True(loading.gameObject.activeSelf);
+        LoadingControl.ShowLoading(false);
+        Assert.False(loading.gameObject.activeSelf);
+        LoadingControl.ShowLoading(true);
+        LoadingControl.HideViolently();
+        Assert.False(loading.gameObject.activeSelf);
+        Object.DestroyImmediate(loading.gameObject);
+    }
 }

@@ -60,10 +60,7 @@ public class UIAtlas : MonoBehaviour
     public class Sprite
     {
         public string name = "";
-        public float paddingLeft;
         public float paddingRight;
-        public float paddingTop;
-        public float paddingBottom;
     }
 
     public List<Sprite> spriteList = new List<Sprite>();
