@@ -90,10 +90,10 @@ namespace UnityEngine
                 return;
             }
             Behaviour b = this as Behaviour;
-            if (b != null)
+            if (b is object)
                 b.OnBecameInactive(true);
             base.DoDestroy();
-            if (b != null && b.m_Awoken)
+            if (b is object && b.m_Awoken)
                 b.Message("OnDestroy");
             m_GameObject.m_Components.Remove(this);
         }
