@@ -13,7 +13,6 @@ public class iTween : MonoBehaviour
         easeOutCubic,
     }
 
-    private Hashtable m_Args;
     private Action<float> m_Apply;
     private float m_Time;
     private float m_Elapsed;
