@@ -9,7 +9,7 @@ public class GameMsg_S2C_RequestAuctionListRes : GameMsgBase
     public string m_SearchKeyword = string.Empty;
     public ushort m_CurPage = 0;
     public ushort m_TotalCount = 0;
-    public List<AuctionItem> m_AuctionList = new List<AuctionItem>();
+    public List<GroupBuyingItem> m_AuctionList = new List<GroupBuyingItem>();
 
     public GameMsg_S2C_RequestAuctionListRes() : base((UInt16)GameMsgCode.ResAuctionList)
     {
@@ -32,7 +32,7 @@ public class GameMsg_S2C_RequestAuctionListRes : GameMsgBase
         UInt16 nSize = DataIn.GetUShort();
         for (int i = 0; i < nSize; i++)
         {
-            AuctionItem item = new AuctionItem();
+            GroupBuyingItem item = new GroupBuyingItem();
             item.doDecode(DataIn);
             m_AuctionList.Add(item);
         }

@@ -9,7 +9,7 @@ public class GameMsg_S2C_RequestLimitedEditionListRes : GameMsgBase
     public string m_SearchKeyword = string.Empty;
     public ushort m_CurPage = 0;
     public ushort m_TotalCount = 0;
-    public List<LimitedEditionItem> m_LimitedEditionList = new List<LimitedEditionItem>();
+    public List<GroupBuyingItem> m_LimitedEditionList = new List<GroupBuyingItem>();
 
     public GameMsg_S2C_RequestLimitedEditionListRes() : base((UInt16)GameMsgCode.ResLimitedEditionList)
     {
@@ -32,7 +32,7 @@ public class GameMsg_S2C_RequestLimitedEditionListRes : GameMsgBase
         UInt16 nSize = DataIn.GetUShort();
         for (int i = 0; i < nSize; i++)
         {
-            LimitedEditionItem item = new LimitedEditionItem();
+            GroupBuyingItem item = new GroupBuyingItem();
             item.doDecode(DataIn);
             m_LimitedEditionList.Add(item);
         }

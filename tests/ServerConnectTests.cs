@@ -45,7 +45,7 @@ public class ServerConnectTests
             Assert.True(reply.m_IsSearch);
             Assert.Equal("搜索 \"x\"", reply.m_SearchKeyword);
             Assert.Equal(5, reply.m_TotalCount);
-            AuctionItem item = Assert.Single(reply.m_AuctionList);
+            GroupBuyingItem item = Assert.Single(reply.m_AuctionList);
             Assert.Equal(7, item.m_ItemIndex);
             Assert.Equal(100, item.m_Item.m_nItemID);
             Assert.Equal(-4, item.m_Item.m_nMatune);
