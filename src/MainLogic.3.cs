@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using NetMsg;
 using UnityEngine;
 
@@ -971,4 +972,174 @@ public partial class MainLogic : NetMonoBehaviour
 
         ChatData.AddChat(bMsg);
     }
+
+    #region core
+    // No message among the client's messages reports a position to the server, so the position
+    // the main player last reported is kept here.
+    private string m_strLocation = string.Empty;
+
+    /// <summary>
+    /// Clears the activity data of the session.
+    /// </summary>
+    private void DestroyExtraData()
+    {
+        ExtraExpData.ClearExtraExpCache();
+        ActivenessData.ClearActivenessCache();
+    }
+
+    /// <summary>
+    /// Clears the data that belongs to the role in play: its quests, couple, divorce and dance
+    /// group. Before any role has entered there is none.
+    /// </summary>
+    private void DestroyMainPlayerData()
+    {
+        if (NewPlayer.MainPlayer != null)
+        {
+            QuestData.ClearQuestCache();
+            CoupleData.ClearCoupleCache();
+            DivorceData.ClearDivorceData();
+            MyDanceGroupData.RemoveGroupInfo();
+        }
+    }
+
+    private void DestroyMainPlayer()
+    {
+        if (NewPlayer.MainPlayer != null)
+        {
+            NewPlayer.MainPlayer.DestroyPlayer();
+        }
+    }
+
+    /// <summary>
+    /// Takes away the guide that leads the novice: the story guide and its arrow.
+    /// </summary>
+    private void DestroyGuideNpc()
+    {
+        ProcGuideControl.HideGuide();
+        GuideArrowControl.DettachGuideArrow();
+    }
+
+    /// <summary>
+    /// The role's data from the server becomes the main player's attributes, and the main player
+    /// is made for it.
+    /// </summary>
+    private void _SyncExtraData(GameMsg_S2C_CreateRoleSuc msg)
+    {
+        PlayerAttr attr = new PlayerAttr();
+        attr.RoleID = msg.m_nRoleID;
+        attr.RoleName = msg.m_strRoleName;
+        attr.IsBoy = (msg.m_nSex == (byte)Sex_Type.Male);
+        attr.Level = msg.m_nLevel;
+        attr.IsVIP = msg.m_bIsVIP;
+        attr.VIPLevel = msg.m_nVIPLevel;
+        attr.Money = msg.m_nMoney;
+        attr.Pt = msg.m_nPt;
+        attr.PtBind = msg.m_nPtBind;
+        attr.Change = msg.m_nChange;
+        attr.HasFirstReCharge = msg.m_bHasFirstReCharge;
+        attr.CompleteTeachGuide = msg.m_bCompleteTeachGuide;
+        attr.CompleteDanceAni = msg.m_bCompleteDanceAni;
+        attr.FunUnLockID = msg.m_nFunUnLockID;
+        attr.TransformID = msg.m_nTransformID;
+
+        NewPlayer.CreateMainPlayer(attr);
+    }
+
+    /// <summary>
+    /// From the role's data to the main player in the world: the client's resources are loaded,
+    /// the world scene replaces the one there was, the main player enters it and the world window
+    /// opens. The loading shown since the login ends here.
+    /// </summary>
+    private IEnumerator _EnterTheWorld(GameMsg_S2C_CreateRoleSuc msg)
+    {
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        itor = MainGame.LoadClientResource();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        UIMgr.DestoryAllUI();
+        GuideArrowControl.DettachGuideArrow();
+
+        AnimationLoader.ClearRoomSceneAnimation();
+        AnimationLoader.ClearStageSceneAnimation();
+        AnimationLoader.ClearGuideSceneAnimation();
+        AnimationLoader.ClearWeddingOutSceneAnimation();
+        AnimationLoader.ClearStudioSceneAnimation();
+        itor = SceneLoader.LoadStageScene("world_modify");
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        if (CSceneBehaviour.Current != null)
+        {
+            WorldScene comp = CSceneBehaviour.Current.gameObject.AddComponent<WorldScene>();
+            comp.gameObject.SendMessage("PlayerEnterScene", true, SendMessageOptions.RequireReceiver);
+        }
+
+        itor = UIMgr.ShowUIAsync(UIFlag.UI_World, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        LoadingControl.ShowLoading(false);
+        SwitchingControl.HideSwitching();
+    }
+
+    /// <summary>
+    /// The main player's position as "x,y,z"; empty while there is no main player.
+    /// </summary>
+    private string GetMainPlayerPosition()
+    {
+        if (NewPlayer.MainPlayer == null)
+        {
+            return string.Empty;
+        }
+        Vector3 pos = NewPlayer.MainPlayer.transform.position;
+        return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}", pos.x, pos.y, pos.z);
+    }
+
+    private void OnUpdateLocation(string posInfo)
+    {
+        m_strLocation = posInfo;
+    }
+
+    // 其他玩家移动
+    private void OnPlayerMoveResult(GameMsgBase msg)
+    {
+        GameMsg_S2C_PlayerMoveTo moveMsg = (GameMsg_S2C_PlayerMoveTo)msg;
+        // The main player moves by its own input, so the server's echo of it is not applied.
+        NewPlayer player = NewPlayer.GetPlayer(moveMsg.m_nRoleID);
+        if (player != null && player != NewPlayer.MainPlayer)
+        {
+            player.MoveTo(new Vector3(moveMsg.m_fPosX, moveMsg.m_fPosY, moveMsg.m_fPosZ));
+        }
+    }
+
+    // 其他玩家移动方式改变
+    private void OnPlayerMoveTypeResult(GameMsgBase msg)
+    {
+        GameMsg_S2C_PlayerMoveType typeMsg = (GameMsg_S2C_PlayerMoveType)msg;
+        NewPlayer player = NewPlayer.GetPlayer(typeMsg.m_nRoleID);
+        if (player != null && player != NewPlayer.MainPlayer)
+        {
+            player.PlayerMoveType = (PlayerMoveType)typeMsg.m_nMoveType;
+        }
+    }
+
+    // 安装包需要升级
+    private void OnUpgradeInstanller(GameMsgBase msg)
+    {
+        // The client is older than the server accepts: the player is sent to download the new one.
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent("UpgradeInstanller"), GlobalFunc.ShowDownloadPackage);
+    }
+    #endregion
 }

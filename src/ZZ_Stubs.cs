@@ -1,5 +1,4 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
-public class BackToWorldData {}
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
@@ -24,67 +23,55 @@ public class LanternScene {}
 public class LanternStroyWndParam {}
 public class LanternZoneStageBriefInfo {}
 public class LevUpRewardParam {}
-public class NewPlayer {}
-public class NoviceTeachScene {}
-public class PlayerAttr {}
 public class QuestGroup {}
 public class RewardWithVipWndParam {}
 public class RewardWndParam {}
 public class RoomKickData {}
 public class RoomPlayer {}
-public class StageScene {}
 public class TipInfo {}
-public class WorldScene {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class AllActivityData {}
 public class AmusementData {}
-public class AnimationLoader {}
 public class AnnouncementData {}
-public class CSceneBehaviour {}
 public class ChargeData {}
 public class ChatData {}
 public class ChatMessageType {}
 public class ChatUI_Ctrl {}
 public class ChatUI_HSCtrl {}
-public class ConstellationLobbyData {}
+public class ConstellationLobbyData { public static bool IsOpen; }
 public class CoolDownData {}
-public class CoupleData {}
+public class CoupleData { public static void ClearCoupleCache() {} }
 public class DanceGroupMemberPosition {}
-public class DivorceData {}
+public class DivorceData { public static void ClearDivorceData() {} }
 public class DivorceUI_Notice {}
 public class FestivalData {}
 public class FriendData {}
 public class FriendRecommendData {}
 public class FunctionAction {}
-public class FunctionSwitch {}
-public class GameSettingData {}
-public class GuideArrowControl {}
 public class LanternData {}
 public class LevelUpRewardData {}
 public class LoadingTipsMgr {}
 public class LobbyUI_Ctrl {}
 public class LuckDrawData {}
 public class MailData {}
-public class MainGame {}
 public class MallGoodsData {}
 public class MallSpecialData {}
-public class MediaPlayerControl {}
 public class MonthCardData {}
 public class MsgBoxConst {}
 public class MsgBoxData {}
-public class MyDanceGroupData {}
+public class MyDanceGroupData { public static void RemoveGroupInfo() {} }
 public class MyWeddingRoomData {}
 public class NewGuideData {}
 public class NoticeEventType {}
 public class PlayerBuffData {}
 public class PlayerSetting {}
-public class ProcGuideControl {}
 public class RoomData {}
-public class SceneLoader {}
 public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
-public class StaticData {}
+public class StaticData { public static ZZ_ItemDataMgr ItemDataMgr; }
+public class ZZ_ItemDataMgr { public CItemInfo GetByID(uint id) { return null; } }
+public class CItemInfo { public string m_strName; }
 public class StudioData {}
 public class ThirdPlatformFlag {}
 public class TimeEggData {}
@@ -93,8 +80,4 @@ public class eLoginResult {}
 public class eQuestType {}
 public class quest_state {}
 namespace QuestEditor.LogicScripts { public class ZZ_Stub1 {} }
-public class EffectBase {}
-public class EffectElemTuanhui {}
 public class XQFileStream {}
-public class CTuanhuiEffectInfo {}
-public class CWeddingRingEffectInfo {}

@@ -1,0 +1,121 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Loads animation clips by name and keeps them until released: single clips each with a count of
+/// the loads not yet released, and the clips each kind of scene loads for its players, which go
+/// together when that scene is left. Clips are art, which is missing here: a clip is a blank one
+/// named after its file.
+/// </summary>
+public static class AnimationLoader
+{
+    private enum SceneAni
+    {
+        Room,
+        Stage,
+        Guide,
+        WeddingOut,
+        Studio,
+    }
+
+    private static Dictionary<string, AnimationClip> s_SingleClips = new Dictionary<string, AnimationClip>();
+    private static Dictionary<string, int> s_SingleRefCount = new Dictionary<string, int>();
+    private static Dictionary<SceneAni, Dictionary<string, AnimationClip>> s_SceneClips = new Dictionary<SceneAni, Dictionary<string, AnimationClip>>();
+
+    /// <summary>
+    /// Takes a frame when the clip is not loaded yet. Each call needs its own ReleaseSignleAnimation.
+    /// </summary>
+    public static IEnumerator LoadSingleAnimation(string clipName)
+    {
+        int count;
+        if (s_SingleRefCount.TryGetValue(clipName, out count))
+        {
+            s_SingleRefCount[clipName] = count + 1;
+            yield break;
+        }
+
+        AnimationClip clip = new AnimationClip();
+        clip.name = clipName;
+        s_SingleClips[clipName] = clip;
+        s_SingleRefCount[clipName] = 1;
+        yield return null;
+    }
+
+    /// <summary>
+    /// A loaded clip, single or a scene's; null when none of that name is loaded.
+    /// </summary>
+    public static AnimationClip GetAnimationClip(string clipName)
+    {
+        AnimationClip clip;
+        if (s_SingleClips.TryGetValue(clipName, out clip))
+        {
+            return clip;
+        }
+        foreach (Dictionary<string, AnimationClip> clips in s_SceneClips.Values)
+        {
+            if (clips.TryGetValue(clipName, out clip))
+            {
+                return clip;
+            }
+        }
+        return null;
+    }
+
+    public static void ReleaseSignleAnimation(string clipName)
+    {
+        int count;
+        if (s_SingleRefCount.TryGetValue(clipName, out count))
+        {
+            if (count > 1)
+            {
+                s_SingleRefCount[clipName] = count - 1;
+            }
+            else
+            {
+                s_SingleRefCount.Remove(clipName);
+                AnimationClip clip = s_SingleClips[clipName];
+                s_SingleClips.Remove(clipName);
+                Object.Destroy(clip);
+            }
+        }
+    }
+
+    public static void ClearRoomSceneAnimation()
+    {
+        ClearSceneAnimation(SceneAni.Room);
+    }
+
+    public static void ClearStageSceneAnimation()
+    {
+        ClearSceneAnimation(SceneAni.Stage);
+    }
+
+    public static void ClearGuideSceneAnimation()
+    {
+        ClearSceneAnimation(SceneAni.Guide);
+    }
+
+    public static void ClearWeddingOutSceneAnimation()
+    {
+        ClearSceneAnimation(SceneAni.WeddingOut);
+    }
+
+    public static void ClearStudioSceneAnimation()
+    {
+        ClearSceneAnimation(SceneAni.Studio);
+    }
+
+    private static void ClearSceneAnimation(SceneAni scene)
+    {
+        Dictionary<string, AnimationClip> clips;
+        if (s_SceneClips.TryGetValue(scene, out clips))
+        {
+            foreach (AnimationClip clip in clips.Values)
+            {
+                Object.Destroy(clip);
+            }
+            s_SceneClips.Remove(scene);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+/// <summary>
+/// A role's attributes: who it is and what it owns. The main player's come from the server at
+/// login (MainLogic._SyncExtraData) and change with the refresh messages.
+/// </summary>
+public class PlayerAttr
+{
+    public uint RoleID { get; set; }
+
+    public string RoleName { get; set; } = string.Empty;
+
+    public bool IsBoy { get; set; }
+
+    public ushort Level { get; set; }
+
+    public bool IsVIP { get; set; }
+
+    public ushort VIPLevel { get; set; }
+
+    /// <summary>
+    /// Gold coins.
+    /// </summary>
+    public uint Money { get; set; }
+
+    /// <summary>
+    /// M-coins.
+    /// </summary>
+    public uint Pt { get; set; }
+
+    /// <summary>
+    /// Bound M-coins.
+    /// </summary>
+    public uint PtBind { get; set; }
+
+    public uint Change { get; set; }
+
+    public bool HasFirstReCharge { get; set; }
+
+    public bool CompleteTeachGuide { get; set; }
+
+    public bool CompleteDanceAni { get; set; }
+
+    /// <summary>
+    /// The function the current level unlocks, 0 for none.
+    /// </summary>
+    public ushort FunUnLockID { get; set; }
+
+    /// <summary>
+    /// The transformation the role wears, 0 for none.
+    /// </summary>
+    public int TransformID { get; set; }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the dance stage scene, beside its CSceneBehaviour.
+/// </summary>
+public class StageScene : MonoBehaviour
+{
+}
