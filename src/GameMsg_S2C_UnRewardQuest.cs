@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_UnRewardQuest : GameMsgBase
 {
+    public ushort m_nCount = 0;
+
     public GameMsg_S2C_UnRewardQuest() : base((UInt16)GameMsgCode.UnRewardQuest)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_UnRewardQuest : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_UnRewardQuest();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nCount = DataIn.GetUShort();
+        return true;
     }
 }

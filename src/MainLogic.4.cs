@@ -908,4 +908,80 @@ public partial class MainLogic : NetMonoBehaviour
         MyWeddingRoomData.SetWeddingPlayerType(result.m_RoleId, result.m_PlayerType);
     }
     #endregion
+
+    #region static data and quests
+    void OnRevItemStaticData(GameMsgBase msg)
+    {
+        GameMsg_S2C_SynExtendItemBinData result = (GameMsg_S2C_SynExtendItemBinData)msg;
+        StaticData.ItemDataMgr.Load(result.m_Data);
+    }
+
+    void OnRcvQuestStaticBinData(GameMsgBase msg)
+    {
+        GameMsg_S2C_SendQuestStaticBinData result = (GameMsg_S2C_SendQuestStaticBinData)msg;
+        StaticData.QuestMgr.Load(result.m_Data);
+    }
+
+    void OnRcvQuestNewStaticBinData(GameMsgBase msg)
+    {
+        GameMsg_S2C_SendQuestNewStaticBinData result = (GameMsg_S2C_SendQuestNewStaticBinData)msg;
+        StaticData.QuestNewMgr.Load(result.m_Data);
+    }
+
+    void OnQuestStateChanged(GameMsgBase msg)
+    {
+        GameMsg_S2C_QuestStateChange result = (GameMsg_S2C_QuestStateChange)msg;
+        QuestData.SetQuestState(result.m_nQuestID, result.m_nState, result.m_listTarget);
+    }
+
+    void OnUpdateQuestCount(GameMsgBase msg)
+    {
+        GameMsg_S2C_UnRewardQuest result = (GameMsg_S2C_UnRewardQuest)msg;
+        QuestData.UpdateNewQuestCount(result.m_nCount);
+    }
+
+    void OnGetFresherQuest(GameMsgBase msg)
+    {
+        GameMsg_S2C_SendFresherQuest result = (GameMsg_S2C_SendFresherQuest)msg;
+        FresherQuestData.m_QuestList = result.m_listQuest;
+    }
+
+    void OnUnRewardFresherQuest(GameMsgBase msg)
+    {
+        GameMsg_S2C_UnRewardFresherQuest result = (GameMsg_S2C_UnRewardFresherQuest)msg;
+        FresherQuestData.m_nUnRewardCount = result.m_nCount;
+    }
+
+    void OnGetFresherQuestRewardSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFresherQuestRewardSuc result = (GameMsg_S2C_GetFresherQuestRewardSuc)msg;
+        if (FresherQuestData.m_nUnRewardCount > 0)
+        {
+            FresherQuestData.m_nUnRewardCount--;
+        }
+        ShowFresherReward(result.m_Reward);
+    }
+
+    void OnFresherRewardSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFresherRewardSuc result = (GameMsg_S2C_GetFresherRewardSuc)msg;
+        ShowFresherReward(result.m_Reward);
+    }
+
+    void OnFresherAllSignReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFresherAllSignReward result = (GameMsg_S2C_GetFresherAllSignReward)msg;
+        ShowFresherReward(result.m_Reward);
+    }
+
+    private void ShowFresherReward(RewardItemAndMoney reward)
+    {
+        RewardWndParam rewardParam = new RewardWndParam();
+        rewardParam.m_type = RewardWndType.FresherReward;
+        rewardParam.AddMoney(Money_Type.GoldCoin, (uint)reward.m_nMoney);
+        rewardParam.AddMoney(Money_Type.MBbind, (uint)reward.m_nBindMoney);
+        rewardParam.m_rewards = reward.m_ListRewardItems;
+        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, rewardParam, rewardParam.m_str);
+    }
+    #endregion
 }

@@ -57,6 +57,14 @@ public class QuestData
         MAX,
     }
 
+    /// <summary>
+    /// A rewarded quest is COMPLETED: SetQuestState drops it as it does an ended one.
+    /// </summary>
+    public enum QuestState
+    {
+        COMPLETED = quest_state.QUEST_STATE_END,
+    }
+
     public static void Clear_KindList()
     {
         m_ListKindID.Clear();

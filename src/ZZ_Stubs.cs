@@ -1,11 +1,6 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
 public class BackToWorldData {}
-public class CQuestDocNew {}
-public class CQuestItem {}
-public class QuestItem {}
 public class ThirdData { public class TencentPlatform {} }
-public class eQuestGroupType {}
-public class eQuestRoundType {}
 public class AmusementEventParam_MerryGoRound {}
 public class AmusementEventParam_PushSwing {}
 public class AmusementEventParam_UnderseaBoat {}
@@ -16,26 +11,22 @@ public class CoupleApplyResData {}
 public class CoupleInfo {}
 public class FriendInfo {}
 public class FriendUIAcceptData {}
-public class IQuestComplete {}
-public class IQuestReward {}
 public class InviteeData {}
 public class LanternInviteData {}
 public class LanternScene {}
 public class LanternStroyWndParam {}
 public class LanternZoneStageBriefInfo {}
 public class LevUpRewardParam {}
-public class NewPlayer {}
+public class NewPlayer { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } }
 public class NoviceTeachScene {}
-public class PlayerAttr {}
-public class QuestGroup {}
+public class PlayerAttr { public bool IsBoy { get; set; } }
 public class RewardWithVipWndParam {}
-public class RewardWndParam {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
 public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
 public class TipInfo {}
 public class WorldScene {}
-namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class AllActivityData {}
 public class AmusementData {}
 public class AnimationLoader {}
@@ -55,8 +46,7 @@ public class DivorceUI_Notice {}
 public class FestivalData {}
 public class FriendData {}
 public class FriendRecommendData {}
-public class FunctionAction {}
-public class FunctionSwitch {}
+public enum FunctionSwitch { LBS }
 public class GameSettingData {}
 public class GuideArrowControl {}
 public class LanternData {}
@@ -71,11 +61,9 @@ public class MallSpecialData {}
 public class MediaPlayerControl {}
 public class MonthCardData {}
 public class MsgBoxConst {}
-public class MsgBoxData {}
+public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
 public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
-public class NewGuideData {}
-public class NoticeEventType {}
 public class PlayerBuffData {}
 public class PlayerSetting {}
 public class ProcGuideControl {}
@@ -84,17 +72,12 @@ public class SceneLoader {}
 public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
-public class StaticData {}
 public class StudioData {}
 public class ThirdPlatformFlag {}
 public class TimeEggData {}
 public class TipsType {}
 public class eLoginResult {}
-public class eQuestType {}
-public class quest_state {}
-namespace QuestEditor.LogicScripts { public class ZZ_Stub1 {} }
 public class EffectBase {}
 public class EffectElemTuanhui {}
-public class XQFileStream {}
-public class CTuanhuiEffectInfo {}
-public class CWeddingRingEffectInfo {}
+public class CTuanhuiEffectInfo { public string m_name; }
+public class CWeddingRingEffectInfo { public string m_RingEffectName; }

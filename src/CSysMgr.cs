@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// System settings: the function switches and the position report interval come from
+/// data/SysConfig.txt; the loading advertisement comes from the server.
+/// </summary>
+public class CSysMgr
+{
+    public string m_LoadingAD = string.Empty;
+
+    /// <summary>
+    /// Seconds between two position reports while the LBS function is on.
+    /// </summary>
+    public int m_nUpdateLBSPosInterval = 0;
+
+    private Dictionary<FunctionSwitch, bool> m_FunctionState = new Dictionary<FunctionSwitch, bool>();
+
+    public CSysMgr()
+    {
+        foreach (KeyValuePair<string, string> kvp in StaticData.LoadKeyValueFile("SysConfig.txt"))
+        {
+            FunctionSwitch function;
+            if (kvp.Key == "UpdateLBSPosInterval")
+            {
+                m_nUpdateLBSPosInterval = int.Parse(kvp.Value);
+            }
+            else if (Enum.TryParse<FunctionSwitch>(kvp.Key, out function))
+            {
+                m_FunctionState[function] = kvp.Value != "0";
+            }
+            else
+            {
+                Debug.LogWarning("SysConfig.txt: unknown setting " + kvp.Key);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A function the settings do not name is off.
+    /// </summary>
+    public bool GetFunctionState(FunctionSwitch function)
+    {
+        bool bOpen;
+        return m_FunctionState.TryGetValue(function, out bOpen) && bOpen;
+    }
+}

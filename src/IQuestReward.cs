@@ -1,0 +1,7 @@
+/// <summary>
+/// An amount a quest rewards (experience, money, honor, ...).
+/// </summary>
+public interface IQuestReward
+{
+    int Value { get; }
+}

@@ -1,0 +1,9 @@
+public class QuestRewardValue : IQuestReward
+{
+    public int Value { get; private set; }
+
+    public QuestRewardValue(int nValue)
+    {
+        Value = nValue;
+    }
+}

@@ -1,0 +1,4 @@
+public enum eQuestRoundType
+{
+    NONE = 0,
+}
