@@ -2,9 +2,8 @@
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
+public class BackToWorldData {}
 public class ThirdData { public class TencentPlatform {} }
-public class eQuestGroupType {}
-public class eQuestRoundType {}
 public class AmusementEventParam_MerryGoRound {}
 public class AmusementEventParam_PushSwing {}
 public class AmusementEventParam_UnderseaBoat {}
@@ -15,8 +14,6 @@ public class CoupleApplyResData {}
 public class CoupleInfo {}
 public class FriendInfo {}
 public class FriendUIAcceptData {}
-public class IQuestComplete {}
-public class IQuestReward {}
 public class InviteeData {}
 public class LanternInviteData {}
 public class LanternScene {}
@@ -24,12 +21,16 @@ public class LanternStroyWndParam {}
 public class LanternZoneStageBriefInfo {}
 public class LevUpRewardParam {}
 public class QuestGroup {}
+public class NewPlayer { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } }
+public class NoviceTeachScene {}
+public class PlayerAttr { public bool IsBoy { get; set; } }
 public class RewardWithVipWndParam {}
-public class RewardWndParam {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
 public class RoomKickData {}
 public class RoomPlayer {}
 public class TipInfo {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
+public class WorldScene {}
 public class AllActivityData {}
 public class AmusementData {}
 public class AnnouncementData {}
@@ -48,6 +49,9 @@ public class FestivalData {}
 public class FriendData {}
 public class FriendRecommendData {}
 public class FunctionAction {}
+public enum FunctionSwitch { LBS }
+public class GameSettingData {}
+public class GuideArrowControl {}
 public class LanternData {}
 public class LevelUpRewardData {}
 public class LoadingTipsMgr {}
@@ -60,9 +64,9 @@ public class MonthCardData {}
 public class MsgBoxConst {}
 public class MsgBoxData {}
 public class MyDanceGroupData { public static void RemoveGroupInfo() {} }
+public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
+public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
-public class NewGuideData {}
-public class NoticeEventType {}
 public class PlayerBuffData {}
 public class PlayerSetting {}
 public class RoomData {}
@@ -81,3 +85,7 @@ public class eQuestType {}
 public class quest_state {}
 namespace QuestEditor.LogicScripts { public class ZZ_Stub1 {} }
 public class XQFileStream {}
+public class EffectBase {}
+public class EffectElemTuanhui {}
+public class CTuanhuiEffectInfo { public string m_name; }
+public class CWeddingRingEffectInfo { public string m_RingEffectName; }
