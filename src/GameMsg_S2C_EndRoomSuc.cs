@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_EndRoomSuc : GameMsgBase
 {
@@ -13,6 +14,7 @@ public class GameMsg_S2C_EndRoomSuc : GameMsgBase
     public ushort[] m_szDancerMiss = new ushort[0];
     public ushort[] m_szDancerSpecial = new ushort[0];
     public uint[] m_szDanceTeamMark = new uint[0];
+    public List<HeartBeatMarkInfo> m_HeartBeatMarkInfo = new List<HeartBeatMarkInfo>();
 
     public GameMsg_S2C_EndRoomSuc() : base((UInt16)GameMsgCode.EndRoomSuc)
     {
@@ -79,6 +81,14 @@ public class GameMsg_S2C_EndRoomSuc : GameMsgBase
         for (int i = 0; i < m_szDanceTeamMark.Length; i++)
         {
             m_szDanceTeamMark[i] = DataIn.GetUInt();
+        }
+        m_HeartBeatMarkInfo.Clear();
+        UInt16 nSize = DataIn.GetUShort();
+        for (int i = 0; i < nSize; i++)
+        {
+            HeartBeatMarkInfo item = new HeartBeatMarkInfo();
+            item.doDecode(DataIn);
+            m_HeartBeatMarkInfo.Add(item);
         }
         return true;
     }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_EnterPlayer : GameMsgBase
 {
+    public RoomPlayerInfo m_PlayerInfo = new RoomPlayerInfo();
+
     public GameMsg_S2C_EnterPlayer() : base((UInt16)GameMsgCode.S2CEnterPlayer)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_EnterPlayer : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_EnterPlayer();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_PlayerInfo.doDecode(DataIn);
+        return true;
     }
 }

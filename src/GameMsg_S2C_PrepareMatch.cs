@@ -2,6 +2,7 @@ using System;
 
 public class GameMsg_S2C_PrepareMatch : GameMsgBase
 {
+    public RoomInfo m_RoomInfo = new RoomInfo();
     public byte m_nPlayScene = 0;
     public ushort m_nPlayMusic = 0;
     public byte m_nPlayMode = 0;
@@ -20,6 +21,7 @@ public class GameMsg_S2C_PrepareMatch : GameMsgBase
 
     public override bool doDecode(NetReadBuffer DataIn)
     {
+        m_RoomInfo.doDecode(DataIn);
         m_nPlayScene = DataIn.GetByte();
         m_nPlayMusic = DataIn.GetUShort();
         m_nPlayMode = DataIn.GetByte();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using NetMsg;
 using UnityEngine;
 
@@ -971,4 +972,271 @@ public partial class MainLogic : NetMonoBehaviour
 
         ChatData.AddChat(bMsg);
     }
+
+    #region 房间与跳舞
+
+    /// <summary>
+    /// Loads the room scene and opens the room window. A match prepared meanwhile waits until
+    /// RoomData.IsCreatingRoom is cleared at the end.
+    /// </summary>
+    public static IEnumerator SwitchToRoom()
+    {
+        return SwitchToRoomScene("Room", UIFlag.UI_Room);
+    }
+
+    public static IEnumerator SwitchToLiveRoom()
+    {
+        return SwitchToRoomScene("LiveRoom", UIFlag.UI_LiveRoom);
+    }
+
+    private static IEnumerator SwitchToRoomScene(string sceneName, UIFlag flag)
+    {
+        RoomData.IsCreatingRoom = true;
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+        GuideArrowControl.DettachGuideArrow();
+        AnimationLoader.ClearGuideSceneAnimation();
+        AnimationLoader.ClearStageSceneAnimation();
+        AnimationLoader.ClearStudioSceneAnimation();
+        AnimationLoader.ClearWeddingOutSceneAnimation();
+
+        itor = SceneLoader.LoadStageScene(sceneName);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        itor = UIMgr.ShowUIAsync(flag, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        RoomData.IsCreatingRoom = false;
+        SwitchingControl.HideSwitching();
+    }
+
+    /// <summary>
+    /// From the room (or the lobby's auto match) to the dance stage, under the stage loading
+    /// panel. countDownTime is the server's wait before the song starts.
+    /// </summary>
+    public static IEnumerator RoomToMatch(byte[] stageInfo, int countDownTime)
+    {
+        IEnumerator itor = null;
+        MediaPlayerControl.StopMusic();
+        Loading_StageCtrl.ShowStageLoading(true);
+        RoomData.HasInMatch = true;
+        RoomData.HasInEquip = false;
+        RoomData.CountDownTime = countDownTime;
+        while (RoomData.IsCreatingRoom)
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+        itor = RoomData.CreateAllRoomPlayer();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        RequestProgressMsg(10);
+        itor = UIMgr.LoadMatch(stageInfo);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        Loading_StageCtrl.ShowStageLoading(false);
+    }
+
+    /// <summary>
+    /// Leaves the room for the lobby, the world or the live lobby. With the mall open from the
+    /// room, only HasQuit is set: the mall leaves the room when it closes.
+    /// </summary>
+    public static IEnumerator QuitFromRoom(RoomQuitType quitType, RoomQuitTo quitTo, uint roleIDKicked)
+    {
+        RoomData.QuitType = quitType;
+        if (RoomData.HasInEquip)
+        {
+            RoomData.HasQuit = true;
+            yield break;
+        }
+
+        BackToWorldData data = new BackToWorldData();
+        data.m_strTips = RoomData.QuitTips();
+        // A VIP's kick shows who kicked.
+        if (quitType == RoomQuitType.KickedByVIP)
+        {
+            RoomPlayer kicker = RoomData.GetPlayer(roleIDKicked);
+            if (kicker != null)
+            {
+                data.m_nRoleID = kicker.RoleID;
+                data.m_strRoleName = kicker.RoleName;
+                data.m_bIsVIP = kicker.IsVIP;
+                data.m_nVIPLevel = kicker.VIPLevel;
+            }
+        }
+        RoomData.DestroyRoom();
+
+        UIFlag flag = UIFlag.UI_Lobby;
+        if (quitTo == RoomQuitTo.World)
+        {
+            flag = UIFlag.UI_World;
+        }
+        else if (quitTo == RoomQuitTo.LiveLobby)
+        {
+            flag = UIFlag.UI_LiveLobby;
+        }
+        IEnumerator itor = BackToWorld(flag, data);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+    }
+
+    /// <summary>
+    /// Tells the room how far the local player's stage has loaded, in percent.
+    /// </summary>
+    public static void RequestProgressMsg(byte nRate)
+    {
+        GameMsg_C2S_LoadingStartRoomProgress msg = new GameMsg_C2S_LoadingStartRoomProgress();
+        msg.m_nRate = nRate;
+        SendMsg(msg);
+    }
+
+    // 房间颜色修改
+    private void OnChangeRoomColorSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_ChangeRoomColor bMessage = (GameMsg_S2C_ChangeRoomColor)msg;
+        RoomData.RoomColor = bMessage.m_nRoomColor;
+    }
+
+    // 结算奖励
+    private void OnGetRoomEndReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_RoomReward bMessage = (GameMsg_S2C_RoomReward)msg;
+        RewardWndParam rewardParam = new RewardWndParam();
+        rewardParam.m_type = RewardWndType.RoomEndReward;
+        rewardParam.AddMoney(Money_Type.GoldCoin, (uint)bMessage.m_nMoney);
+        rewardParam.m_rewards = bMessage.m_listRewards;
+        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, rewardParam, rewardParam.m_str);
+    }
+
+    // 心有灵犀选择舞伴
+    private void OnSetHeartBeatTeam(GameMsgBase msg)
+    {
+        GameMsg_S2C_SelectPartner bMessage = (GameMsg_S2C_SelectPartner)msg;
+        RoomData.SetHeartBeatTeam(bMessage.m_nRoleID, (HeartBeatTeam)bMessage.m_nTeam);
+    }
+
+    // 心有灵犀点亮情况
+    private void OnSetHeartBeatMark(GameMsgBase msg)
+    {
+        GameMsg_S2C_UpdateHeartBeatMark bMessage = (GameMsg_S2C_UpdateHeartBeatMark)msg;
+        RoomData.SyncHeartBeatMark(bMessage.m_HeartBeatMarkInfo);
+    }
+
+    // 心有灵犀的舞伴，可加为好友
+    private void OnHeartBeatMakeFriend(GameMsgBase msg)
+    {
+        GameMsg_S2C_HeartBeatMakeFriend bMessage = (GameMsg_S2C_HeartBeatMakeFriend)msg;
+        RoomData.HeartBeatFriend = bMessage.m_FriendData;
+    }
+
+    // 直播房间进入舞者
+    private void OnLiveRoomEnterPlayer(GameMsgBase msg)
+    {
+        GameMsg_S2C_LiveRoomEnterPlayer bMessage = (GameMsg_S2C_LiveRoomEnterPlayer)msg;
+        RoomData.EnterPlayer(bMessage.m_PlayerInfo);
+    }
+
+    // 直播房间进入观众
+    private void OnLiveRoomEnterAudience(GameMsgBase msg)
+    {
+        GameMsg_S2C_LiveRoomEnterAudience bMessage = (GameMsg_S2C_LiveRoomEnterAudience)msg;
+        RoomData.EnterPlayer(bMessage.m_PlayerInfo);
+    }
+
+    // 退出直播房间
+    private void OnQuitLiveRoom(GameMsgBase msg)
+    {
+        GameMsg_S2C_QuitLiveRoomSuc bMessage = (GameMsg_S2C_QuitLiveRoomSuc)msg;
+        MainGame.maingame.StartCoroutine(QuitFromRoom((RoomQuitType)bMessage.m_nQuitType, RoomQuitTo.LiveLobby, 0));
+    }
+
+    // 关闭直播房间
+    private void OnCloseLiveRoomSuc(GameMsgBase msg)
+    {
+        MainGame.maingame.StartCoroutine(QuitFromRoom(RoomQuitType.Active, RoomQuitTo.LiveLobby, 0));
+    }
+
+    // 默认服装开关
+    private void OnSetDefaultCloth(GameMsgBase msg)
+    {
+        GameMsg_S2C_SetDefaultClothStateRes bMessage = (GameMsg_S2C_SetDefaultClothStateRes)msg;
+        RoomData.UseDefaultCloth = bMessage.m_bUseDefaultCloth;
+    }
+
+    // 直播舞者上下麦
+    private void OnUpdateLiveRoomDancer(GameMsgBase msg)
+    {
+        GameMsg_S2C_UpdateLiveRoomDancerSuc bMessage = (GameMsg_S2C_UpdateLiveRoomDancerSuc)msg;
+        RoomPlayer player = RoomData.GetPlayer(bMessage.m_nRoleID);
+        if (player != null)
+        {
+            RoomData.ChangeType(player.RoomType, player.RoomPos, (RoleRoomType)bMessage.m_nRoleRoomType, bMessage.m_nRoleRoomPos,
+                                player.RoomState, player.TeamColor);
+        }
+    }
+
+    // 投票开关
+    private void OnUpdateVoteStateSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_OpenVoteSuc bMessage = (GameMsg_S2C_OpenVoteSuc)msg;
+        RoomData.IsVoteOpen = bMessage.m_bOpen;
+    }
+
+    // 舞者得票
+    private void OnDancerVoteInfo(GameMsgBase msg)
+    {
+        GameMsg_S2C_DancerVoteInfo bMessage = (GameMsg_S2C_DancerVoteInfo)msg;
+        RoomPlayer player = RoomData.GetPlayer(bMessage.m_nRoleID);
+        if (player != null)
+        {
+            player.VoteCount = bMessage.m_nVoteCount;
+        }
+    }
+
+    // 我的海选积分
+    private void OnGetMyAuditionScore(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetMyAuditionScore bMessage = (GameMsg_S2C_GetMyAuditionScore)msg;
+        RoomData.MyAuditionScore = bMessage.m_nScore;
+    }
+
+    // 海选积分更新
+    private void OnSyncMyAuditionScore(GameMsgBase msg)
+    {
+        GameMsg_S2C_SyncMyAuditionScore bMessage = (GameMsg_S2C_SyncMyAuditionScore)msg;
+        RoomData.MyAuditionScore = bMessage.m_nScore;
+    }
+
+    // 直播大厅海选匹配成功，直接进入比赛
+    private void OnLiveLobbyAutoMatch(GameMsgBase msg)
+    {
+        GameMsg_S2C_LiveRoomPrepareAudition bMessage = (GameMsg_S2C_LiveRoomPrepareAudition)msg;
+        RoomData.Serialize(bMessage.m_RoomInfo);
+        RoomData.PrepareRoom(
+            true,
+            bMessage.m_nPlayScene,
+            bMessage.m_nPlayMusic,
+            (SongMode)bMessage.m_nPlayMode,
+            (SongLevel)bMessage.m_nPlayLevel,
+            bMessage.m_strCheckKey);
+        MainGame.maingame.StartCoroutine(RoomToMatch(bMessage.m_szStage, 0));
+    }
+
+    #endregion
 }

@@ -29,6 +29,7 @@ public enum UIFlag
     UI_LanternStory,
     UI_LanternWorld,
     UI_LanternZone,
+    UI_LiveLobby,
     UI_LiveRoom,
     UI_Lobby,
     UI_Mail,

@@ -118,4 +118,22 @@ public class UIMgr : MonoBehaviour
         }
         s_Wnds.Clear();
     }
+
+    /// <summary>
+    /// Loads the dance stage of the room's scene and reports the loading done. stageInfo is the
+    /// stage the server sent; the stage itself is not filled yet.
+    /// </summary>
+    public static IEnumerator LoadMatch(byte[] stageInfo)
+    {
+        IEnumerator itor = SceneLoader.LoadStageScene("stage_" + RoomData.Scene);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        if (CSceneBehaviour.Current != null)
+        {
+            CSceneBehaviour.Current.gameObject.AddComponent<StageScene>();
+        }
+        MainLogic.RequestProgressMsg(100);
+    }
 }

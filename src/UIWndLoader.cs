@@ -18,6 +18,7 @@ public static class UIWndLoader
     {
         { UIFlag.UI_Couple_Remind, "PersonalBoard_CoupleRemind" },
         { UIFlag.UI_Divorce, "DivorceUI_Control" },
+        { UIFlag.UI_Lobby, "LobbyUI_Ctrl" },
         { UIFlag.UI_Mall, "UIMallControl" },
         { UIFlag.UI_MallCart, "CartControl" },
         { UIFlag.UI_Quest, "Mission_Ctrl" },

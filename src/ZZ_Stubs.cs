@@ -1,5 +1,5 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
-public class BackToWorldData {}
+public class BackToWorldData { public string m_strTips = string.Empty; public uint m_nRoleID; public string m_strRoleName; public bool m_bIsVIP; public ushort m_nVIPLevel; public ISecondFlagToWorld m_SecondFlagToWorld; }
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
@@ -18,29 +18,26 @@ public class FriendInfo {}
 public class FriendUIAcceptData {}
 public class IQuestComplete {}
 public class IQuestReward {}
-public class InviteeData {}
 public class LanternInviteData {}
 public class LanternScene {}
 public class LanternStroyWndParam {}
 public class LanternZoneStageBriefInfo {}
 public class LevUpRewardParam {}
-public class NewPlayer {}
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow) { return null; } public void DestroyPlayer() {} public void UnloadVIPEnterRoomEffect() {} }
 public class NoviceTeachScene {}
-public class PlayerAttr {}
+public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsBoy { get; set; } public ushort Level { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
 public class QuestGroup {}
 public class RewardWithVipWndParam {}
-public class RewardWndParam {}
-public class RoomKickData {}
-public class RoomPlayer {}
-public class StageScene {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
+public class StageScene : UnityEngine.MonoBehaviour {}
 public class TipInfo {}
 public class WorldScene {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class AllActivityData {}
 public class AmusementData {}
-public class AnimationLoader {}
+public class AnimationLoader { public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearGuideSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} public static void ClearStudioSceneAnimation() {} }
 public class AnnouncementData {}
-public class CSceneBehaviour {}
+public class CSceneBehaviour : UnityEngine.MonoBehaviour { public static CSceneBehaviour Current { get { return null; } } }
 public class ChargeData {}
 public class ChatData {}
 public class ChatMessageType {}
@@ -58,20 +55,18 @@ public class FriendRecommendData {}
 public class FunctionAction {}
 public class FunctionSwitch {}
 public class GameSettingData {}
-public class GuideArrowControl {}
+public class GuideArrowControl { public static void DettachGuideArrow() {} }
 public class LanternData {}
 public class LevelUpRewardData {}
-public class LoadingTipsMgr {}
-public class LobbyUI_Ctrl {}
 public class LuckDrawData {}
 public class MailData {}
-public class MainGame {}
+public class MainGame : UnityEngine.MonoBehaviour { public static MainGame maingame; }
 public class MallGoodsData {}
 public class MallSpecialData {}
-public class MediaPlayerControl {}
+public class MediaPlayerControl { public static void StopMusic() {} }
 public class MonthCardData {}
 public class MsgBoxConst {}
-public class MsgBoxData {}
+public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
 public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
 public class NewGuideData {}
@@ -79,8 +74,7 @@ public class NoticeEventType {}
 public class PlayerBuffData {}
 public class PlayerSetting {}
 public class ProcGuideControl {}
-public class RoomData {}
-public class SceneLoader {}
+public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { yield break; } }
 public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
