@@ -120,8 +120,8 @@ public class UIMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the dance stage of the room's scene and reports the loading done. stageInfo is the
-    /// stage the server sent; the stage itself is not filled yet.
+    /// Loads the stage scene of the room's scene number and reports the loading complete to the
+    /// room. stageInfo, the stage data the server sent, is not read here.
     /// </summary>
     public static IEnumerator LoadMatch(byte[] stageInfo)
     {
