@@ -118,4 +118,22 @@ public class UIMgr : MonoBehaviour
         }
         s_Wnds.Clear();
     }
+
+    /// <summary>
+    /// Loads the stage scene of the room's scene number and reports the loading complete to the
+    /// room. stageInfo, the stage data the server sent, is not read here.
+    /// </summary>
+    public static IEnumerator LoadMatch(byte[] stageInfo)
+    {
+        IEnumerator itor = SceneLoader.LoadStageScene("stage_" + RoomData.Scene);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        if (CSceneBehaviour.Current != null)
+        {
+            CSceneBehaviour.Current.gameObject.AddComponent<StageScene>();
+        }
+        MainLogic.RequestProgressMsg(100);
+    }
 }

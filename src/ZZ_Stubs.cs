@@ -1,4 +1,5 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
+public class BackToWorldData { public string m_strTips = string.Empty; public uint m_nRoleID; public string m_strRoleName; public bool m_bIsVIP; public ushort m_nVIPLevel; public ISecondFlagToWorld m_SecondFlagToWorld; }
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
@@ -15,11 +16,16 @@ public class CoupleInfo {}
 public class FriendInfo {}
 public class FriendUIAcceptData {}
 public class InviteeData {}
+public class IQuestComplete {}
+public class IQuestReward {}
 public class LanternInviteData {}
 public class LanternScene {}
 public class LanternStroyWndParam {}
 public class LanternZoneStageBriefInfo {}
 public class LevUpRewardParam {}
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow) { return null; } public void DestroyPlayer() {} public void UnloadVIPEnterRoomEffect() {} }
+public class NoviceTeachScene {}
+public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsBoy { get; set; } public ushort Level { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
 public class QuestGroup {}
 public class NewPlayer { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } }
 public class NoviceTeachScene {}
@@ -28,12 +34,17 @@ public class RewardWithVipWndParam {}
 public class RewardWndParam { public RewardWndType m_type; public string m_str; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
 public class RoomKickData {}
 public class RoomPlayer {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
+public class StageScene : UnityEngine.MonoBehaviour {}
 public class TipInfo {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class WorldScene {}
 public class AllActivityData {}
 public class AmusementData {}
 public class AnnouncementData {}
+public class AnimationLoader { public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearGuideSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} public static void ClearStudioSceneAnimation() {} }
+public class AnnouncementData {}
+public class CSceneBehaviour : UnityEngine.MonoBehaviour { public static CSceneBehaviour Current { get { return null; } } }
 public class ChargeData {}
 public class ChatData {}
 public class ChatMessageType {}
@@ -51,11 +62,9 @@ public class FriendRecommendData {}
 public class FunctionAction {}
 public enum FunctionSwitch { LBS }
 public class GameSettingData {}
-public class GuideArrowControl {}
+public class GuideArrowControl { public static void DettachGuideArrow() {} }
 public class LanternData {}
 public class LevelUpRewardData {}
-public class LoadingTipsMgr {}
-public class LobbyUI_Ctrl {}
 public class LuckDrawData {}
 public class MailData {}
 public class MallGoodsData {}
@@ -64,12 +73,20 @@ public class MonthCardData {}
 public class MsgBoxConst {}
 public class MsgBoxData {}
 public class MyDanceGroupData { public static void RemoveGroupInfo() {} }
+public class MainGame : UnityEngine.MonoBehaviour { public static MainGame maingame; }
+public class MallGoodsData {}
+public class MallSpecialData {}
+public class MediaPlayerControl { public static void StopMusic() {} }
+public class MonthCardData {}
+public class MsgBoxConst {}
 public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
 public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
 public class PlayerBuffData {}
 public class PlayerSetting {}
 public class RoomData {}
+public class ProcGuideControl {}
+public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { yield break; } }
 public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
