@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_UpdateAnnouncement : GameMsgBase
 {
+    public string m_strContent = string.Empty;
+
     public GameMsg_S2C_UpdateAnnouncement() : base((UInt16)GameMsgCode.UpdateAnnouncement)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_UpdateAnnouncement : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_UpdateAnnouncement();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_strContent = DataIn.GetPerfixString();
+        return true;
     }
 }

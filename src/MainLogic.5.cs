@@ -827,4 +827,138 @@ public partial class MainLogic : NetMonoBehaviour
         }
     }
     #endregion
+
+    #region Social, mail and VIP
+    private void OnGetBlackList(GameMsgBase msg)
+    {
+        GameMsg_S2C_BlackList blackListMsg = (GameMsg_S2C_BlackList)msg;
+        List<FriendInfo> blackList = new List<FriendInfo>();
+        foreach (FriendMsgInfo item in blackListMsg.m_BlackList)
+        {
+            FriendInfo info = new FriendInfo();
+            info.SetFriendMsgInfo(item);
+            blackList.Add(info);
+        }
+        FriendData.SetBlackList(blackList);
+    }
+
+    private void OnGetFindPlayer(GameMsgBase msg)
+    {
+        GameMsg_S2C_FindPlayer findPlayerMsg = (GameMsg_S2C_FindPlayer)msg;
+        FriendData.m_FindPlayerList = findPlayerMsg.m_PlayerList;
+    }
+
+    private void OnUpdateMailCount(GameMsgBase msg)
+    {
+        GameMsg_S2C_UnReadMail unReadMailMsg = (GameMsg_S2C_UnReadMail)msg;
+        MailData.UpdateNewMailCount(unReadMailMsg.m_nUnReadCount);
+    }
+
+    private void OnAntiAddictionTip(GameMsgBase msg)
+    {
+        GameMsg_S2C_AntiAddictionTip tipMsg = (GameMsg_S2C_AntiAddictionTip)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(tipMsg.m_strTips), null);
+    }
+
+    private void OnChangeName(GameMsgBase msg)
+    {
+        GameMsg_S2C_ChangeRoleName changeNameMsg = (GameMsg_S2C_ChangeRoleName)msg;
+        // The result tips are shown by the personal board; only the new name is kept here.
+        if (changeNameMsg.m_nRes == 0 && NewPlayer.MainPlayer != null
+            && changeNameMsg.m_nRoleId == NewPlayer.MainPlayer.RoleAttr.RoleID)
+        {
+            NewPlayer.MainPlayer.RoleAttr.RoleName = changeNameMsg.m_str;
+            NewPlayer.MainPlayer.RoleTitle.SetPlayerName(changeNameMsg.m_str, true);
+        }
+    }
+
+    private void OnGetRatingNotification(GameMsgBase msg)
+    {
+        TipsBoxControl.ShowYesNoTipsBox(SystemTips.GetTipsContent("Rating_Notification"), GetFeedbackData);
+    }
+
+    private void OnUpdateVIPInfo(GameMsgBase msg)
+    {
+        GameMsg_S2C_UpdateVIPInfo vipInfoMsg = (GameMsg_S2C_UpdateVIPInfo)msg;
+        VIPData.Instance.SetVIPInfo(vipInfoMsg.m_VIPInfo.m_bValid, vipInfoMsg.m_VIPInfo.m_nLevel);
+    }
+
+    private void OnNotifyRoleVIPInfoChanged(GameMsgBase msg)
+    {
+        GameMSG_S2C_NotifyRoleVIPInfoChanged vipChangedMsg = (GameMSG_S2C_NotifyRoleVIPInfoChanged)msg;
+        if (NewPlayer.MainPlayer != null && vipChangedMsg.m_nRoleID == NewPlayer.MainPlayer.RoleAttr.RoleID)
+        {
+            VIPData.Instance.SetVIPInfo(vipChangedMsg.m_bIsVIP, vipChangedMsg.m_nVIPLevel);
+        }
+    }
+
+    private void OnLevelUpReward(GameMsgBase msg)
+    {
+        GameMSG_S2C_LevelUpReward levelUpMsg = (GameMSG_S2C_LevelUpReward)msg;
+        RewardWndParam wndParam = new RewardWndParam();
+        wndParam.m_type = RewardWndType.VIPLevelUp;
+        wndParam.m_str = SystemTips.GetTipsContent("VIP_LevelUpReward", string.Empty, levelUpMsg.m_nVIPLevel.ToString());
+        wndParam.m_rewards = levelUpMsg.m_Rewards;
+        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
+    }
+
+    private void OnGetOpenVipFrom(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetOpenVipFrom openVipFromMsg = (GameMsg_S2C_GetOpenVipFrom)msg;
+        VIPData.Instance.m_nOpenVipFrom = openVipFromMsg.m_nOpenVipFrom;
+    }
+
+    private void OnGetVipExtraReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_RequestVipExtraRewardRes extraRewardMsg = (GameMsg_S2C_RequestVipExtraRewardRes)msg;
+        if (extraRewardMsg.m_nErrorType != 0)
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent("VIP_ExtraRewardError_" + extraRewardMsg.m_nErrorType), null);
+            return;
+        }
+        RewardWndParam wndParam = new RewardWndParam();
+        wndParam.m_str = SystemTips.GetTipsContent("VIP_ExtraReward");
+        wndParam.m_rewards = extraRewardMsg.m_Rewards;
+        UIMgr.ShowUISync(UIFlag.UI_Reward, wndParam);
+    }
+
+    private void OnGetUCVIPStateSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_UCVIPStateSuc stateMsg = (GameMsg_S2C_UCVIPStateSuc)msg;
+        VIPData.Instance.m_bIsUCVIP = true;
+        VIPData.Instance.m_UCVIPRewardStatus = (UCVIPRewardStatus)stateMsg.m_nRewardStatus;
+    }
+
+    private void OnGetUCVIPStateFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_UCVIPStateFail stateFailMsg = (GameMsg_S2C_UCVIPStateFail)msg;
+        VIPData.Instance.m_bIsUCVIP = false;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(stateFailMsg.m_strError), null);
+    }
+
+    private void OnGetUCVIPDetailSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetUCVIPRewardDetailSuc detailMsg = (GameMsg_S2C_GetUCVIPRewardDetailSuc)msg;
+        VIPData.Instance.m_UCVIPRewards = detailMsg.m_Rewards;
+    }
+
+    private void OnGetUCVIPDetailFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetUCVIPRewardDetailFail detailFailMsg = (GameMsg_S2C_GetUCVIPRewardDetailFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(detailFailMsg.m_strError), null);
+    }
+
+    /// <summary>
+    /// The gift claimed is the one the last detail reply listed.
+    /// </summary>
+    private void OnGetUCVIPExpRewardSuc(GameMsgBase msg)
+    {
+        VIPData.Instance.m_UCVIPRewardStatus = UCVIPRewardStatus.HaveReward;
+        RewardWndParam wndParam = new RewardWndParam();
+        wndParam.m_type = RewardWndType.UCVIPReward;
+        wndParam.m_str = SystemTips.GetTipsContent("UCVIP_Reward");
+        wndParam.m_rewards = VIPData.Instance.m_UCVIPRewards;
+        UIMgr.ShowUISync(UIFlag.UI_Reward, wndParam);
+    }
+    #endregion
 }

@@ -3,7 +3,6 @@ public class BackToWorldData {}
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
-public class ThirdData { public class TencentPlatform {} }
 public class eQuestGroupType {}
 public class eQuestRoundType {}
 public class AmusementEventParam_MerryGoRound {}
@@ -14,8 +13,6 @@ public class ConstellationUI_Control {}
 public class CoupleApplyData {}
 public class CoupleApplyResData {}
 public class CoupleInfo {}
-public class FriendInfo {}
-public class FriendUIAcceptData {}
 public class IQuestComplete {}
 public class IQuestReward {}
 public class InviteeData {}
@@ -24,28 +21,22 @@ public class LanternScene {}
 public class LanternStroyWndParam {}
 public class LanternZoneStageBriefInfo {}
 public class LevUpRewardParam {}
-public class NewPlayer {}
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } public PlayerTitle RoleTitle { get; } }
 public class NoviceTeachScene {}
-public class PlayerAttr {}
+public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
 public class QuestGroup {}
 public class RewardWithVipWndParam {}
-public class RewardWndParam {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
 public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
-public class TipInfo {}
 public class WorldScene {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class AllActivityData {}
 public class AmusementData {}
 public class AnimationLoader {}
-public class AnnouncementData {}
 public class CSceneBehaviour {}
 public class ChargeData {}
-public class ChatData {}
-public class ChatMessageType {}
-public class ChatUI_Ctrl {}
-public class ChatUI_HSCtrl {}
 public class ConstellationLobbyData {}
 public class CoolDownData {}
 public class CoupleData {}
@@ -53,8 +44,6 @@ public class DanceGroupMemberPosition {}
 public class DivorceData {}
 public class DivorceUI_Notice {}
 public class FestivalData {}
-public class FriendData {}
-public class FriendRecommendData {}
 public class FunctionAction {}
 public class FunctionSwitch {}
 public class GameSettingData {}
@@ -64,32 +53,25 @@ public class LevelUpRewardData {}
 public class LoadingTipsMgr {}
 public class LobbyUI_Ctrl {}
 public class LuckDrawData {}
-public class MailData {}
 public class MainGame {}
 public class MallGoodsData {}
 public class MallSpecialData {}
 public class MediaPlayerControl {}
 public class MonthCardData {}
-public class MsgBoxConst {}
-public class MsgBoxData {}
 public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
 public class NewGuideData {}
 public class NoticeEventType {}
 public class PlayerBuffData {}
-public class PlayerSetting {}
 public class ProcGuideControl {}
 public class RoomData {}
 public class SceneLoader {}
-public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
 public class StaticData {}
 public class StudioData {}
-public class ThirdPlatformFlag {}
 public class TimeEggData {}
 public class TipsType {}
-public class eLoginResult {}
 public class eQuestType {}
 public class quest_state {}
 namespace QuestEditor.LogicScripts { public class ZZ_Stub1 {} }

@@ -1,0 +1,26 @@
+/// <summary>
+/// One player in a friend list, the black list or a temporary list.
+/// </summary>
+public class FriendInfo
+{
+    public uint m_nRoleID = 0;
+    public string m_strRoleName = string.Empty;
+    public bool m_bIsVIP = false;
+    public ushort m_nVIPLevel = 0;
+
+    /// <summary>
+    /// Cleared when the other player drops this player from his own lists.
+    /// </summary>
+    public byte m_bRelationType = 0;
+
+    /// <summary>
+    /// Also takes FriendMsgOnlineInfo, which carries the same fields.
+    /// </summary>
+    public void SetFriendMsgInfo(FriendMsgInfo info)
+    {
+        m_nRoleID = info.m_nRoleID;
+        m_strRoleName = info.m_strName;
+        m_bIsVIP = info.m_bIsVIP;
+        m_nVIPLevel = info.m_nVIPLevel;
+    }
+}
