@@ -5,6 +5,8 @@ public class CQuestItem {}
 public class QuestItem {}
 public class BackToWorldData {}
 public class ThirdData { public class TencentPlatform {} }
+public class eQuestGroupType {}
+public class eQuestRoundType {}
 public class AmusementEventParam_MerryGoRound {}
 public class AmusementEventParam_PushSwing {}
 public class AmusementEventParam_UnderseaBoat {}
@@ -26,6 +28,9 @@ public class LevUpRewardParam {}
 public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow) { return null; } public void DestroyPlayer() {} public void UnloadVIPEnterRoomEffect() {} }
 public class NoviceTeachScene {}
 public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsBoy { get; set; } public ushort Level { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } public PlayerTitle RoleTitle { get; } }
+public class NoviceTeachScene {}
+public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
 public class QuestGroup {}
 public class NewPlayer { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } }
 public class NoviceTeachScene {}
@@ -37,6 +42,11 @@ public class RoomPlayer {}
 public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
 public class StageScene : UnityEngine.MonoBehaviour {}
 public class TipInfo {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
+public class RoomKickData {}
+public class RoomPlayer {}
+public class StageScene {}
+public class WorldScene {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class WorldScene {}
 public class AllActivityData {}
@@ -51,14 +61,16 @@ public class ChatMessageType {}
 public class ChatUI_Ctrl {}
 public class ChatUI_HSCtrl {}
 public class ConstellationLobbyData { public static bool IsOpen; }
+public class AnimationLoader {}
+public class CSceneBehaviour {}
+public class ChargeData {}
+public class ConstellationLobbyData {}
 public class CoolDownData {}
 public class CoupleData { public static void ClearCoupleCache() {} }
 public class DanceGroupMemberPosition {}
 public class DivorceData { public static void ClearDivorceData() {} }
 public class DivorceUI_Notice {}
 public class FestivalData {}
-public class FriendData {}
-public class FriendRecommendData {}
 public class FunctionAction {}
 public enum FunctionSwitch { LBS }
 public class GameSettingData {}
@@ -67,6 +79,7 @@ public class LanternData {}
 public class LevelUpRewardData {}
 public class LuckDrawData {}
 public class MailData {}
+public class MainGame {}
 public class MallGoodsData {}
 public class MallSpecialData {}
 public class MonthCardData {}
@@ -88,16 +101,17 @@ public class RoomData {}
 public class ProcGuideControl {}
 public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { yield break; } }
 public class ServerSetting {}
+public class ProcGuideControl {}
+public class RoomData {}
+public class SceneLoader {}
 public class ShareData {}
 public class SigninData {}
 public class StaticData { public static ZZ_ItemDataMgr ItemDataMgr; }
 public class ZZ_ItemDataMgr { public CItemInfo GetByID(uint id) { return null; } }
 public class CItemInfo { public string m_strName; }
 public class StudioData {}
-public class ThirdPlatformFlag {}
 public class TimeEggData {}
 public class TipsType {}
-public class eLoginResult {}
 public class eQuestType {}
 public class quest_state {}
 namespace QuestEditor.LogicScripts { public class ZZ_Stub1 {} }
