@@ -80,7 +80,7 @@ public class DivorceScene : MonoBehaviour
                 m_DivorceFSM.FsmVariables.GetFsmString("t").Value = actionDate;                  // 设置时间
                 switch (actionInfo.m_ActionType)
                 {
-                    case (byte)DivorceActionType.Chat:
+                    case (byte)DivorceActionType.DA_Chat:
                         // The chat camera turns on only for the first chat in a run. Every
                         // non-chat action clears m_IsTalking. For example, Chat, Chat, Gift, Chat
                         // sets chatcam to true, false, and then true again.
@@ -108,7 +108,7 @@ public class DivorceScene : MonoBehaviour
                             m_DivorceFSM.FsmVariables.GetFsmString("s2").Value = actionInfo.m_Content;    // 设置对话内容
                         }
                         break;                    
-                    case (byte)DivorceActionType.Gift:
+                    case (byte)DivorceActionType.DA_Gift:
                         m_IsTalking = false;
                         if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                         {
@@ -120,7 +120,7 @@ public class DivorceScene : MonoBehaviour
                             animationEvent = "GiftGirl";
                         }
                         break;
-                    case (byte)DivorceActionType.RequestDivorce:
+                    case (byte)DivorceActionType.DA_RequestDivorce:
                         m_IsTalking = false;
                         if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                         {
@@ -132,7 +132,7 @@ public class DivorceScene : MonoBehaviour
                             animationEvent = "RequestDivorceGirl";
                         }
                         break;
-                    case (byte)DivorceActionType.CancelDivorce:
+                    case (byte)DivorceActionType.DA_CancelDivorce:
                         m_IsTalking = false;
                         if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                         {
@@ -144,7 +144,7 @@ public class DivorceScene : MonoBehaviour
                             animationEvent = "CancelDivorceGirl";
                         }
                         break;
-                    case (byte)DivorceActionType.AgreeDivorce:
+                    case (byte)DivorceActionType.DA_AgreeDivorce:
                         m_IsTalking = false;
                         if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                         {
@@ -156,7 +156,7 @@ public class DivorceScene : MonoBehaviour
                             animationEvent = "AgreeDivorceGirl";
                         }
                         break;
-                    case (byte)DivorceActionType.CompulsoryDivorce:
+                    case (byte)DivorceActionType.DA_CompulsoryDivorce:
                         m_IsTalking = false;
                         if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                         {
@@ -168,8 +168,8 @@ public class DivorceScene : MonoBehaviour
                             animationEvent = "CompulsoryDivorceGirl";
                         }
                         break;
-                    // ThirdMarry and HasThirdMarried send the same MarryWithOther events.
-                    case (byte)DivorceActionType.ThirdMarry:
+                    // DA_MarryWithOther and DA_MarryWithHomosexual send the same MarryWithOther events.
+                    case (byte)DivorceActionType.DA_MarryWithOther:
                         m_IsTalking = false;
                         if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                         {
@@ -181,7 +181,7 @@ public class DivorceScene : MonoBehaviour
                             animationEvent = "MarryWithOtherGirl";
                         }
                         break;
-                    case (byte)DivorceActionType.HasThirdMarried:
+                    case (byte)DivorceActionType.DA_MarryWithHomosexual:
                         m_IsTalking = false;
                         if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                         {
@@ -253,7 +253,7 @@ public class DivorceScene : MonoBehaviour
             // plays on every Animation that received a clip.
             string newName = string.Empty;
 
-            if (actionfo.m_ActionType == (int)DivorceActionType.Chat)
+            if (actionfo.m_ActionType == (int)DivorceActionType.DA_Chat)
             {
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {
@@ -269,7 +269,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "ChatGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.Gift)
+            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_Gift)
             {
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {
@@ -287,7 +287,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "GiftGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.RequestDivorce)
+            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_RequestDivorce)
             {
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {
@@ -303,7 +303,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "RequestDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.CancelDivorce)
+            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_CancelDivorce)
             {
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {
@@ -319,7 +319,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "CancelDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.AgreeDivorce)
+            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_AgreeDivorce)
             {
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {
@@ -335,7 +335,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "AgreeDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.CompulsoryDivorce)
+            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_CompulsoryDivorce)
             {
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {
@@ -353,7 +353,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "CompulsoryDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.ThirdMarry)
+            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_MarryWithOther)
             {
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {
@@ -371,9 +371,9 @@ public class DivorceScene : MonoBehaviour
                     newName = "MarryWithOtherGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.HasThirdMarried)
+            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_MarryWithHomosexual)
             {
-                // This branch loads the same clips and newName as ThirdMarry, so both types send
+                // This branch loads the same clips and newName as DA_MarryWithOther, so both types send
                 // the same event.
                 if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
                 {

@@ -100,7 +100,7 @@ public enum GameMsgType
     MSG_S2C_ChangeName = 20133,
     MSG_S2C_ChangeSignature = 20139,
     MSG_S2C_CheckInFail = 20142,
-    MSG_S2C_DanceGroupInfo = 20165,
+    MSG_S2C_DanceGroupInfo = 6998,
     MSG_S2C_DelGene = 20170,
     MSG_S2C_DivorceChatFail = 20173,
     MSG_S2C_DivorceChatSuc = 20174,

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_DanceGroupAddRecrodsNotify : GameMsgBase
 {
+    public DanceGroupRecordInfo m_Record = new DanceGroupRecordInfo();
+
     public GameMsg_S2C_DanceGroupAddRecrodsNotify() : base((UInt16)GameMsgCode.DanceGroupAddRecrodsNotify)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_DanceGroupAddRecrodsNotify : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_DanceGroupAddRecrodsNotify();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_Record.doDecode(DataIn);
+        return true;
     }
 }

@@ -15,6 +15,7 @@ public class GameMsg_S2C_EnterWeddingPlayer : GameMsgBase
 
     public override bool doDecode(NetReadBuffer DataIn)
     {
+        m_PlayerInfo.doDecode(DataIn);
         return true;
     }
 }

@@ -15,6 +15,7 @@ public class GameMsg_S2C_NotifyRequestEnterDanceGroup : GameMsgBase
 
     public override bool doDecode(NetReadBuffer DataIn)
     {
+        m_ApplyInfo.doDecode(DataIn);
         return true;
     }
 }

@@ -31,7 +31,9 @@ public class GameMsg_S2C_SendDanceGroupInfo : GameMsgBase
         nSize = DataIn.GetUShort();
         for (int i = 0; i < nSize; i++)
         {
-            m_ApplyMemberList.Add(new ApplyMemberInfo());
+            ApplyMemberInfo item = new ApplyMemberInfo();
+            item.doDecode(DataIn);
+            m_ApplyMemberList.Add(item);
         }
         return true;
     }

@@ -908,4 +908,241 @@ public partial class MainLogic : NetMonoBehaviour
         MyWeddingRoomData.SetWeddingPlayerType(result.m_RoleId, result.m_PlayerType);
     }
     #endregion
+
+    #region 婚礼房间与舞团
+    /// <summary>
+    /// The wedding has started: the room moves from the waiting hall into the wedding scene.
+    /// </summary>
+    public static IEnumerator SwitchToWeddingInRoom(byte weddingType)
+    {
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+        AnimationLoader.ClearGuideSceneAnimation();
+        AnimationLoader.ClearRoomSceneAnimation();
+        AnimationLoader.ClearStageSceneAnimation();
+        AnimationLoader.ClearStudioSceneAnimation();
+        AnimationLoader.ClearWeddingOutSceneAnimation();
+
+        itor = SceneLoader.LoadStageScene("WeddingIn_" + weddingType);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        // The room's players are kept across the scene change; they take the wedding look.
+        if (NewPlayer.MainPlayer != null)
+        {
+            NewPlayer.MainPlayer.CurrentStyle = PlayerStyleType.WeddingIn;
+        }
+        foreach (NewPlayer player in MyWeddingRoomData.m_PlayerList.Values)
+        {
+            if (player != null)
+            {
+                player.CurrentStyle = PlayerStyleType.WeddingIn;
+            }
+        }
+
+        itor = UIMgr.ShowUIAsync(UIFlag.UI_WeddingRoom, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        SwitchingControl.HideSwitching();
+    }
+
+    /// <summary>
+    /// Entering a wedding room: its waiting hall is loaded and everyone already in the room enters
+    /// it.
+    /// </summary>
+    public static IEnumerator SwitchToWeddingOutRoom(byte weddingType)
+    {
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+        AnimationLoader.ClearGuideSceneAnimation();
+        AnimationLoader.ClearRoomSceneAnimation();
+        AnimationLoader.ClearStageSceneAnimation();
+        AnimationLoader.ClearStudioSceneAnimation();
+
+        itor = SceneLoader.LoadStageScene("WeddingOut_" + weddingType);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        if (NewPlayer.MainPlayer != null)
+        {
+            NewPlayer.MainPlayer.CurrentStyle = PlayerStyleType.WeddingOut;
+        }
+        WeddingPlayerInfo[] playerInfos = MyWeddingRoomData.m_PlayerInfoList.ToArray();
+        foreach (WeddingPlayerInfo playerInfo in playerInfos)
+        {
+            itor = MyWeddingRoomData.EnterPlayer(playerInfo);
+            while (itor.MoveNext())
+            {
+                yield return null;
+            }
+        }
+
+        itor = UIMgr.ShowUIAsync(UIFlag.UI_WeddingRoom, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        SwitchingControl.HideSwitching();
+    }
+
+    //别人的婚礼身份变了
+    void ChangeWeddingPlayerType(GameMsgBase msg)
+    {
+        GameMsg_S2C_NotifyChangeWeddingPlayerType result = (GameMsg_S2C_NotifyChangeWeddingPlayerType)msg;
+
+        MyWeddingRoomData.SetWeddingPlayerType(result.m_RoleId, result.m_PlayerType);
+    }
+
+    void WeddingRoomStateChange(GameMsgBase msg)
+    {
+        GameMsg_S2C_WeddingRoomStateChanged result = (GameMsg_S2C_WeddingRoomStateChanged)msg;
+
+        MyWeddingRoomData.m_RoomState = result.m_RoomState;
+    }
+
+    //我的舞团信息已全部发来
+    void OnGetMyDanceGroupInfo(GameMsgBase msg)
+    {
+        hasRecMyDanceGroupData = true;
+        if (MyDanceGroupData.HasDanceGroup)
+        {
+            MyDanceGroupData.LoadOverMyDanceInfo++;
+        }
+    }
+
+    //团徽
+    void OnSelectDanceGroupTuanhui(GameMsgBase msg)
+    {
+        GameMsg_S2C_SelectDanceGroupTuanhuiResult ret = (GameMsg_S2C_SelectDanceGroupTuanhuiResult)msg;
+        EDanceGroupBadgeResult result = (EDanceGroupBadgeResult)ret.m_nResult;
+        // Notify is the same change reaching the other members.
+        if (result == EDanceGroupBadgeResult.EDanceGroupBadgeResult_Success
+            || result == EDanceGroupBadgeResult.EDanceGroupBadgeResult_Notify)
+        {
+            MyDanceGroupData.m_MyGroupInfo.m_nBadge = ret.m_nBadge;
+            MyDanceGroupData.m_MyGroupInfo.m_nEffect = ret.m_nEffect;
+            if (NewPlayer.MainPlayer != null && NewPlayer.MainPlayer.RoleTitle != null)
+            {
+                NewPlayer.MainPlayer.RoleTitle.ChangeDanceGroupTuanhuiBadgeAndEffect(ret.m_nBadge, ret.m_nEffect);
+            }
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(result.ToString()), null);
+        }
+    }
+
+    void OnUnlockDanceGroupTuanhui(GameMsgBase msg)
+    {
+        GameMsg_S2C_UnlockDanceGroupTuanhuiResult ret = (GameMsg_S2C_UnlockDanceGroupTuanhuiResult)msg;
+        EDanceGroupBadgeResult result = (EDanceGroupBadgeResult)ret.m_nResult;
+        if (result == EDanceGroupBadgeResult.EDanceGroupBadgeResult_Success
+            || result == EDanceGroupBadgeResult.EDanceGroupBadgeResult_Notify)
+        {
+            if (!MyDanceGroupData.m_MyGroupInfo.m_UnlockEffectList.Contains(ret.m_nEffect))
+            {
+                MyDanceGroupData.m_MyGroupInfo.m_UnlockEffectList.Add(ret.m_nEffect);
+            }
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(result.ToString()), null);
+        }
+    }
+
+    //舞团活动
+    void OnDanceGroupActivityStarGetInfo(GameMsgBase msg)
+    {
+        GameMsg_S2C_DanceGroupActivityStarGetInfoResult ret = (GameMsg_S2C_DanceGroupActivityStarGetInfoResult)msg;
+
+        MyDanceGroupData.m_ActivityInfo = ret.m_ActivityInfo;
+    }
+
+    void OnDanceGroupAcitivityAddPower(GameMsgBase msg)
+    {
+        GameMg_S2C_DanceGroupActivityAddPowerResult ret = (GameMg_S2C_DanceGroupActivityAddPowerResult)msg;
+        if (ret.m_nResult == 0)
+        {
+            MyDanceGroupData.m_ActivityInfo.m_nNormalCount = ret.m_nNormalCount;
+            MyDanceGroupData.m_ActivityInfo.m_nMoneyCount = ret.m_nMoneyCount;
+            MyDanceGroupData.m_ActivityInfo.m_nMCoinCount = ret.m_nMCoinCount;
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(ret.m_strError), null);
+        }
+    }
+
+    //有人给舞团加了能量
+    void DanceGroupActivityAddPowerNotify(GameMsgBase msg)
+    {
+        GameMsg_S2C_DanceGroupActivityStarAddPowerNotify ret = (GameMsg_S2C_DanceGroupActivityStarAddPowerNotify)msg;
+
+        MyDanceGroupData.m_ActivityInfo.m_nPacketDay = ret.m_nPacketDay;
+        MyDanceGroupData.m_ActivityInfo.m_nStarLevel = ret.m_nStarLevel;
+        MyDanceGroupData.m_ActivityInfo.m_nCurrentPowerValue = ret.m_nCurrentPowerValue;
+    }
+
+    void DanceGroupActivityStarOpenPacketResult(GameMsgBase msg)
+    {
+        GameMsg_S2C_DanceGroupActivityStarOpenPacketResult ret = (GameMsg_S2C_DanceGroupActivityStarOpenPacketResult)msg;
+        if (ret.m_nResult == 0)
+        {
+            DanceGroupActivityInfo activityInfo = MyDanceGroupData.m_ActivityInfo;
+            if (!activityInfo.m_openPacketList.Contains(ret.m_nPacketDay))
+            {
+                activityInfo.m_openPacketList.Add(ret.m_nPacketDay);
+            }
+            activityInfo.m_rewardList = ret.m_RewardList;
+
+            RewardWndParam wndParam = new RewardWndParam();
+            wndParam.m_type = RewardWndType.DanceGroupActivityRewardGain;
+            wndParam.m_rewards = ret.m_RewardList;
+            MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(ret.m_strError), null);
+        }
+    }
+
+    //舞团记录
+    void DanceGroupGetRecordsResult(GameMsgBase msg)
+    {
+        GameMsg_S2C_DanceGroupGetRecrodsResult ret = (GameMsg_S2C_DanceGroupGetRecrodsResult)msg;
+
+        MyDanceGroupData.m_RecordList = ret.m_RecordList;
+    }
+
+    void DanceGroupAddRecordsNotify(GameMsgBase msg)
+    {
+        GameMsg_S2C_DanceGroupAddRecrodsNotify ret = (GameMsg_S2C_DanceGroupAddRecrodsNotify)msg;
+
+        MyDanceGroupData.m_RecordList.Add(ret.m_Record);
+    }
+
+    //新的一天: 活动的每日次数重新计
+    void DanceGroupChangeDayNotify(GameMsgBase msg)
+    {
+        MyDanceGroupData.m_ActivityInfo.m_nNormalCount = 0;
+        MyDanceGroupData.m_ActivityInfo.m_nMoneyCount = 0;
+        MyDanceGroupData.m_ActivityInfo.m_nMCoinCount = 0;
+    }
+    #endregion
 }

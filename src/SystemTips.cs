@@ -47,4 +47,9 @@ public static class SystemTips
         }
         return string.Format(text, args);
     }
+
+    public static string GetTipsContent(TipsType type, params string[] args)
+    {
+        return GetTipsContent(type.ToString(), args);
+    }
 }

@@ -48,5 +48,6 @@ public enum UIFlag
     UI_Studio_Create,
     UI_VIP,
     UI_WeddingBlessCard,
+    UI_WeddingRoom,
     UI_World,
 }

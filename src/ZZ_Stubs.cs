@@ -1,5 +1,5 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
-public class BackToWorldData {}
+public class BackToWorldData { public string m_strTips; }
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
@@ -11,9 +11,6 @@ public class AmusementEventParam_PushSwing {}
 public class AmusementEventParam_UnderseaBoat {}
 public class CMallShareActivity {}
 public class ConstellationUI_Control {}
-public class CoupleApplyData {}
-public class CoupleApplyResData {}
-public class CoupleInfo {}
 public class FriendInfo {}
 public class FriendUIAcceptData {}
 public class IQuestComplete {}
@@ -24,12 +21,12 @@ public class LanternScene {}
 public class LanternStroyWndParam {}
 public class LanternZoneStageBriefInfo {}
 public class LevUpRewardParam {}
-public class NewPlayer {}
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public PlayerTitle RoleTitle { get { return null; } } public PlayerStyleType CurrentStyle { get; set; } public bool BodyCreated { get { return false; } } public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow) { return null; } public void DestroyPlayer() {} }
 public class NoviceTeachScene {}
-public class PlayerAttr {}
+public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsBoy { get; set; } public ushort Level { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
 public class QuestGroup {}
 public class RewardWithVipWndParam {}
-public class RewardWndParam {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; public void AddMoney(Money_Type type, uint count) {} }
 public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
@@ -38,9 +35,9 @@ public class WorldScene {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class AllActivityData {}
 public class AmusementData {}
-public class AnimationLoader {}
+public class AnimationLoader { public static void ClearGuideSceneAnimation() {} public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearStudioSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} }
 public class AnnouncementData {}
-public class CSceneBehaviour {}
+public class CSceneBehaviour : UnityEngine.MonoBehaviour { public static CSceneBehaviour Current { get { return null; } } }
 public class ChargeData {}
 public class ChatData {}
 public class ChatMessageType {}
@@ -48,10 +45,6 @@ public class ChatUI_Ctrl {}
 public class ChatUI_HSCtrl {}
 public class ConstellationLobbyData {}
 public class CoolDownData {}
-public class CoupleData {}
-public class DanceGroupMemberPosition {}
-public class DivorceData {}
-public class DivorceUI_Notice {}
 public class FestivalData {}
 public class FriendData {}
 public class FriendRecommendData {}
@@ -65,22 +58,20 @@ public class LoadingTipsMgr {}
 public class LobbyUI_Ctrl {}
 public class LuckDrawData {}
 public class MailData {}
-public class MainGame {}
+public class MainGame : UnityEngine.MonoBehaviour { public static MainGame maingame; }
 public class MallGoodsData {}
 public class MallSpecialData {}
 public class MediaPlayerControl {}
 public class MonthCardData {}
 public class MsgBoxConst {}
-public class MsgBoxData {}
-public class MyDanceGroupData {}
-public class MyWeddingRoomData {}
+public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
 public class NewGuideData {}
 public class NoticeEventType {}
 public class PlayerBuffData {}
 public class PlayerSetting {}
 public class ProcGuideControl {}
 public class RoomData {}
-public class SceneLoader {}
+public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { return null; } }
 public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
@@ -88,7 +79,6 @@ public class StaticData {}
 public class StudioData {}
 public class ThirdPlatformFlag {}
 public class TimeEggData {}
-public class TipsType {}
 public class eLoginResult {}
 public class eQuestType {}
 public class quest_state {}

@@ -1,0 +1,158 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The main player's divorce: the actions so far and the roles of the divorce animation.
+/// </summary>
+public class DivorceData
+{
+    /// <summary>
+    /// True while the divorce animation scene is being set up.
+    /// </summary>
+    public static bool m_IsCreatingRoom = false;
+    /// <summary>
+    /// When nonzero, this role plays the girl whatever its sex.
+    /// </summary>
+    public static uint m_SmallRoleId = 0;
+    public static bool m_NeedThirdPlayer = false;
+    public static DivorcePlayerInfo m_MalePlayer = new DivorcePlayerInfo();
+    public static DivorcePlayerInfo m_FemalePlayer = new DivorcePlayerInfo();
+    public static DivorcePlayerInfo m_ThirdPlayer = new DivorcePlayerInfo();
+    /// <summary>
+    /// The actions the animation plays.
+    /// </summary>
+    public static List<DivorceActionInfo> m_AllDivorceActList = new List<DivorceActionInfo>();
+    /// <summary>
+    /// The actions the divorce window lists.
+    /// </summary>
+    public static List<DivorceActionInfo> m_SubDivorceActList = new List<DivorceActionInfo>();
+
+    public static void AddDivorceActionInfo(GameMsg_S2C_ReciveDivorceAction actionMsg)
+    {
+        m_AllDivorceActList.Add(actionMsg.m_ActInfo);
+        m_SubDivorceActList.Add(actionMsg.m_ActInfo);
+    }
+
+    /// <summary>
+    /// Takes the animation's roles and actions, and makes a player object for each role the
+    /// animation shows.
+    /// </summary>
+    public static void SerializeDivorceAnimationData(DivorceRoomInfo roomInfo)
+    {
+        DestroyAllPlayers();
+
+        m_SmallRoleId = roomInfo.m_nSmallRoleId;
+        m_NeedThirdPlayer = roomInfo.m_bNeedThirdPlayer;
+        m_AllDivorceActList.Clear();
+        m_AllDivorceActList.AddRange(roomInfo.m_ActionList);
+
+        m_MalePlayer = roomInfo.m_MaleInfo;
+        m_MalePlayer.m_Player = CreatePlayer(m_MalePlayer);
+        m_FemalePlayer = roomInfo.m_FemaleInfo;
+        m_FemalePlayer.m_Player = CreatePlayer(m_FemalePlayer);
+        m_ThirdPlayer = roomInfo.m_ThirdInfo;
+        if (m_NeedThirdPlayer)
+        {
+            m_ThirdPlayer.m_Player = CreatePlayer(m_ThirdPlayer);
+        }
+    }
+
+    /// <summary>
+    /// Once the role's body is made, its parts move onto the scene's stand object, which the
+    /// animation plays on.
+    /// </summary>
+    public static IEnumerator ReplacePlayer(DivorcePlayerInfo playerInfo, GameObject standObj, PhysicsType physicsType)
+    {
+        NewPlayer player = playerInfo.m_Player;
+        if (player == null || standObj == null)
+        {
+            yield break;
+        }
+
+        while (!player.BodyCreated)
+        {
+            yield return null;
+            if (playerInfo.m_Player != player)
+            {
+                yield break;
+            }
+        }
+
+        Transform body = player.transform;
+        while (body.childCount > 0)
+        {
+            body.GetChild(0).parent = standObj.transform;
+        }
+    }
+
+    public static IEnumerator DestroyPlayer(DivorcePlayerInfo playerInfo)
+    {
+        if (playerInfo.m_Player != null)
+        {
+            playerInfo.m_Player.DestroyPlayer();
+            playerInfo.m_Player = null;
+            // The object goes at the end of the frame.
+            yield return null;
+        }
+    }
+
+    /// <summary>
+    /// Leaves the divorce animation: its clips are released, the roles go and the world is
+    /// loaded. The divorce itself is kept.
+    /// </summary>
+    public static IEnumerator QuitDivorceRoom()
+    {
+        if (CSceneBehaviour.Current != null)
+        {
+            DivorceScene scene = CSceneBehaviour.Current.gameObject.GetComponent<DivorceScene>();
+            if (scene != null)
+            {
+                scene.ReleaseAllAnimation();
+            }
+        }
+        DestroyAllPlayers();
+
+        BackToWorldData data = new BackToWorldData();
+        data.m_strTips = string.Empty;
+        IEnumerator itor = MainLogic.BackToWorld(UIFlag.UI_World, data);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+    }
+
+    public static void ClearDivorceData()
+    {
+        DestroyAllPlayers();
+        m_SmallRoleId = 0;
+        m_NeedThirdPlayer = false;
+        m_MalePlayer = new DivorcePlayerInfo();
+        m_FemalePlayer = new DivorcePlayerInfo();
+        m_ThirdPlayer = new DivorcePlayerInfo();
+        m_AllDivorceActList.Clear();
+        m_SubDivorceActList.Clear();
+    }
+
+    private static NewPlayer CreatePlayer(DivorcePlayerInfo playerInfo)
+    {
+        PlayerAttr attr = new PlayerAttr();
+        attr.RoleID = playerInfo.m_nRoleID;
+        attr.RoleName = playerInfo.m_strRoleName;
+        attr.IsBoy = playerInfo.m_bIsBoy;
+        return NewPlayer.CreateLogic(attr, true);
+    }
+
+    private static void DestroyAllPlayers()
+    {
+        DivorcePlayerInfo[] players = new DivorcePlayerInfo[] { m_MalePlayer, m_FemalePlayer, m_ThirdPlayer };
+        foreach (DivorcePlayerInfo playerInfo in players)
+        {
+            if (playerInfo.m_Player != null)
+            {
+                playerInfo.m_Player.DestroyPlayer();
+                playerInfo.m_Player = null;
+            }
+        }
+    }
+}
