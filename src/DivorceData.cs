@@ -79,10 +79,18 @@ public class DivorceData
             }
         }
 
+        // Each part keeps its place relative to the body, now relative to the stand.
         Transform body = player.transform;
         while (body.childCount > 0)
         {
-            body.GetChild(0).parent = standObj.transform;
+            Transform part = body.GetChild(0);
+            Vector3 localPos = part.localPosition;
+            Quaternion localRot = part.localRotation;
+            Vector3 localScale = part.localScale;
+            part.parent = standObj.transform;
+            part.localPosition = localPos;
+            part.localRotation = localRot;
+            part.localScale = localScale;
         }
     }
 
