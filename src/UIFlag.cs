@@ -49,5 +49,6 @@ public enum UIFlag
     UI_Studio_Create,
     UI_VIP,
     UI_WeddingBlessCard,
+    UI_WeddingRoom,
     UI_World,
 }

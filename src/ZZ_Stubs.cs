@@ -1,5 +1,6 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
 public class BackToWorldData { public string m_strTips = string.Empty; public uint m_nRoleID; public string m_strRoleName; public bool m_bIsVIP; public ushort m_nVIPLevel; public ISecondFlagToWorld m_SecondFlagToWorld; }
+public class BackToWorldData { public string m_strTips; }
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
@@ -12,9 +13,6 @@ public class AmusementEventParam_PushSwing {}
 public class AmusementEventParam_UnderseaBoat {}
 public class CMallShareActivity {}
 public class ConstellationUI_Control {}
-public class CoupleApplyData {}
-public class CoupleApplyResData {}
-public class CoupleInfo {}
 public class FriendInfo {}
 public class FriendUIAcceptData {}
 public class InviteeData {}
@@ -31,6 +29,9 @@ public class PlayerAttr { public uint RoleID { get; set; } public string RoleNam
 public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } public PlayerTitle RoleTitle { get; } }
 public class NoviceTeachScene {}
 public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public PlayerTitle RoleTitle { get { return null; } } public PlayerStyleType CurrentStyle { get; set; } public bool BodyCreated { get { return false; } } public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow) { return null; } public void DestroyPlayer() {} }
+public class NoviceTeachScene {}
+public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsBoy { get; set; } public ushort Level { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
 public class QuestGroup {}
 public class NewPlayer { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } }
 public class NoviceTeachScene {}
@@ -53,6 +54,8 @@ public class AllActivityData {}
 public class AmusementData {}
 public class AnnouncementData {}
 public class AnimationLoader { public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearGuideSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} public static void ClearStudioSceneAnimation() {} }
+public class AnnouncementData {}
+public class AnimationLoader { public static void ClearGuideSceneAnimation() {} public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearStudioSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} }
 public class AnnouncementData {}
 public class CSceneBehaviour : UnityEngine.MonoBehaviour { public static CSceneBehaviour Current { get { return null; } } }
 public class ChargeData {}
@@ -79,7 +82,7 @@ public class LanternData {}
 public class LevelUpRewardData {}
 public class LuckDrawData {}
 public class MailData {}
-public class MainGame {}
+public class MainGame : UnityEngine.MonoBehaviour { public static MainGame maingame; }
 public class MallGoodsData {}
 public class MallSpecialData {}
 public class MonthCardData {}
@@ -95,6 +98,9 @@ public class MsgBoxConst {}
 public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
 public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
+public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
+public class NewGuideData {}
+public class NoticeEventType {}
 public class PlayerBuffData {}
 public class PlayerSetting {}
 public class RoomData {}
@@ -104,6 +110,8 @@ public class ServerSetting {}
 public class ProcGuideControl {}
 public class RoomData {}
 public class SceneLoader {}
+public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { return null; } }
+public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
 public class StaticData { public static ZZ_ItemDataMgr ItemDataMgr; }
@@ -112,6 +120,7 @@ public class CItemInfo { public string m_strName; }
 public class StudioData {}
 public class TimeEggData {}
 public class TipsType {}
+public class eLoginResult {}
 public class eQuestType {}
 public class quest_state {}
 namespace QuestEditor.LogicScripts { public class ZZ_Stub1 {} }
