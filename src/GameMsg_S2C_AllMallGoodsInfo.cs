@@ -4,6 +4,7 @@ public class GameMsg_S2C_AllMallGoodsInfo : GameMsgBase
 {
     public ushort m_CurrentIndex = 0;
     public ushort m_Total = 0;
+    public XQHashtable aGoodMap = new XQHashtable();
 
     public GameMsg_S2C_AllMallGoodsInfo() : base((UInt16)GameMsgCode.AllMallGoodsInfo)
     {
@@ -18,6 +19,14 @@ public class GameMsg_S2C_AllMallGoodsInfo : GameMsgBase
     {
         m_CurrentIndex = DataIn.GetUShort();
         m_Total = DataIn.GetUShort();
+        aGoodMap.Clear();
+        UInt16 nSize = DataIn.GetUShort();
+        for (int i = 0; i < nSize; i++)
+        {
+            MallGood item = new MallGood();
+            item.doDecode(DataIn);
+            aGoodMap[item.m_nType] = item;
+        }
         return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_EnterAmusementPlayer : GameMsgBase
 {
+    public PlayerInfo m_PlayerInfo = new PlayerInfo();
+
     public GameMsg_S2C_EnterAmusementPlayer() : base((UInt16)GameMsgCode.ResEnterAmusementPlayer)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_EnterAmusementPlayer : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_EnterAmusementPlayer();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_PlayerInfo.doDecode(DataIn);
+        return true;
     }
 }

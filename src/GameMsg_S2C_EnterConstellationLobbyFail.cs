@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_EnterConstellationLobbyFail : GameMsgBase
 {
+    public string m_strError = string.Empty;
+
     public GameMsg_S2C_EnterConstellationLobbyFail() : base((UInt16)GameMsgCode.ResEnterConstellationLobbyFail)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_EnterConstellationLobbyFail : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_EnterConstellationLobbyFail();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_strError = DataIn.GetPerfixString();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_RequestEncounterMatchSuc : GameMsgBase
 {
+    public PlayerInfo m_PartnerInfo = new PlayerInfo();
+
     public GameMsg_S2C_RequestEncounterMatchSuc() : base((UInt16)GameMsgCode.ResRequestEncounterSuc)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_RequestEncounterMatchSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_RequestEncounterMatchSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_PartnerInfo.doDecode(DataIn);
+        return true;
     }
 }

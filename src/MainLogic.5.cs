@@ -827,4 +827,173 @@ public partial class MainLogic : NetMonoBehaviour
         }
     }
     #endregion
+
+    #region 乐园、星座配对、时光蛋车、邂逅
+
+    private void OnEnterAmusementRoom(GameMsgBase msg)
+    {
+        GameMsg_S2C_RequestCreateAmusementRoomSuc roomMsg = (GameMsg_S2C_RequestCreateAmusementRoomSuc)msg;
+        AmusementData.Serialize(roomMsg);
+        MainGame.maingame.StartCoroutine(SwitchToAmusement());
+    }
+    private void OnQuitAmusementRoom(GameMsgBase msg)
+    {
+        AmusementData.DestroyRoom();
+
+        BackToWorldData data = new BackToWorldData();
+        data.m_strTips = string.Empty;
+        MainGame.maingame.StartCoroutine(BackToWorld(UIFlag.UI_World, data));
+    }
+    private void OnPlayerEnterAmusement(GameMsgBase msg)
+    {
+        GameMsg_S2C_EnterAmusementPlayer enterMsg = (GameMsg_S2C_EnterAmusementPlayer)msg;
+        AmusementData.EnterPlayer(enterMsg.m_PlayerInfo);
+    }
+    private void OnPlayerQuitAmusement(GameMsgBase msg)
+    {
+        GameMsg_S2C_QuitAmusementPlayer quitMsg = (GameMsg_S2C_QuitAmusementPlayer)msg;
+        AmusementData.QuitPlayer(quitMsg.m_nRoleID);
+    }
+    private void OnChangeAmusementInfo(GameMsgBase msg)
+    {
+        GameMsg_S2C_ChangeAmusementRoomInfoSuc infoMsg = (GameMsg_S2C_ChangeAmusementRoomInfoSuc)msg;
+        AmusementData.ChangeRoomInfo(infoMsg.m_strRoomName, infoMsg.m_strRoomPwd);
+    }
+    private void OnChangeAmusementHost(GameMsgBase msg)
+    {
+        GameMsg_S2C_ChangeAmusementRoomHostSuc hostMsg = (GameMsg_S2C_ChangeAmusementRoomHostSuc)msg;
+        AmusementData.m_HostID = hostMsg.m_nHostID;
+    }
+    private void OnBeInvitedAmusement(GameMsgBase msg)
+    {
+        GameMsg_S2C_AmusementInviteNotice inviteMsg = (GameMsg_S2C_AmusementInviteNotice)msg;
+        AmusementData.m_InviterID = inviteMsg.m_nInviterID;
+        AmusementData.m_InviterName = inviteMsg.m_strInviterName;
+        AmusementData.m_InviteRoomID = inviteMsg.m_nRoomID;
+    }
+    private void OnResponseInvitFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_AmusementInviteResponseFail failMsg = (GameMsg_S2C_AmusementInviteResponseFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(failMsg.m_strError), null);
+    }
+    private void OnDoActionSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_DoAmusementActionSuc actionMsg = (GameMsg_S2C_DoAmusementActionSuc)msg;
+        AmusementData.DoAction(actionMsg.m_nRoleID, actionMsg.m_nPartnerID, actionMsg.m_nAction);
+    }
+    private void OnAmusementEvent(GameMsgBase msg)
+    {
+        GameMsg_S2C_AmusementEventNotic eventMsg = (GameMsg_S2C_AmusementEventNotic)msg;
+        if (eventMsg.m_EventParam != null)
+        {
+            AmusementData.AddEvent(eventMsg.m_nEventType, eventMsg.m_EventParam);
+        }
+    }
+
+    /// <summary>
+    /// Loads the room's scene and window. The constellation room keeps the switching screen up:
+    /// Update lifts it when everyone is in, or when the wait runs out.
+    /// </summary>
+    public static IEnumerator SwitchToAmusement()
+    {
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+
+        itor = SceneLoader.LoadStageScene(AmusementData.m_RoomType == 2 ? "Constellation" : "Amusement");
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        itor = UIMgr.ShowUIAsync(UIFlag.UI_AmusementRoom, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        AmusementData.m_ReadyPrepareRoom = true;
+        if (!AmusementData.m_ConstellationFirstEnter)
+        {
+            SwitchingControl.HideSwitching();
+        }
+    }
+
+    private void OnQueryTimeEggReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_QueryTimeEggReward rewardMsg = (GameMsg_S2C_QueryTimeEggReward)msg;
+        TimeEggData.RemoveTimeEgg(rewardMsg.m_nEggID);
+
+        RewardWndParam wndParam = new RewardWndParam();
+        wndParam.m_str = SystemTips.GetTipsContent("TimeEgg_RewardTitle");
+        wndParam.m_PlayAni = true;
+        wndParam.m_rewards = rewardMsg.m_RewardList;
+        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
+    }
+    private void OnSyncRoleTimeEggInfo(GameMsgBase msg)
+    {
+        GameMsg_S2C_SyncRoleTimeEggInfo syncMsg = (GameMsg_S2C_SyncRoleTimeEggInfo)msg;
+        TimeEggData.Serialize(syncMsg.m_TimeEggList);
+    }
+
+    private void OnGetConstellationMathInfoRes(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetConstellationMatchInfoRes infoMsg = (GameMsg_S2C_GetConstellationMatchInfoRes)msg;
+        ConstellationLobbyData.IsOpen = infoMsg.m_bIsOpen;
+        ConstellationLobbyData.LeftOpenTime = infoMsg.m_nLeftOpenTime;
+
+        if (CSceneBehaviour.Current != null)
+        {
+            WorldScene comp = CSceneBehaviour.Current.gameObject.GetComponent<WorldScene>();
+            if (comp != null)
+            {
+                comp.SetConstellationBuildEffect();
+            }
+        }
+    }
+    private void OnTryEnterConstellationLobbySuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_EnterConstellationLobbySuc enterMsg = (GameMsg_S2C_EnterConstellationLobbySuc)msg;
+        ConstellationLobbyData.IsOpen = true;
+        ConstellationLobbyData.LeftOpenTime = enterMsg.m_nLeftOpenTime;
+        UIMgr.ShowUISync(UIFlag.UI_Constellation, null);
+    }
+    private void OnTryEnterConstellationFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_EnterConstellationLobbyFail failMsg = (GameMsg_S2C_EnterConstellationLobbyFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(failMsg.m_strError), null);
+    }
+    private void OnConstellationMatchSuc(GameMsgBase msg)
+    {
+        // The constellation room the match leads to comes next, as an amusement room.
+        UIMgr.HideUI(UIFlag.UI_Constellation);
+    }
+
+    private void OnEnterEncounterSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_RequestEncounterMatchSuc matchMsg = (GameMsg_S2C_RequestEncounterMatchSuc)msg;
+        AmusementData.m_EncounterPartner = matchMsg.m_PartnerInfo;
+        AmusementData.m_EncounterPhotoTaken = false;
+    }
+    private void OnEncounterTakePhotoSuc(GameMsgBase msg)
+    {
+        AmusementData.m_EncounterPhotoTaken = true;
+    }
+    private void OnGetEncounterReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetEncounterReward rewardMsg = (GameMsg_S2C_GetEncounterReward)msg;
+        AmusementData.m_EncounterPartner = null;
+        AmusementData.m_EncounterPhotoTaken = false;
+
+        RewardWndParam wndParam = new RewardWndParam();
+        wndParam.m_str = SystemTips.GetTipsContent("Encounter_RewardTitle");
+        wndParam.m_PlayAni = true;
+        wndParam.m_rewards = rewardMsg.m_RewardList;
+        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
+    }
+
+    #endregion
 }

@@ -9,6 +9,7 @@ public enum UIFlag
     UI_AskForBy,
     UI_ChangeConstellation,
     UI_Chat,
+    UI_Constellation,
     UI_Couple_Accept,
     UI_Couple_AppRes,
     UI_Couple_Info,

@@ -16,6 +16,7 @@ public static class UIWndLoader
     /// </summary>
     private static Dictionary<UIFlag, string> s_WndClasses = new Dictionary<UIFlag, string>
     {
+        { UIFlag.UI_Constellation, "ConstellationUI_Control" },
         { UIFlag.UI_Couple_Remind, "PersonalBoard_CoupleRemind" },
         { UIFlag.UI_Divorce, "DivorceUI_Control" },
         { UIFlag.UI_Mall, "UIMallControl" },
