@@ -1,6 +1,7 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
 public class BackToWorldData { public string m_strTips = string.Empty; public uint m_nRoleID; public string m_strRoleName; public bool m_bIsVIP; public ushort m_nVIPLevel; public ISecondFlagToWorld m_SecondFlagToWorld; }
 public class BackToWorldData { public string m_strTips; }
+public class BackToWorldData { public string m_strTips = string.Empty; }
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
@@ -8,11 +9,11 @@ public class BackToWorldData {}
 public class ThirdData { public class TencentPlatform {} }
 public class eQuestGroupType {}
 public class eQuestRoundType {}
-public class AmusementEventParam_MerryGoRound {}
-public class AmusementEventParam_PushSwing {}
-public class AmusementEventParam_UnderseaBoat {}
 public class CMallShareActivity {}
 public class ConstellationUI_Control {}
+public class CoupleApplyData {}
+public class CoupleApplyResData {}
+public class CoupleInfo {}
 public class FriendInfo {}
 public class FriendUIAcceptData {}
 public class InviteeData {}
@@ -32,6 +33,9 @@ public class PlayerAttr { public uint RoleID { get; set; } public string RoleNam
 public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public PlayerTitle RoleTitle { get { return null; } } public PlayerStyleType CurrentStyle { get; set; } public bool BodyCreated { get { return false; } } public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow) { return null; } public void DestroyPlayer() {} }
 public class NoviceTeachScene {}
 public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsBoy { get; set; } public ushort Level { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public bool BodyCreated { get { return false; } } public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow) { return null; } public void DestroyPlayer() {} }
+public class NoviceTeachScene {}
+public class PlayerAttr { public uint RoleID { get; set; } public string RoleName { get; set; } public bool IsBoy { get; set; } public ushort Level { get; set; } public bool IsVIP { get; set; } public ushort VIPLevel { get; set; } }
 public class QuestGroup {}
 public class NewPlayer { public static NewPlayer MainPlayer { get; } public PlayerAttr RoleAttr { get; } }
 public class NoviceTeachScene {}
@@ -48,6 +52,12 @@ public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
 public class WorldScene {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; }
+public class RoomKickData {}
+public class RoomPlayer {}
+public class StageScene {}
+public class TipInfo {}
+public class WorldScene : UnityEngine.MonoBehaviour { public void SetConstellationBuildEffect() {} }
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class WorldScene {}
 public class AllActivityData {}
@@ -56,6 +66,8 @@ public class AnnouncementData {}
 public class AnimationLoader { public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearGuideSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} public static void ClearStudioSceneAnimation() {} }
 public class AnnouncementData {}
 public class AnimationLoader { public static void ClearGuideSceneAnimation() {} public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearStudioSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} }
+public class AnnouncementData {}
+public class AnimationLoader {}
 public class AnnouncementData {}
 public class CSceneBehaviour : UnityEngine.MonoBehaviour { public static CSceneBehaviour Current { get { return null; } } }
 public class ChargeData {}
@@ -95,6 +107,9 @@ public class MallSpecialData {}
 public class MediaPlayerControl { public static void StopMusic() {} }
 public class MonthCardData {}
 public class MsgBoxConst {}
+public class MediaPlayerControl {}
+public class MonthCardData {}
+public class MsgBoxConst {}
 public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
 public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
@@ -111,6 +126,7 @@ public class ProcGuideControl {}
 public class RoomData {}
 public class SceneLoader {}
 public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { return null; } }
+public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { yield break; } }
 public class ServerSetting {}
 public class ShareData {}
 public class SigninData {}
@@ -119,6 +135,7 @@ public class ZZ_ItemDataMgr { public CItemInfo GetByID(uint id) { return null; }
 public class CItemInfo { public string m_strName; }
 public class StudioData {}
 public class TimeEggData {}
+public class ThirdPlatformFlag {}
 public class TipsType {}
 public class eLoginResult {}
 public class eQuestType {}
