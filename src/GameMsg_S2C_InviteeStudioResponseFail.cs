@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_InviteeStudioResponseFail : GameMsgBase
 {
+    public byte m_ErrorType = 0;
+
     public GameMsg_S2C_InviteeStudioResponseFail() : base((UInt16)GameMsgCode.InviteeStudioResponseFail)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_InviteeStudioResponseFail : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_InviteeStudioResponseFail();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_ErrorType = DataIn.GetByte();
+        return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_UpdateCoolDown : GameMsgBase
 {
+    public ItemCoolDown m_ItemCoolDown = new ItemCoolDown();
+
     public GameMsg_S2C_UpdateCoolDown() : base((UInt16)GameMsgCode.RefreshCoolDown)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_UpdateCoolDown : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_UpdateCoolDown();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_ItemCoolDown.doDecode(DataIn);
+        return true;
     }
 }

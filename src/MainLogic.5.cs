@@ -827,4 +827,205 @@ public partial class MainLogic : NetMonoBehaviour
         }
     }
     #endregion
+
+    #region studio, cloth groups and items
+
+    private void OnEnterStudioSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_EnterStudioSuc enterMsg = (GameMsg_S2C_EnterStudioSuc)msg;
+        StudioData.SerializeStudioData(enterMsg);
+        MainGame.maingame.StartCoroutine(SwitchToStudio());
+    }
+    private void OnQuitStudioSuc(GameMsgBase msg)
+    {
+        StudioData.ClearStudioData();
+        BackToWorldData data = new BackToWorldData();
+        data.m_strTips = string.Empty;
+        MainGame.maingame.StartCoroutine(BackToWorld(UIFlag.UI_Studio_Create, data));
+    }
+    private void OnStudioCloseNotification(GameMsgBase msg)
+    {
+        GameMsg_S2C_StudioClosedNotification closeMsg = (GameMsg_S2C_StudioClosedNotification)msg;
+        // The studio create window also gets this notice while the player is outside the studio;
+        // only a player inside is taken back to the world, and told why.
+        if (StudioData.m_StudioId > 0)
+        {
+            StudioData.ClearStudioData();
+            BackToWorldData data = new BackToWorldData();
+            data.m_strTips = "Studio_Closed_" + ((StudioCloseType)closeMsg.m_CloseType).ToString();
+            MainGame.maingame.StartCoroutine(BackToWorld(UIFlag.UI_Studio_Create, data));
+        }
+    }
+    private void OnInviteeStudioNotice(GameMsgBase msg)
+    {
+        GameMsg_S2C_InviteeStudioNotice noticeMsg = (GameMsg_S2C_InviteeStudioNotice)msg;
+        // As with room and lantern invitations, one from a blacklisted player is dropped.
+        if (!FriendData.IsInBlackList(noticeMsg.m_InviterId))
+        {
+            StudioData.m_Invitation = noticeMsg;
+        }
+    }
+    private void OnStudioChangeStateSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_StudioChangeStateSuc sucMsg = (GameMsg_S2C_StudioChangeStateSuc)msg;
+        StudioData.StudioState = (StudioState)sucMsg.m_StudioState;
+    }
+    private void OnNotifyChangeStudioState(GameMsgBase msg)
+    {
+        GameMsg_S2C_NotifyChangeStudioState notifyMsg = (GameMsg_S2C_NotifyChangeStudioState)msg;
+        StudioData.StudioState = (StudioState)notifyMsg.m_StudioState;
+    }
+    private void OnNotifyStudioPlayerState(GameMsgBase msg)
+    {
+        GameMsg_S2C_NotifyStudioPlayerState notifyMsg = (GameMsg_S2C_NotifyStudioPlayerState)msg;
+        StudioData.SetPlayerState(notifyMsg.m_RoleId, notifyMsg.m_State);
+    }
+    private void OnNotifyStudioSoonClose(GameMsgBase msg)
+    {
+        GameMsg_S2C_NotifyStudioSoonClose notifyMsg = (GameMsg_S2C_NotifyStudioSoonClose)msg;
+        StudioData.m_StudioTimeRemain = notifyMsg.m_Time;
+    }
+    private void OnQuitStudioPlayer(GameMsgBase msg)
+    {
+        GameMsg_S2C_QuitStudioPlayer quitMsg = (GameMsg_S2C_QuitStudioPlayer)msg;
+        StudioData.QuitPlayer(quitMsg.m_QuitPlayerId);
+    }
+    private void OnChangeMovementSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_ChangeMovementSuc sucMsg = (GameMsg_S2C_ChangeMovementSuc)msg;
+        StudioData.AddGroupAction(sucMsg.m_bMovementID);
+    }
+    private void OnInViteeResponseFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_InviteeStudioResponseFail failMsg = (GameMsg_S2C_InviteeStudioResponseFail)msg;
+        string name = "Studio_InviteeResponseFail_" + ((StudioInviteeResponseError)failMsg.m_ErrorType).ToString();
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(name), null);
+    }
+    private void OnRenewSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_StudioRenewSuc sucMsg = (GameMsg_S2C_StudioRenewSuc)msg;
+        StudioData.m_StudioTimeRemain = sucMsg.m_TimeRemain;
+    }
+    private void OnEnterStudioPlayer(GameMsgBase msg)
+    {
+        GameMsg_S2C_EnterStudioPlayer enterMsg = (GameMsg_S2C_EnterStudioPlayer)msg;
+        StudioData.EnterPlayer(enterMsg.m_PlayerInfo);
+    }
+    /// <summary>
+    /// Switching screen, UI teardown, animation cache release, the studio scene, the main player's
+    /// studio style, the studio window, then the switching screen is hidden.
+    /// </summary>
+    public static IEnumerator SwitchToStudio()
+    {
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+        AnimationLoader.ClearRoomSceneAnimation();
+        AnimationLoader.ClearStageSceneAnimation();
+        AnimationLoader.ClearGuideSceneAnimation();
+        AnimationLoader.ClearWeddingOutSceneAnimation();
+
+        itor = SceneLoader.LoadStageScene("Studio");
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        if (NewPlayer.MainPlayer != null)
+        {
+            NewPlayer.MainPlayer.CurrentStyle = PlayerStyleType.Studio;
+        }
+
+        itor = UIMgr.ShowUIAsync(UIFlag.UI_Studio, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        SwitchingControl.HideSwitching();
+    }
+    private void OnGetClothGroups(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetClothGroups groupsMsg = (GameMsg_S2C_GetClothGroups)msg;
+        ClothGroupData.SerializeClothGroups(groupsMsg.m_SelectedGroupId, groupsMsg.m_ClothGroups);
+    }
+    private void OnSelectClothGroup(GameMsgBase msg)
+    {
+        GameMsg_S2C_SelectClothGroupRes resMsg = (GameMsg_S2C_SelectClothGroupRes)msg;
+        if (string.IsNullOrEmpty(resMsg.m_strError))
+        {
+            ClothGroupData.m_SelectedGroupId = resMsg.m_GroupId;
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(resMsg.m_strError), null);
+        }
+    }
+    private void OnUpdateClothGroup(GameMsgBase msg)
+    {
+        GameMsg_S2C_UpdateClothGroupRes resMsg = (GameMsg_S2C_UpdateClothGroupRes)msg;
+        if (string.IsNullOrEmpty(resMsg.m_strError))
+        {
+            ClothGroupData.UpdateClothGroup(resMsg.m_ClothGroup);
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(resMsg.m_strError), null);
+        }
+    }
+    private void OnUpdateClothGroupName(GameMsgBase msg)
+    {
+        GameMsg_S2C_UpdateClothGroupNameRes resMsg = (GameMsg_S2C_UpdateClothGroupNameRes)msg;
+        if (string.IsNullOrEmpty(resMsg.m_strError))
+        {
+            ClothGroupData.UpdateClothGroupName(resMsg.m_GroupId, resMsg.m_GroupName);
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(resMsg.m_strError), null);
+        }
+    }
+    private void OnChangeEquipItemFail(GameMsgBase msg)
+    {
+        GameMSG_S2C_ChangeEquipItemFail failMsg = (GameMSG_S2C_ChangeEquipItemFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(failMsg.m_strError), null);
+    }
+    private void OnOpenBoxResult(GameMsgBase msg)
+    {
+        GameMSG_S2C_OpenBoxResult resMsg = (GameMSG_S2C_OpenBoxResult)msg;
+        if (string.IsNullOrEmpty(resMsg.m_strError))
+        {
+            RewardWndParam wndParam = new RewardWndParam();
+            wndParam.m_type = RewardWndType.OpenBox;
+            wndParam.m_PlayAni = true;
+            wndParam.AddMoney(Money_Type.GoldCoin, (UInt32)resMsg.m_nMoney);
+            wndParam.m_rewards = resMsg.m_RewardList;
+            UIMgr.ShowUISync(UIFlag.UI_Reward, wndParam);
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(resMsg.m_strError), null);
+        }
+    }
+    private void OnOpenPackageResult(GameMsgBase msg)
+    {
+        GameMSG_S2C_OpenPackageResult resMsg = (GameMSG_S2C_OpenPackageResult)msg;
+        if (string.IsNullOrEmpty(resMsg.m_strError))
+        {
+            RewardWndParam wndParam = new RewardWndParam();
+            wndParam.m_type = RewardWndType.OpenPackage;
+            wndParam.m_PlayAni = true;
+            wndParam.AddMoney(Money_Type.GoldCoin, (UInt32)resMsg.m_nMoney);
+            wndParam.m_rewards = resMsg.m_RewardList;
+            UIMgr.ShowUISync(UIFlag.UI_Reward, wndParam);
+        }
+        else
+        {
+            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(resMsg.m_strError), null);
+        }
+    }
+
+    #endregion
 }

@@ -45,6 +45,7 @@ public enum UIFlag
     UI_RewardWithVip,
     UI_Room,
     UI_RoomKick,
+    UI_Studio,
     UI_Studio_Create,
     UI_VIP,
     UI_WeddingBlessCard,

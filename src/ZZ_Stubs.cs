@@ -1,5 +1,5 @@
 // Temporary stand-ins for the missing types while the MainLogic issue is split between helpers; dropped at merge.
-public class BackToWorldData {}
+public class BackToWorldData { public string m_strTips = string.Empty; }
 public class CQuestDocNew {}
 public class CQuestItem {}
 public class QuestItem {}
@@ -19,17 +19,10 @@ public class FriendUIAcceptData {}
 public class IQuestComplete {}
 public class IQuestReward {}
 public class InviteeData {}
-public class LanternInviteData {}
-public class LanternScene {}
-public class LanternStroyWndParam {}
-public class LanternZoneStageBriefInfo {}
-public class LevUpRewardParam {}
-public class NewPlayer {}
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public PlayerStyleType CurrentStyle { get; set; } public bool IsToShow { get; set; } }
 public class NoviceTeachScene {}
-public class PlayerAttr {}
+public class PlayerAttr { public uint RoleID { get; set; } }
 public class QuestGroup {}
-public class RewardWithVipWndParam {}
-public class RewardWndParam {}
 public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
@@ -38,7 +31,7 @@ public class WorldScene {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
 public class AllActivityData {}
 public class AmusementData {}
-public class AnimationLoader {}
+public class AnimationLoader { public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearGuideSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} public static void ClearStudioSceneAnimation() {} }
 public class AnnouncementData {}
 public class CSceneBehaviour {}
 public class ChargeData {}
@@ -47,25 +40,22 @@ public class ChatMessageType {}
 public class ChatUI_Ctrl {}
 public class ChatUI_HSCtrl {}
 public class ConstellationLobbyData {}
-public class CoolDownData {}
 public class CoupleData {}
 public class DanceGroupMemberPosition {}
 public class DivorceData {}
 public class DivorceUI_Notice {}
 public class FestivalData {}
-public class FriendData {}
+public class FriendData { public static bool IsInBlackList(uint roleId) { return false; } }
 public class FriendRecommendData {}
 public class FunctionAction {}
 public class FunctionSwitch {}
 public class GameSettingData {}
 public class GuideArrowControl {}
-public class LanternData {}
-public class LevelUpRewardData {}
 public class LoadingTipsMgr {}
 public class LobbyUI_Ctrl {}
 public class LuckDrawData {}
 public class MailData {}
-public class MainGame {}
+public class MainGame : UnityEngine.MonoBehaviour { public static MainGame maingame; }
 public class MallGoodsData {}
 public class MallSpecialData {}
 public class MediaPlayerControl {}
@@ -76,16 +66,13 @@ public class MyDanceGroupData {}
 public class MyWeddingRoomData {}
 public class NewGuideData {}
 public class NoticeEventType {}
-public class PlayerBuffData {}
 public class PlayerSetting {}
 public class ProcGuideControl {}
 public class RoomData {}
-public class SceneLoader {}
+public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { yield break; } }
 public class ServerSetting {}
-public class ShareData {}
 public class SigninData {}
 public class StaticData {}
-public class StudioData {}
 public class ThirdPlatformFlag {}
 public class TimeEggData {}
 public class TipsType {}
