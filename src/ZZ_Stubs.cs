@@ -53,6 +53,11 @@ public class RoomPlayer {}
 public class StageScene {}
 public class WorldScene {}
 public class RewardWndParam { public RewardWndType m_type; public string m_str; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards; }
+public class InviteeData {}
+public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer MainPlayer { get { return null; } } public PlayerAttr RoleAttr { get { return null; } } public PlayerStyleType CurrentStyle { get; set; } public bool IsToShow { get; set; } }
+public class NoviceTeachScene {}
+public class PlayerAttr { public uint RoleID { get; set; } }
+public class QuestGroup {}
 public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
@@ -68,6 +73,7 @@ public class AnnouncementData {}
 public class AnimationLoader { public static void ClearGuideSceneAnimation() {} public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearStudioSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} }
 public class AnnouncementData {}
 public class AnimationLoader {}
+public class AnimationLoader { public static void ClearRoomSceneAnimation() {} public static void ClearStageSceneAnimation() {} public static void ClearGuideSceneAnimation() {} public static void ClearWeddingOutSceneAnimation() {} public static void ClearStudioSceneAnimation() {} }
 public class AnnouncementData {}
 public class CSceneBehaviour : UnityEngine.MonoBehaviour { public static CSceneBehaviour Current { get { return null; } } }
 public class ChargeData {}
@@ -82,16 +88,22 @@ public class ChargeData {}
 public class ConstellationLobbyData {}
 public class CoolDownData {}
 public class CoupleData { public static void ClearCoupleCache() {} }
+public class CoupleData {}
 public class DanceGroupMemberPosition {}
 public class DivorceData { public static void ClearDivorceData() {} }
 public class DivorceUI_Notice {}
 public class FestivalData {}
+public class FriendData { public static bool IsInBlackList(uint roleId) { return false; } }
+public class FriendRecommendData {}
 public class FunctionAction {}
 public enum FunctionSwitch { LBS }
 public class GameSettingData {}
 public class GuideArrowControl { public static void DettachGuideArrow() {} }
 public class LanternData {}
 public class LevelUpRewardData {}
+public class GuideArrowControl {}
+public class LoadingTipsMgr {}
+public class LobbyUI_Ctrl {}
 public class LuckDrawData {}
 public class MailData {}
 public class MainGame : UnityEngine.MonoBehaviour { public static MainGame maingame; }
@@ -116,7 +128,6 @@ public class MyWeddingRoomData {}
 public class MsgBoxData { public static void AddMsg(MsgBoxInfoType type, UIFlag flag, object data, string title) {} }
 public class NewGuideData {}
 public class NoticeEventType {}
-public class PlayerBuffData {}
 public class PlayerSetting {}
 public class RoomData {}
 public class ProcGuideControl {}
@@ -128,12 +139,13 @@ public class SceneLoader {}
 public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { return null; } }
 public class SceneLoader { public static System.Collections.IEnumerator LoadStageScene(string sceneName) { yield break; } }
 public class ServerSetting {}
-public class ShareData {}
 public class SigninData {}
 public class StaticData { public static ZZ_ItemDataMgr ItemDataMgr; }
 public class ZZ_ItemDataMgr { public CItemInfo GetByID(uint id) { return null; } }
 public class CItemInfo { public string m_strName; }
 public class StudioData {}
+public class StaticData {}
+public class ThirdPlatformFlag {}
 public class TimeEggData {}
 public class ThirdPlatformFlag {}
 public class TipsType {}
