@@ -4,6 +4,7 @@ using System.Collections.Generic;
 public class GameMsg_S2C_DoLuckDrawSuc : GameMsgBase
 {
     public List<RewardItem> m_listRewardItems = new List<RewardItem>();
+    public ushort m_FreeChance = 0;
 
     public GameMsg_S2C_DoLuckDrawSuc() : base((UInt16)GameMsgCode.S2CDoLuckDrawSuc)
     {
@@ -24,6 +25,7 @@ public class GameMsg_S2C_DoLuckDrawSuc : GameMsgBase
             item.doDecode(DataIn);
             m_listRewardItems.Add(item);
         }
+        m_FreeChance = DataIn.GetUShort();
         return true;
     }
 }

@@ -2,6 +2,9 @@ using System;
 
 public class GameMsg_S2C_GetBindInfoSuc : GameMsgBase
 {
+    public bool m_bOpen = false;
+    public bool m_bHasBind = false;
+
     public GameMsg_S2C_GetBindInfoSuc() : base((UInt16)GameMsgCode.S2CGetBindInfoSuc)
     {
     }
@@ -9,5 +12,12 @@ public class GameMsg_S2C_GetBindInfoSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetBindInfoSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_bOpen = DataIn.GetBool();
+        m_bHasBind = DataIn.GetBool();
+        return true;
     }
 }

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_GetFestivalBlessRewardSuc : GameMsgBase
 {
+    public byte m_nLevel = 0;
+    public List<RewardItemElem> m_listRewards = new List<RewardItemElem>();
+
     public GameMsg_S2C_GetFestivalBlessRewardSuc() : base((UInt16)GameMsgCode.GetFestivalBlessRewardSuc)
     {
     }
@@ -9,5 +13,19 @@ public class GameMsg_S2C_GetFestivalBlessRewardSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetFestivalBlessRewardSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nLevel = DataIn.GetByte();
+        m_listRewards.Clear();
+        UInt16 nSize = DataIn.GetUShort();
+        for (int i = 0; i < nSize; i++)
+        {
+            RewardItemElem item = new RewardItemElem();
+            item.doDecode(DataIn);
+            m_listRewards.Add(item);
+        }
+        return true;
     }
 }

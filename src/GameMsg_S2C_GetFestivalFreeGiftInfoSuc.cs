@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_GetFestivalFreeGiftInfoSuc : GameMsgBase
 {
+    public bool m_bHasGot = false;
+
     public GameMsg_S2C_GetFestivalFreeGiftInfoSuc() : base((UInt16)GameMsgCode.GetFestivalFreeGiftInfoSuc)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_GetFestivalFreeGiftInfoSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetFestivalFreeGiftInfoSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_bHasGot = DataIn.GetBool();
+        return true;
     }
 }

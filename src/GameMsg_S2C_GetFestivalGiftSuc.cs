@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_GetFestivalGiftSuc : GameMsgBase
 {
+    public List<RewardItemElem> m_listRewards = new List<RewardItemElem>();
+
     public GameMsg_S2C_GetFestivalGiftSuc() : base((UInt16)GameMsgCode.GetFestivalGiftSuc)
     {
     }
@@ -9,5 +12,18 @@ public class GameMsg_S2C_GetFestivalGiftSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetFestivalGiftSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_listRewards.Clear();
+        UInt16 nSize = DataIn.GetUShort();
+        for (int i = 0; i < nSize; i++)
+        {
+            RewardItemElem item = new RewardItemElem();
+            item.doDecode(DataIn);
+            m_listRewards.Add(item);
+        }
+        return true;
     }
 }

@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_GetInvitationInviterInfoSuc : GameMsgBase
 {
+    public string m_strInvitationCode = string.Empty;
+    public uint m_nInviteeCount = 0;
+    public List<byte> m_RewardGot = new List<byte>();
+
     public GameMsg_S2C_GetInvitationInviterInfoSuc() : base((UInt16)GameMsgCode.ResGetInvitationInviterInfoSuc)
     {
     }
@@ -9,5 +14,18 @@ public class GameMsg_S2C_GetInvitationInviterInfoSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_GetInvitationInviterInfoSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_strInvitationCode = DataIn.GetPerfixString();
+        m_nInviteeCount = DataIn.GetUInt();
+        m_RewardGot.Clear();
+        UInt16 nSize = DataIn.GetUShort();
+        for (int i = 0; i < nSize; i++)
+        {
+            m_RewardGot.Add(DataIn.GetByte());
+        }
+        return true;
     }
 }

@@ -17,6 +17,7 @@ public class GameMsg_S2C_GetOnlineRewardSuc : GameMsgBase
     public override bool doDecode(NetReadBuffer DataIn)
     {
         m_CurIndex = DataIn.GetByte();
+        m_NextInfo.doDecode(DataIn);
         return true;
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 public class GameMsg_S2C_RechargeRewardsEnableSuc : GameMsgBase
 {
+    public bool m_bEnable = false;
+
     public GameMsg_S2C_RechargeRewardsEnableSuc() : base((UInt16)GameMsgCode.RechargerRewardEnabelSuc)
     {
     }
@@ -9,5 +11,11 @@ public class GameMsg_S2C_RechargeRewardsEnableSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_RechargeRewardsEnableSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_bEnable = DataIn.GetBool();
+        return true;
     }
 }

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_RenewMonthCardSuc : GameMsgBase
 {
+    public ushort m_nRemainDays = 0;
+    public List<RewardItemElem> m_listRewards = new List<RewardItemElem>();
+
     public GameMsg_S2C_RenewMonthCardSuc() : base((UInt16)GameMsgCode.ResRenewMonthCardSuc)
     {
     }
@@ -9,5 +13,19 @@ public class GameMsg_S2C_RenewMonthCardSuc : GameMsgBase
     public static GameMsgBase CreateMsg()
     {
         return new GameMsg_S2C_RenewMonthCardSuc();
+    }
+
+    public override bool doDecode(NetReadBuffer DataIn)
+    {
+        m_nRemainDays = DataIn.GetUShort();
+        m_listRewards.Clear();
+        UInt16 nSize = DataIn.GetUShort();
+        for (int i = 0; i < nSize; i++)
+        {
+            RewardItemElem item = new RewardItemElem();
+            item.doDecode(DataIn);
+            m_listRewards.Add(item);
+        }
+        return true;
     }
 }

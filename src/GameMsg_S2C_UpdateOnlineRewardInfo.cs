@@ -15,6 +15,7 @@ public class GameMsg_S2C_UpdateOnlineRewardInfo : GameMsgBase
 
     public override bool doDecode(NetReadBuffer DataIn)
     {
+        m_NewInfo.doDecode(DataIn);
         return true;
     }
 }

@@ -908,4 +908,182 @@ public partial class MainLogic : NetMonoBehaviour
         MyWeddingRoomData.SetWeddingPlayerType(result.m_RoleId, result.m_PlayerType);
     }
     #endregion
+
+    #region Activities, festival, luck draw, recompense and recharge rewards
+    void OnGetFestivalFreeGift(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFestivalFreeGiftInfoSuc result = (GameMsg_S2C_GetFestivalFreeGiftInfoSuc)msg;
+        FestivalData.m_bFreeGiftGot = result.m_bHasGot;
+    }
+
+    void OnGetFestivalGift(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFestivalGiftSuc result = (GameMsg_S2C_GetFestivalGiftSuc)msg;
+        FestivalData.m_bFreeGiftGot = true;
+        ShowActivityReward(RewardWndType.FestivalFreeGift, result.m_listRewards);
+    }
+
+    void OnGetFestivalWish(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFestivalWishInfoSuc result = (GameMsg_S2C_GetFestivalWishInfoSuc)msg;
+        FestivalData.SetWishInfo(result.m_nWishCount, result.m_nNextWishCost);
+    }
+
+    void OnGetNextWishInfo(GameMsgBase msg)
+    {
+        GameMsg_S2C_FestivalWishSuc result = (GameMsg_S2C_FestivalWishSuc)msg;
+        FestivalData.SetWishInfo(result.m_nWishCount, result.m_nNextWishCost);
+        ShowActivityReward(RewardWndType.FestivalWish, result.m_listRewards);
+    }
+
+    void OnGetFestivalBless(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFestivalBlessInfoSuc result = (GameMsg_S2C_GetFestivalBlessInfoSuc)msg;
+        FestivalData.SetBlessInfo(result);
+    }
+
+    void OnGetBlessRewardSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetFestivalBlessRewardSuc result = (GameMsg_S2C_GetFestivalBlessRewardSuc)msg;
+        FestivalData.GetBlessRewardSuc(result.m_nLevel);
+        ShowActivityReward(RewardWndType.BlessReward, result.m_listRewards);
+    }
+
+    void OnGetBlessFriendReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_BlessFriendSuc result = (GameMsg_S2C_BlessFriendSuc)msg;
+        FestivalData.BlessFriendSuc(result.m_nFriendRoleID);
+        ShowActivityReward(RewardWndType.BlessReward, result.m_listRewards);
+    }
+
+    void OnGetBlessFromFriend(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetBlessFromFriend result = (GameMsg_S2C_GetBlessFromFriend)msg;
+        FestivalData.m_nBlessValue = result.m_nBlessValue;
+    }
+
+    void OnGetActivityExtraDataSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetExtraActivityInfoSuc result = (GameMsg_S2C_GetExtraActivityInfoSuc)msg;
+        FestivalData.m_XmasActivityTime = result.m_nXmasActivityTime;
+    }
+
+    void OnGetPuzzleData(GameMsgBase msg)
+    {
+        GameMsg_S2C_SyncPuzzleData result = (GameMsg_S2C_SyncPuzzleData)msg;
+        FestivalData.m_PuzzleList = result.m_PuzzleList;
+    }
+
+    void OnFillPuzzleSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_FillPuzzleSuc result = (GameMsg_S2C_FillPuzzleSuc)msg;
+        FestivalData.FillPuzzle(result.m_nPuzzleID, result.m_nPiece);
+        // Rewards come only with the piece that completes the puzzle.
+        ShowActivityReward(RewardWndType.PuzzleReward, result.m_listRewards);
+    }
+
+    void OnBindInvitationInfoSuc(GameMsgBase msg)
+    {
+        AllActivityData.m_bInvitationCodeBound = true;
+    }
+
+    void OnBindInvitationInfoFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_BindInvitationCodeFail result = (GameMsg_S2C_BindInvitationCodeFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(result.m_strError), null);
+    }
+
+    void OnGetInvitationInfoSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetInvitationInviterInfoSuc result = (GameMsg_S2C_GetInvitationInviterInfoSuc)msg;
+        AllActivityData.SetInvitationInfo(result);
+    }
+
+    void OnGetInvitationInfoFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetInvitationInviterInfoFail result = (GameMsg_S2C_GetInvitationInviterInfoFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(result.m_strError), null);
+    }
+
+    void OnGetInvitationRewardSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetInvitationInviterRewardSuc result = (GameMsg_S2C_GetInvitationInviterRewardSuc)msg;
+        AllActivityData.GetInvitationRewardSuc(result.m_nLevel);
+    }
+
+    void OnGetInvitationRewardFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetInvitationInviterRewardFail result = (GameMsg_S2C_GetInvitationInviterRewardFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(result.m_strError), null);
+    }
+
+    void OnGetLuckDrawData(GameMsgBase msg)
+    {
+        GameMsg_S2C_SyncLuckDrawRes result = (GameMsg_S2C_SyncLuckDrawRes)msg;
+        LuckDrawData.SetLuckDrawInfo(result);
+    }
+
+    void OnGetLuckExchangeData(GameMsgBase msg)
+    {
+        GameMsg_S2C_SyncLuckExchangeRes result = (GameMsg_S2C_SyncLuckExchangeRes)msg;
+        LuckDrawData.SetLuckExchangeInfo(result);
+    }
+
+    void OnGetLuckDrawRewardSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_DoLuckDrawSuc result = (GameMsg_S2C_DoLuckDrawSuc)msg;
+        // The lucky draw window spins the wheel and shows the rewards itself.
+        LuckDrawData.m_FreeChance = result.m_FreeChance;
+    }
+
+    void OnGetLuckDrawRewardFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_DoLuckDrawFail result = (GameMsg_S2C_DoLuckDrawFail)msg;
+        // The lucky draw window shows the failure tip itself.
+        LuckDrawData.m_DrawErrorType = result.m_ErrorType;
+    }
+
+    void OnSyncRecompenstateData(GameMsgBase msg)
+    {
+        GameMsg_S2C_SyncRecompenstateData result = (GameMsg_S2C_SyncRecompenstateData)msg;
+        AllActivityData.SetRecompenstateInfo(result);
+    }
+
+    void OnGetRecompenstateRes(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetRecompenstateSuc result = (GameMsg_S2C_GetRecompenstateSuc)msg;
+        AllActivityData.m_bCanGetRecompenstate = false;
+        AllActivityData.m_RecompenstateRewards = new List<RewardItemElem>();
+        ShowActivityReward(RewardWndType.Recompenstate, result.m_listRewards);
+    }
+
+    void OnGetRecompenstateFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetRecompenstateFail result = (GameMsg_S2C_GetRecompenstateFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(result.m_strError), null);
+    }
+
+    void OnRechargeRewardEnableSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_RechargeRewardsEnableSuc result = (GameMsg_S2C_RechargeRewardsEnableSuc)msg;
+        ChargeData.RechargeRewardEnable = result.m_bEnable;
+    }
+
+    void OnRechargeRewardsRulesSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetRechargeRewardsRulesSuc result = (GameMsg_S2C_GetRechargeRewardsRulesSuc)msg;
+        ChargeData.RechargeRewardRules = result.m_RuleList;
+    }
+
+    void ShowActivityReward(RewardWndType type, List<RewardItemElem> rewards)
+    {
+        if (rewards.Count > 0)
+        {
+            RewardWndParam param = new RewardWndParam();
+            param.m_type = type;
+            param.m_rewards = rewards;
+            UIMgr.ShowUISync(UIFlag.UI_Reward, param);
+        }
+    }
+    #endregion
 }

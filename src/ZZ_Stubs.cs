@@ -9,7 +9,6 @@ public class eQuestRoundType {}
 public class AmusementEventParam_MerryGoRound {}
 public class AmusementEventParam_PushSwing {}
 public class AmusementEventParam_UnderseaBoat {}
-public class CMallShareActivity {}
 public class ConstellationUI_Control {}
 public class CoupleApplyData {}
 public class CoupleApplyResData {}
@@ -29,19 +28,17 @@ public class NoviceTeachScene {}
 public class PlayerAttr {}
 public class QuestGroup {}
 public class RewardWithVipWndParam {}
-public class RewardWndParam {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str = string.Empty; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards = new System.Collections.Generic.List<RewardItemElem>(); public void AddMoney(Money_Type type, uint count) {} }
 public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
 public class TipInfo {}
 public class WorldScene {}
 namespace QuestEditor.LogicScripts.NsytWorld { public class QuestCompleteOpenComponent {} public class QuestCompleteHasDanceGroup {} public class QuestCompleteFriendCount {} public class QuestCompleteUseFunction {} }
-public class AllActivityData {}
 public class AmusementData {}
 public class AnimationLoader {}
 public class AnnouncementData {}
 public class CSceneBehaviour {}
-public class ChargeData {}
 public class ChatData {}
 public class ChatMessageType {}
 public class ChatUI_Ctrl {}
@@ -52,7 +49,6 @@ public class CoupleData {}
 public class DanceGroupMemberPosition {}
 public class DivorceData {}
 public class DivorceUI_Notice {}
-public class FestivalData {}
 public class FriendData {}
 public class FriendRecommendData {}
 public class FunctionAction {}
@@ -63,13 +59,11 @@ public class LanternData {}
 public class LevelUpRewardData {}
 public class LoadingTipsMgr {}
 public class LobbyUI_Ctrl {}
-public class LuckDrawData {}
 public class MailData {}
 public class MainGame {}
 public class MallGoodsData {}
 public class MallSpecialData {}
 public class MediaPlayerControl {}
-public class MonthCardData {}
 public class MsgBoxConst {}
 public class MsgBoxData {}
 public class MyDanceGroupData {}
@@ -83,7 +77,6 @@ public class RoomData {}
 public class SceneLoader {}
 public class ServerSetting {}
 public class ShareData {}
-public class SigninData {}
 public class StaticData {}
 public class StudioData {}
 public class ThirdPlatformFlag {}
