@@ -10,6 +10,9 @@ public class ThirdData { public class TencentPlatform {} }
 public class eQuestGroupType {}
 public class eQuestRoundType {}
 public class CMallShareActivity {}
+public class AmusementEventParam_MerryGoRound {}
+public class AmusementEventParam_PushSwing {}
+public class AmusementEventParam_UnderseaBoat {}
 public class ConstellationUI_Control {}
 public class CoupleApplyData {}
 public class CoupleApplyResData {}
@@ -58,6 +61,7 @@ public class NewPlayer : UnityEngine.MonoBehaviour { public static NewPlayer Mai
 public class NoviceTeachScene {}
 public class PlayerAttr { public uint RoleID { get; set; } }
 public class QuestGroup {}
+public class RewardWndParam { public RewardWndType m_type; public string m_str = string.Empty; public bool m_PlayAni; public System.Collections.Generic.List<RewardItemElem> m_rewards = new System.Collections.Generic.List<RewardItemElem>(); public void AddMoney(Money_Type type, uint count) {} }
 public class RoomKickData {}
 public class RoomPlayer {}
 public class StageScene {}
@@ -77,6 +81,7 @@ public class AnimationLoader { public static void ClearRoomSceneAnimation() {} p
 public class AnnouncementData {}
 public class CSceneBehaviour : UnityEngine.MonoBehaviour { public static CSceneBehaviour Current { get { return null; } } }
 public class ChargeData {}
+public class CSceneBehaviour {}
 public class ChatData {}
 public class ChatMessageType {}
 public class ChatUI_Ctrl {}
@@ -94,6 +99,7 @@ public class DivorceData { public static void ClearDivorceData() {} }
 public class DivorceUI_Notice {}
 public class FestivalData {}
 public class FriendData { public static bool IsInBlackList(uint roleId) { return false; } }
+public class FriendData {}
 public class FriendRecommendData {}
 public class FunctionAction {}
 public enum FunctionSwitch { LBS }
@@ -104,12 +110,12 @@ public class LevelUpRewardData {}
 public class GuideArrowControl {}
 public class LoadingTipsMgr {}
 public class LobbyUI_Ctrl {}
-public class LuckDrawData {}
 public class MailData {}
 public class MainGame : UnityEngine.MonoBehaviour { public static MainGame maingame; }
 public class MallGoodsData {}
 public class MallSpecialData {}
 public class MonthCardData {}
+public class MediaPlayerControl {}
 public class MsgBoxConst {}
 public class MsgBoxData {}
 public class MyDanceGroupData { public static void RemoveGroupInfo() {} }
@@ -143,6 +149,8 @@ public class SigninData {}
 public class StaticData { public static ZZ_ItemDataMgr ItemDataMgr; }
 public class ZZ_ItemDataMgr { public CItemInfo GetByID(uint id) { return null; } }
 public class CItemInfo { public string m_strName; }
+public class ShareData {}
+public class StaticData {}
 public class StudioData {}
 public class StaticData {}
 public class ThirdPlatformFlag {}
