@@ -1052,25 +1052,6 @@ public partial class MainLogic : NetMonoBehaviour
     /// </summary>
     private IEnumerator _EnterTheWorld(GameMsg_S2C_CreateRoleSuc msg)
     {
-    #region 房间与跳舞
-
-    /// <summary>
-    /// Loads the room scene and opens the room window. A match prepared meanwhile waits until
-    /// RoomData.IsCreatingRoom is cleared at the end.
-    /// </summary>
-    public static IEnumerator SwitchToRoom()
-    {
-        return SwitchToRoomScene("Room", UIFlag.UI_Room);
-    }
-
-    public static IEnumerator SwitchToLiveRoom()
-    {
-        return SwitchToRoomScene("LiveRoom", UIFlag.UI_LiveRoom);
-    }
-
-    private static IEnumerator SwitchToRoomScene(string sceneName, UIFlag flag)
-    {
-        RoomData.IsCreatingRoom = true;
         IEnumerator itor = SwitchingControl.ShowSwitching();
         while (itor.MoveNext())
         {
@@ -1092,14 +1073,6 @@ public partial class MainLogic : NetMonoBehaviour
         AnimationLoader.ClearWeddingOutSceneAnimation();
         AnimationLoader.ClearStudioSceneAnimation();
         itor = SceneLoader.LoadStageScene("world_modify");
-        UIMgr.DestoryAllUI();
-        GuideArrowControl.DettachGuideArrow();
-        AnimationLoader.ClearGuideSceneAnimation();
-        AnimationLoader.ClearStageSceneAnimation();
-        AnimationLoader.ClearStudioSceneAnimation();
-        AnimationLoader.ClearWeddingOutSceneAnimation();
-
-        itor = SceneLoader.LoadStageScene(sceneName);
         while (itor.MoveNext())
         {
             yield return null;
@@ -1112,14 +1085,12 @@ public partial class MainLogic : NetMonoBehaviour
         }
 
         itor = UIMgr.ShowUIAsync(UIFlag.UI_World, null);
-        itor = UIMgr.ShowUIAsync(flag, null);
         while (itor.MoveNext())
         {
             yield return null;
         }
 
         LoadingControl.ShowLoading(false);
-        RoomData.IsCreatingRoom = false;
         SwitchingControl.HideSwitching();
     }
 
@@ -1170,6 +1141,56 @@ public partial class MainLogic : NetMonoBehaviour
         // The client is older than the server accepts: the player is sent to download the new one.
         TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent("UpgradeInstanller"), GlobalFunc.ShowDownloadPackage);
     }
+    #endregion
+
+    #region 房间与跳舞
+
+    /// <summary>
+    /// Loads the room scene and opens the room window. A match prepared meanwhile waits until
+    /// RoomData.IsCreatingRoom is cleared at the end.
+    /// </summary>
+    public static IEnumerator SwitchToRoom()
+    {
+        return SwitchToRoomScene("Room", UIFlag.UI_Room);
+    }
+
+    public static IEnumerator SwitchToLiveRoom()
+    {
+        return SwitchToRoomScene("LiveRoom", UIFlag.UI_LiveRoom);
+    }
+
+    private static IEnumerator SwitchToRoomScene(string sceneName, UIFlag flag)
+    {
+        RoomData.IsCreatingRoom = true;
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+        GuideArrowControl.DettachGuideArrow();
+        AnimationLoader.ClearGuideSceneAnimation();
+        AnimationLoader.ClearStageSceneAnimation();
+        AnimationLoader.ClearStudioSceneAnimation();
+        AnimationLoader.ClearWeddingOutSceneAnimation();
+
+        itor = SceneLoader.LoadStageScene(sceneName);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        itor = UIMgr.ShowUIAsync(flag, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        RoomData.IsCreatingRoom = false;
+        SwitchingControl.HideSwitching();
+    }
+
+    /// <summary>
     /// From the room (or the lobby's auto match) to the dance stage, under the stage loading
     /// panel. countDownTime is the server's wait before the song starts.
     /// </summary>

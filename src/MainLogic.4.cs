@@ -982,6 +982,9 @@ public partial class MainLogic : NetMonoBehaviour
         rewardParam.AddMoney(Money_Type.MBbind, (uint)reward.m_nBindMoney);
         rewardParam.m_rewards = reward.m_ListRewardItems;
         MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, rewardParam, rewardParam.m_str);
+    }
+    #endregion
+
     #region 婚礼房间与舞团
     /// <summary>
     /// The wedding has started: the room moves from the waiting hall into the wedding scene.
@@ -1216,6 +1219,9 @@ public partial class MainLogic : NetMonoBehaviour
         MyDanceGroupData.m_ActivityInfo.m_nNormalCount = 0;
         MyDanceGroupData.m_ActivityInfo.m_nMoneyCount = 0;
         MyDanceGroupData.m_ActivityInfo.m_nMCoinCount = 0;
+    }
+    #endregion
+
     #region Activities, festival, luck draw, recompense and recharge rewards
     void OnGetFestivalFreeGift(GameMsgBase msg)
     {

@@ -960,6 +960,8 @@ public partial class MainLogic : NetMonoBehaviour
         wndParam.m_rewards = VIPData.Instance.m_UCVIPRewards;
         UIMgr.ShowUISync(UIFlag.UI_Reward, wndParam);
     }
+    #endregion
+
     #region 乐园、星座配对、时光蛋车、邂逅
 
     private void OnEnterAmusementRoom(GameMsgBase msg)
@@ -1027,6 +1029,108 @@ public partial class MainLogic : NetMonoBehaviour
     /// Update lifts it when everyone is in, or when the wait runs out.
     /// </summary>
     public static IEnumerator SwitchToAmusement()
+    {
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+
+        itor = SceneLoader.LoadStageScene(AmusementData.m_RoomType == 2 ? "Constellation" : "Amusement");
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        itor = UIMgr.ShowUIAsync(UIFlag.UI_AmusementRoom, null);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        AmusementData.m_ReadyPrepareRoom = true;
+        if (!AmusementData.m_ConstellationFirstEnter)
+        {
+            SwitchingControl.HideSwitching();
+        }
+    }
+
+    private void OnQueryTimeEggReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_QueryTimeEggReward rewardMsg = (GameMsg_S2C_QueryTimeEggReward)msg;
+        TimeEggData.RemoveTimeEgg(rewardMsg.m_nEggID);
+
+        RewardWndParam wndParam = new RewardWndParam();
+        wndParam.m_str = SystemTips.GetTipsContent("TimeEgg_RewardTitle");
+        wndParam.m_PlayAni = true;
+        wndParam.m_rewards = rewardMsg.m_RewardList;
+        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
+    }
+    private void OnSyncRoleTimeEggInfo(GameMsgBase msg)
+    {
+        GameMsg_S2C_SyncRoleTimeEggInfo syncMsg = (GameMsg_S2C_SyncRoleTimeEggInfo)msg;
+        TimeEggData.Serialize(syncMsg.m_TimeEggList);
+    }
+
+    private void OnGetConstellationMathInfoRes(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetConstellationMatchInfoRes infoMsg = (GameMsg_S2C_GetConstellationMatchInfoRes)msg;
+        ConstellationLobbyData.IsOpen = infoMsg.m_bIsOpen;
+        ConstellationLobbyData.LeftOpenTime = infoMsg.m_nLeftOpenTime;
+
+        if (CSceneBehaviour.Current != null)
+        {
+            WorldScene comp = CSceneBehaviour.Current.gameObject.GetComponent<WorldScene>();
+            if (comp != null)
+            {
+                comp.SetConstellationBuildEffect();
+            }
+        }
+    }
+    private void OnTryEnterConstellationLobbySuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_EnterConstellationLobbySuc enterMsg = (GameMsg_S2C_EnterConstellationLobbySuc)msg;
+        ConstellationLobbyData.IsOpen = true;
+        ConstellationLobbyData.LeftOpenTime = enterMsg.m_nLeftOpenTime;
+        UIMgr.ShowUISync(UIFlag.UI_Constellation, null);
+    }
+    private void OnTryEnterConstellationFail(GameMsgBase msg)
+    {
+        GameMsg_S2C_EnterConstellationLobbyFail failMsg = (GameMsg_S2C_EnterConstellationLobbyFail)msg;
+        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(failMsg.m_strError), null);
+    }
+    private void OnConstellationMatchSuc(GameMsgBase msg)
+    {
+        // The constellation room the match leads to comes next, as an amusement room.
+        UIMgr.HideUI(UIFlag.UI_Constellation);
+    }
+
+    private void OnEnterEncounterSuc(GameMsgBase msg)
+    {
+        GameMsg_S2C_RequestEncounterMatchSuc matchMsg = (GameMsg_S2C_RequestEncounterMatchSuc)msg;
+        AmusementData.m_EncounterPartner = matchMsg.m_PartnerInfo;
+        AmusementData.m_EncounterPhotoTaken = false;
+    }
+    private void OnEncounterTakePhotoSuc(GameMsgBase msg)
+    {
+        AmusementData.m_EncounterPhotoTaken = true;
+    }
+    private void OnGetEncounterReward(GameMsgBase msg)
+    {
+        GameMsg_S2C_GetEncounterReward rewardMsg = (GameMsg_S2C_GetEncounterReward)msg;
+        AmusementData.m_EncounterPartner = null;
+        AmusementData.m_EncounterPhotoTaken = false;
+
+        RewardWndParam wndParam = new RewardWndParam();
+        wndParam.m_str = SystemTips.GetTipsContent("Encounter_RewardTitle");
+        wndParam.m_PlayAni = true;
+        wndParam.m_rewards = rewardMsg.m_RewardList;
+        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
+    }
+
+    #endregion
+
     #region studio, cloth groups and items
 
     private void OnEnterStudioSuc(GameMsgBase msg)
@@ -1122,8 +1226,6 @@ public partial class MainLogic : NetMonoBehaviour
             yield return null;
         }
         UIMgr.DestoryAllUI();
-
-        itor = SceneLoader.LoadStageScene(AmusementData.m_RoomType == 2 ? "Constellation" : "Amusement");
         AnimationLoader.ClearRoomSceneAnimation();
         AnimationLoader.ClearStageSceneAnimation();
         AnimationLoader.ClearGuideSceneAnimation();
@@ -1145,90 +1247,6 @@ public partial class MainLogic : NetMonoBehaviour
             yield return null;
         }
 
-        itor = UIMgr.ShowUIAsync(UIFlag.UI_AmusementRoom, null);
-        while (itor.MoveNext())
-        {
-            yield return null;
-        }
-
-        AmusementData.m_ReadyPrepareRoom = true;
-        if (!AmusementData.m_ConstellationFirstEnter)
-        {
-            SwitchingControl.HideSwitching();
-        }
-    }
-
-    private void OnQueryTimeEggReward(GameMsgBase msg)
-    {
-        GameMsg_S2C_QueryTimeEggReward rewardMsg = (GameMsg_S2C_QueryTimeEggReward)msg;
-        TimeEggData.RemoveTimeEgg(rewardMsg.m_nEggID);
-
-        RewardWndParam wndParam = new RewardWndParam();
-        wndParam.m_str = SystemTips.GetTipsContent("TimeEgg_RewardTitle");
-        wndParam.m_PlayAni = true;
-        wndParam.m_rewards = rewardMsg.m_RewardList;
-        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
-    }
-    private void OnSyncRoleTimeEggInfo(GameMsgBase msg)
-    {
-        GameMsg_S2C_SyncRoleTimeEggInfo syncMsg = (GameMsg_S2C_SyncRoleTimeEggInfo)msg;
-        TimeEggData.Serialize(syncMsg.m_TimeEggList);
-    }
-
-    private void OnGetConstellationMathInfoRes(GameMsgBase msg)
-    {
-        GameMsg_S2C_GetConstellationMatchInfoRes infoMsg = (GameMsg_S2C_GetConstellationMatchInfoRes)msg;
-        ConstellationLobbyData.IsOpen = infoMsg.m_bIsOpen;
-        ConstellationLobbyData.LeftOpenTime = infoMsg.m_nLeftOpenTime;
-
-        if (CSceneBehaviour.Current != null)
-        {
-            WorldScene comp = CSceneBehaviour.Current.gameObject.GetComponent<WorldScene>();
-            if (comp != null)
-            {
-                comp.SetConstellationBuildEffect();
-            }
-        }
-    }
-    private void OnTryEnterConstellationLobbySuc(GameMsgBase msg)
-    {
-        GameMsg_S2C_EnterConstellationLobbySuc enterMsg = (GameMsg_S2C_EnterConstellationLobbySuc)msg;
-        ConstellationLobbyData.IsOpen = true;
-        ConstellationLobbyData.LeftOpenTime = enterMsg.m_nLeftOpenTime;
-        UIMgr.ShowUISync(UIFlag.UI_Constellation, null);
-    }
-    private void OnTryEnterConstellationFail(GameMsgBase msg)
-    {
-        GameMsg_S2C_EnterConstellationLobbyFail failMsg = (GameMsg_S2C_EnterConstellationLobbyFail)msg;
-        TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent(failMsg.m_strError), null);
-    }
-    private void OnConstellationMatchSuc(GameMsgBase msg)
-    {
-        // The constellation room the match leads to comes next, as an amusement room.
-        UIMgr.HideUI(UIFlag.UI_Constellation);
-    }
-
-    private void OnEnterEncounterSuc(GameMsgBase msg)
-    {
-        GameMsg_S2C_RequestEncounterMatchSuc matchMsg = (GameMsg_S2C_RequestEncounterMatchSuc)msg;
-        AmusementData.m_EncounterPartner = matchMsg.m_PartnerInfo;
-        AmusementData.m_EncounterPhotoTaken = false;
-    }
-    private void OnEncounterTakePhotoSuc(GameMsgBase msg)
-    {
-        AmusementData.m_EncounterPhotoTaken = true;
-    }
-    private void OnGetEncounterReward(GameMsgBase msg)
-    {
-        GameMsg_S2C_GetEncounterReward rewardMsg = (GameMsg_S2C_GetEncounterReward)msg;
-        AmusementData.m_EncounterPartner = null;
-        AmusementData.m_EncounterPhotoTaken = false;
-
-        RewardWndParam wndParam = new RewardWndParam();
-        wndParam.m_str = SystemTips.GetTipsContent("Encounter_RewardTitle");
-        wndParam.m_PlayAni = true;
-        wndParam.m_rewards = rewardMsg.m_RewardList;
-        MsgBoxData.AddMsg(MsgBoxInfoType.Message, UIFlag.UI_Reward, wndParam, wndParam.m_str);
         SwitchingControl.HideSwitching();
     }
     private void OnGetClothGroups(GameMsgBase msg)
