@@ -139,7 +139,7 @@ public enum GameMsgType
     MSG_S2C_CoupleState_Response = 20434,
     MSG_S2C_DivorceThink_Response = 20435,
     MSG_S2C_DivorceThink_Result = 20436,
-    MSG_S2C_NotifyCoupleSeparation = 20437,
+    MSG_S2C_NotifyCoupleSeparation = 5389,
     MSG_S2C_RequestAuctionBidSurpassed = 20438,
     MSG_S2C_UpdateCouple = 20439,
     MSG_S2C_UpdateExtraExpInfo = 20440,
