@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine, written for this project; not Unity's code.
 // Prefabs are not written here. A placeholder is made from a component type instead: an object
-// with that component whose unset serialized fields are wired the way the editor would have.
+// with that component whose unset serialized fields are wired the way the editor would have, and
+// a button for each click handler that the editor wires to a button (a UIButtonMessage).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -54,7 +55,40 @@ namespace UnityEngine
                     else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
                         f.SetValue(comp, FindUpwards(comp, ft) ?? AddAndWire(NewChild(comp.m_GameObject, f.Name), ft, game, templates));
                 }
+                AddButtons(comp, t);
             }
+        }
+
+        // A method named like a click handler (OnClickStart, OnHelpClick, ...; not OnClick itself,
+        // which the clicked object gets) taking nothing or the button gets a child named after it
+        // carrying NGUI's UIButtonMessage aimed at the component's object, as the editor wires one.
+        private static void AddButtons(Component comp, Type t)
+        {
+            Type message = FindType("UIButtonMessage");
+            if (message == null)
+                return;
+            foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                ParameterInfo[] ps = m.GetParameters();
+                if (m.Name == "OnClick" || !m.Name.Contains("Click") || ps.Length > 1 || (ps.Length == 1 && ps[0].ParameterType != typeof(GameObject)))
+                    continue;
+                if (comp.m_GameObject.m_Transform.Find(m.Name) != null)
+                    continue;
+                Component button = NewChild(comp.m_GameObject, m.Name).AddComponent(message);
+                message.GetField("target").SetValue(button, comp.m_GameObject);
+                message.GetField("functionName").SetValue(button, m.Name);
+            }
+        }
+
+        private static Type FindType(string name)
+        {
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type type = assembly.GetType(name);
+                if (type != null)
+                    return type;
+            }
+            return null;
         }
 
         private static GameObject MakeTemplate(GameObject parent, string key, Assembly game, IDictionary<string, Type[]> templates)
