@@ -1,0 +1,65 @@
+using System;
+using NetMsg;
+using UnityEngine;
+
+// The client as the program joins it: MainGame and MainLogic made by the engine stand-in, and
+// server messages built from their bytes by MsgFactory and handed on through NetObserver.
+public static class Game
+{
+    public static MainLogic Start()
+    {
+        Scene.Make<MainGame>();
+        MainLogic logic = Scene.Make<MainLogic>();
+        Scene.Frames(1);
+        return logic;
+    }
+
+    // Destroys every object, as a fresh run of the program would start without them.
+    public static void Stop()
+    {
+        UIMgr.DestoryAllUI();
+        foreach (GameObject go in EngineLoop.RootObjects())
+            UnityEngine.Object.DestroyImmediate(go);
+    }
+
+    public static T Receive<T>(GameMsgCode code, Action<NetWriteBuffer> body) where T : GameMsgBase
+    {
+        return (T)Receive((ushort)code, body);
+    }
+
+    public static GameMsgBase Receive(ushort code, Action<NetWriteBuffer> body)
+    {
+        NetWriteBuffer data = new NetWriteBuffer();
+        body(data);
+        GameMsgBase msg = MsgFactory.CreateMessage(code);
+        NetReadBuffer read = new NetReadBuffer(data.ToArray());
+        msg.decodeMessage(read);
+        if (read.Remaining != 0)
+            throw new InvalidOperationException(msg.GetType().Name + " left " + read.Remaining + " bytes unread");
+        NetMsgMap.DispatchNetMsg(msg);
+        return msg;
+    }
+
+    // The role the server sends once the account has one: the main player, then the world.
+    public static void EnterWorld(uint roleId, string name)
+    {
+        Receive<GameMsg_S2C_CreateRoleSuc>(GameMsgCode.CreateRoleSuc, w =>
+        {
+            w.AddPerfixString("1001_7");
+            w.AddUInt(roleId);
+            w.AddPerfixString(name);
+            w.AddByte(1);
+            w.AddUShort(10);
+            w.AddBool(false);
+            w.AddUShort(0);
+            for (int i = 0; i < 4; i++)
+                w.AddUInt(100);
+            w.AddBool(false);
+            w.AddBool(true);
+            w.AddBool(true);
+            w.AddUShort(0);
+            w.AddInt(0);
+        });
+        Scene.Frames(10);
+    }
+}
