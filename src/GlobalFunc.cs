@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -126,6 +128,28 @@ public static class GlobalFunc
                 SetLayer(tf.GetChild(i).gameObject, layer, true);
             }
         }
+    }
+
+    /// <summary>
+    /// The encoding of the client's own text files, such as Servers.ini.
+    /// </summary>
+    public static Encoding GetCharsetEncoding()
+    {
+        return new UTF8Encoding(false);
+    }
+
+    /// <summary>
+    /// The server list: the JSON text of Servers.ini in the config folder; null when there is no
+    /// such file.
+    /// </summary>
+    public static string GetServers()
+    {
+        string path = GlobalValue.s_ConfDir + "Servers.ini";
+        if (!File.Exists(path))
+        {
+            return null;
+        }
+        return File.ReadAllText(path, GetCharsetEncoding());
     }
 
     #region platform

@@ -12,9 +12,26 @@ public static class GlobalValue
     public static UIFont s_UIFont = null;
 
     /// <summary>
+    /// The folder of the client's settings files (Servers.ini), ending in a separator: data/ beside
+    /// the build.
+    /// </summary>
+    public static string s_ConfDir = Path.Combine(AppContext.BaseDirectory, "data") + "/";
+
+    /// <summary>
+    /// Where UI textures are kept, as a file path ending in a separator.
+    /// </summary>
+    public static string s_UITextureDir = Path.Combine(AppContext.BaseDirectory, "data", "UITexture") + "/";
+
+    /// <summary>
     /// Where UI textures are loaded from, as a WWW address ending in a separator.
     /// </summary>
-    public static string s_UITextureWWWDir = "file://" + Path.Combine(AppContext.BaseDirectory, "data", "UITexture") + "/";
+    public static string s_UITextureWWWDir = "file://" + s_UITextureDir;
+
+    /// <summary>
+    /// The textures that come with the package, as a WWW address, for those missing from
+    /// s_UITextureDir. The package has no other folder here, so it is the same one.
+    /// </summary>
+    public static string s_InUITextureWWWDir = s_UITextureWWWDir;
 
     /// <summary>
     /// The platform this client is built for. Internal shows the game's own login window; every

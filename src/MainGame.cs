@@ -1,10 +1,14 @@
+using System;
 using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// On the first scene's object beside MainLogic: the object the game's long coroutines run on, and
-/// the loading of the resources the client needs before its windows can show.
+/// The start: on the first scene's object beside MainLogic, it shows the logo, loads what the login
+/// needs (the loading overlay among it) and opens the login window. It is also the object the
+/// game's long coroutines run on, and it loads the resources the client needs before its windows
+/// can show.
 /// </summary>
+[RequireComponent(typeof(MainLogic))]
 public class MainGame : MonoBehaviour
 {
     /// <summary>
@@ -12,7 +16,7 @@ public class MainGame : MonoBehaviour
     /// </summary>
     public static MainGame maingame = null;
 
-    private static bool s_bCommonUILoaded = false;
+    private static GameObject s_CommonUI = null;
 
     /// <summary>
     /// Set when the application goes to the background; the disconnect that follows then returns to
@@ -30,9 +34,34 @@ public class MainGame : MonoBehaviour
     /// </summary>
     public bool IsInitRemainRes = false;
 
+    /// <summary>
+    /// The platform comes from data/Platform.txt.
+    /// </summary>
     void Awake()
     {
         maingame = this;
+        GlobalValue.s_Platform = (Platform_Type)Enum.Parse(typeof(Platform_Type), StaticData.LoadKeyValueFile("Platform.txt")["Platform"]);
+    }
+
+    /// <summary>
+    /// The logo's scene loads the game's first scene; once the required resources are loaded, the
+    /// login window opens there from MainLogic's template, as after a disconnect (ReconnectLogin).
+    /// </summary>
+    IEnumerator Start()
+    {
+        new GameObject("Logo").AddComponent<LogoMoive>();
+        while (Application.loadedLevelName != "GameStart")
+        {
+            yield return null;
+        }
+
+        IEnumerator itor = LoadRequiredResource();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
+        gameObject.SendMessage("ReconnectLogin");
     }
 
     void OnApplicationPause(bool pause)
@@ -59,14 +88,14 @@ public class MainGame : MonoBehaviour
 
     /// <summary>
     /// The overlays every scene shares, kept for the whole game: the loading overlay and the stage
-    /// loading panel, each hidden until shown. Takes a frame the first time.
+    /// loading panel, each hidden until shown. Takes a frame when they are made.
     /// </summary>
     public static IEnumerator LoadCommonUI()
     {
-        if (!s_bCommonUILoaded)
+        if (s_CommonUI == null)
         {
-            s_bCommonUILoaded = true;
-            UIWndLoader.LoadPrefab(typeof(LoadingControl)).SetActive(true);
+            s_CommonUI = UIWndLoader.LoadPrefab(typeof(LoadingControl));
+            s_CommonUI.SetActive(true);
             UIWndLoader.LoadPrefab(typeof(Loading_StageCtrl)).SetActive(true);
             yield return null;
         }
@@ -78,10 +107,9 @@ public class MainGame : MonoBehaviour
     }
 
     /// <summary>
-    /// What the client loads before the role's own windows and the world: the UI resources and the
-    /// common UI.
+    /// What the login needs: the UI resources and the common UI.
     /// </summary>
-    public static IEnumerator LoadClientResource()
+    public static IEnumerator LoadRequiredResource()
     {
         IEnumerator itor = LoadUIResource();
         while (itor.MoveNext())
@@ -90,6 +118,19 @@ public class MainGame : MonoBehaviour
         }
 
         itor = LoadCommonUI();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+    }
+
+    /// <summary>
+    /// What the client loads before the role's own windows and the world: the required resources,
+    /// then it counts as fully loaded.
+    /// </summary>
+    public static IEnumerator LoadClientResource()
+    {
+        IEnumerator itor = LoadRequiredResource();
         while (itor.MoveNext())
         {
             yield return null;

@@ -23,4 +23,10 @@ public class ThirdData
     /// The server chosen on the login screen; 0 when none was chosen.
     /// </summary>
     public static int m_LastServerId = 0;
+    public static string m_ServerName = string.Empty;
+
+    /// <summary>
+    /// The Tencent sign-in the player chose on the login screen.
+    /// </summary>
+    public static TencentPlatform m_SelectedTencentPlatform = TencentPlatform.QQ;
 }

@@ -100,7 +100,7 @@ public static class UIWndLoader
     /// <summary>
     /// An inactive placeholder carrying the component; Awake runs when it is made active.
     /// </summary>
-    internal static GameObject LoadPrefab(Type componentType)
+    public static GameObject LoadPrefab(Type componentType)
     {
         return PrefabPlaceholder.Make(componentType, Templates);
     }

@@ -2,16 +2,19 @@ using System;
 using NetMsg;
 using UnityEngine;
 
-// The client as the program joins it: MainGame and MainLogic made by the engine stand-in, and
-// server messages built from their bytes by MsgFactory and handed on through NetObserver.
+// The client as the program joins it: the first scene's object (MainGame beside MainLogic) made
+// by the engine stand-in with the game's templates, and server messages built from their bytes by
+// MsgFactory and handed on through NetObserver.
 public static class Game
 {
+    // Returns once the start is done: the logo has loaded the first scene and the login window is
+    // up with the server list read.
     public static MainLogic Start()
     {
-        Scene.Make<MainGame>();
-        MainLogic logic = Scene.Make<MainLogic>();
-        Scene.Frames(1);
-        return logic;
+        GameObject first = UIWndLoader.LoadPrefab(typeof(MainGame));
+        first.SetActive(true);
+        Scene.Frames(10);
+        return first.GetComponent<MainLogic>();
     }
 
     // Destroys every object, as a fresh run of the program would start without them.

@@ -20,6 +20,9 @@ namespace UnityEngine
         internal Transform m_Transform;
         internal bool m_ActiveSelf = true;
         internal bool m_DontDestroyOnLoad;
+        // A template that stands for a prefab asset: kept inactive, so it never runs, while its
+        // clones come out active, as an instantiated prefab does.
+        internal bool m_Prefab;
         internal float m_ActivatedAt;
 
         public int layer;
@@ -296,6 +299,11 @@ namespace UnityEngine
                     Remap(comp, map);
             }
             clone.name = name + "(Clone)";
+            if (m_Prefab)
+            {
+                clone.m_Prefab = false;
+                clone.m_ActiveSelf = true;
+            }
             clone.m_Transform.SetParentRaw(parent);
             clone.m_Transform.m_LocalPosition = m_Transform.m_LocalPosition;
             clone.m_Transform.m_LocalRotation = m_Transform.m_LocalRotation;
@@ -309,6 +317,7 @@ namespace UnityEngine
         {
             GameObject go = new GameObject(name);
             go.m_ActiveSelf = m_ActiveSelf;
+            go.m_Prefab = m_Prefab;
             go.layer = layer;
             go.tag = tag;
             map[this] = go;

@@ -12,7 +12,8 @@ namespace UnityEngine
     {
         // Returns the object, named after the type, inactive: Awake runs when the caller makes it
         // active, after every field is wired. templates maps "Class.field" of a GameObject field
-        // to the components its template object carries, for code that asks a clone for them.
+        // to the components its template object carries, for code that asks a clone for them; such
+        // a template stands for a prefab asset: it stays inactive and its clones come out active.
         public static GameObject Make(Type componentType, IDictionary<string, Type[]> templates)
         {
             GameObject go = new GameObject(componentType.Name);
@@ -97,6 +98,8 @@ namespace UnityEngine
             Type[] types;
             if (templates != null && templates.TryGetValue(key, out types))
             {
+                child.m_ActiveSelf = false;
+                child.m_Prefab = true;
                 foreach (Type type in types)
                     AddAndWire(child, type, game, templates);
             }

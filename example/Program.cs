@@ -1,0 +1,179 @@
+// The host's part, as Unity plays it: it builds the first scene (one object carrying MainGame and
+// MainLogic), runs frames, and carries out the host actions read from standard input, one a line.
+// It holds no game logic: what the game does shows in what each action prints.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+public static class Program
+{
+    private const string Actions = "click <path> | type <path> <text> | send <object> <method> <text> | frames <n> | show | open <UIFlag> | quit";
+
+    public static int Main()
+    {
+        GameObject first = PrefabPlaceholder.Make(typeof(MainGame), LoadTemplates());
+        first.SetActive(true);
+        Frames(30);
+        Console.WriteLine("started: " + first.name + " carries MainGame and MainLogic; actions: " + Actions);
+
+        string line;
+        while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#"))
+                continue;
+            string[] words = line.Split(' ', 2);
+            string rest = words.Length > 1 ? words[1].Trim() : "";
+            try
+            {
+                if (!Act(words[0], rest))
+                    break;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(words[0] + ": failed: " + e);
+            }
+        }
+        Console.WriteLine("quit");
+        return 0;
+    }
+
+    // False for quit.
+    private static bool Act(string action, string rest)
+    {
+        switch (action)
+        {
+            case "click":
+            {
+                GameObject go = GameObject.Find(rest);
+                if (go == null)
+                {
+                    Console.WriteLine("click " + rest + ": no active object there");
+                    break;
+                }
+                UICamera.Notify(go, "OnClick", null);
+                Console.WriteLine("click " + rest + ": OnClick sent");
+                break;
+            }
+            case "type":
+            {
+                string[] args = rest.Split(' ', 2);
+                GameObject go = GameObject.Find(args[0]);
+                UIInput input = go == null ? null : go.GetComponent<UIInput>();
+                if (input == null)
+                {
+                    Console.WriteLine("type " + args[0] + ": no active UIInput there");
+                    break;
+                }
+                input.text = args.Length > 1 ? args[1] : "";
+                Console.WriteLine("type " + args[0] + ": \"" + input.text + "\"");
+                break;
+            }
+            case "send":
+            {
+                string[] args = rest.Split(' ', 3);
+                GameObject go = args.Length < 2 ? null : GameObject.Find(args[0]);
+                if (go == null)
+                {
+                    Console.WriteLine("send " + rest + ": no active object " + args[0]);
+                    break;
+                }
+                string text = args.Length > 2 ? args[2] : "";
+                go.SendMessage(args[1], text);
+                Console.WriteLine("send " + args[0] + " " + args[1] + " \"" + text + "\": sent");
+                break;
+            }
+            case "frames":
+            {
+                int count = int.Parse(rest);
+                Frames(count);
+                Console.WriteLine("frames " + count + ": ran");
+                break;
+            }
+            case "show":
+                foreach (GameObject root in EngineLoop.RootObjects())
+                    Show(root.transform, root.name);
+                break;
+            case "open":
+            {
+                UIFlag flag;
+                if (!Enum.TryParse(rest, out flag))
+                {
+                    Console.WriteLine("open " + rest + ": no such UIFlag");
+                    break;
+                }
+                UIMgr.ShowUISync(flag);
+                Console.WriteLine("open " + flag + ": shown");
+                break;
+            }
+            case "quit":
+                return false;
+            default:
+                Console.WriteLine(action + ": unknown action; actions: " + Actions);
+                break;
+        }
+        return true;
+    }
+
+    // Frames at the engine's pace, so that what the network brings arrives between them.
+    private static void Frames(int count)
+    {
+        for (int i = 0; i < count && !EngineLoop.QuitRequested; i++)
+        {
+            EngineLoop.Step();
+            Thread.Sleep((int)(EngineLoop.DefaultDeltaTime * 1000));
+        }
+    }
+
+    private static void Show(Transform t, string path)
+    {
+        if (!t.gameObject.activeInHierarchy)
+            return;
+        List<string> parts = new List<string>();
+        foreach (UILabel label in t.GetComponents<UILabel>())
+            parts.Add("label \"" + label.text + "\"");
+        foreach (UISprite sprite in t.GetComponents<UISprite>())
+            parts.Add("sprite " + sprite.spriteName);
+        foreach (UICheckbox box in t.GetComponents<UICheckbox>())
+            parts.Add(box.isChecked ? "checked" : "unchecked");
+        foreach (UIInput input in t.GetComponents<UIInput>())
+            parts.Add("input \"" + input.text + "\"");
+        Console.WriteLine(parts.Count == 0 ? path : path + "  " + string.Join(", ", parts));
+        for (int i = 0; i < t.childCount; i++)
+        {
+            Transform child = t.GetChild(i);
+            Show(child, path + "/" + child.name);
+        }
+    }
+
+    // data/UITemplates.txt: "Class.field Component...", the components that clones of a template
+    // field's object are asked for.
+    private static Dictionary<string, Type[]> LoadTemplates()
+    {
+        Dictionary<string, Type[]> templates = new Dictionary<string, Type[]>();
+        foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "data", "UITemplates.txt")))
+        {
+            string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0)
+                continue;
+            Type[] types = new Type[parts.Length - 1];
+            for (int i = 1; i < parts.Length; i++)
+                types[i - 1] = FindType(parts[i]);
+            templates[parts[0]] = types;
+        }
+        return templates;
+    }
+
+    private static Type FindType(string name)
+    {
+        foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+        {
+            Type type = assembly.GetType(name);
+            if (type != null)
+                return type;
+        }
+        throw new InvalidDataException("UITemplates.txt: no component type " + name);
+    }
+}
