@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using NetMsg;
 using UnityEngine;
 
@@ -20,6 +21,8 @@ public static class Game
         UIMgr.DestoryAllUI();
         foreach (GameObject go in EngineLoop.RootObjects())
             UnityEngine.Object.DestroyImmediate(go);
+        // The common overlays went with them: the next start loads them again.
+        typeof(MainGame).GetField("s_bCommonUILoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
     }
 
     public static T Receive<T>(GameMsgCode code, Action<NetWriteBuffer> body) where T : GameMsgBase
