@@ -1,5 +1,6 @@
 /// <summary>
-/// The key of one ball in an audition round; None is a ball whose type is not set.
+/// The type of one ball of an audition round (AuditionBallInfo.m_BallType). No line names a type,
+/// so it holds only None, the value of a ball whose type is not set.
 /// </summary>
 public enum AuditionBallType
 {
