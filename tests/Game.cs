@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using NetMsg;
 using UnityEngine;
 
@@ -24,8 +23,6 @@ public static class Game
         UIMgr.DestoryAllUI();
         foreach (GameObject go in EngineLoop.RootObjects())
             UnityEngine.Object.DestroyImmediate(go);
-        // The common overlays went with them: the next start loads them again.
-        typeof(MainGame).GetField("s_bCommonUILoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
     }
 
     public static T Receive<T>(GameMsgCode code, Action<NetWriteBuffer> body) where T : GameMsgBase
