@@ -24,6 +24,7 @@ public static class UIWndLoader
         { UIFlag.UI_Mall, "UIMallControl" },
         { UIFlag.UI_MallCart, "CartControl" },
         { UIFlag.UI_Quest, "Mission_Ctrl" },
+        { UIFlag.UI_SecurityQuiz, "SecurityQuizUI_Ctrl" },
         { UIFlag.UI_Studio_Create, "StudioUI_CreateCtrl" },
         { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
     };
