@@ -7,7 +7,10 @@ using Xunit;
 // through NetObserver to its handlers, read back where the game's windows read them.
 public class MainLogicTests : IDisposable
 {
-    private readonly MainLogic m_Logic = Game.Start();
+    public MainLogicTests()
+    {
+        Game.Start();
+    }
 
     public void Dispose()
     {
