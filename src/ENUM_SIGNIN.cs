@@ -1,6 +1,10 @@
 public enum SigninState
 {
     NeedSign = 0,
+    /// <summary>
+    /// The window's name for NeedSign: today's day, not signed yet.
+    /// </summary>
+    CanSign = NeedSign,
     FullSign = 1,
     PartSign = 2,
     NotYet = 3,

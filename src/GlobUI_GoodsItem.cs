@@ -1,7 +1,8 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// One reward or goods cell: name, count and a VIP mark.
+/// One reward or goods cell: icon, name, count and a VIP mark.
 /// </summary>
 public class GlobUI_GoodsItem : MonoBehaviour
 {
@@ -11,10 +12,55 @@ public class GlobUI_GoodsItem : MonoBehaviour
     private UILabel m_LabelCount;
     [SerializeField]
     private GameObject m_VipMark;
+    [SerializeField]
+    private UISprite m_SpriteIcon;
 
     public bool IsVipReward
     {
         set { m_VipMark.SetActive(value); }
+    }
+
+    /// <summary>
+    /// An item of the item table: its name and the count. The valid time is shown by owners that
+    /// have a place for it (SigninUI_DayItem's valid time label).
+    /// </summary>
+    public IEnumerator InitGlobItem(ushort itemID, ushort count, int validTime)
+    {
+        CItemInfo info = StaticData.ItemDataMgr.GetByID(itemID);
+        if (info != null)
+        {
+            SetGoods(info.m_strName, count);
+        }
+        else
+        {
+            Debug.LogError("GlobUI_GoodsItem: no item info of ID " + itemID);
+            SetGoods(string.Empty, count);
+        }
+        yield break;
+    }
+
+    /// <summary>
+    /// A value reward (gold, coins, experience, ...) with its icon from the atlas.
+    /// </summary>
+    public void InitGlobItem(ItemNumerical_Type type, int count, UIAtlas atlas)
+    {
+        m_SpriteIcon.atlas = atlas;
+        if (type == ItemNumerical_Type.Money)
+        {
+            InitMoney(count);
+        }
+        else if (type == ItemNumerical_Type.MCoin)
+        {
+            InitMcoin(count);
+        }
+        else if (type == ItemNumerical_Type.MBCoin)
+        {
+            InitMbindcoin(count);
+        }
+        else
+        {
+            SetGoods(SystemTips.GetTipsContent("Goods_" + type.ToString()), count);
+        }
     }
 
     public void InitMoney(int count)

@@ -47,6 +47,7 @@ public enum UIFlag
     UI_RewardWithVip,
     UI_Room,
     UI_RoomKick,
+    UI_Signin,
     UI_Studio,
     UI_Studio_Create,
     UI_VIP,

@@ -24,6 +24,7 @@ public static class UIWndLoader
         { UIFlag.UI_Mall, "UIMallControl" },
         { UIFlag.UI_MallCart, "CartControl" },
         { UIFlag.UI_Quest, "Mission_Ctrl" },
+        { UIFlag.UI_Signin, "SigninUI_Control" },
         { UIFlag.UI_Studio_Create, "StudioUI_CreateCtrl" },
         { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
     };
@@ -66,11 +67,20 @@ public static class UIWndLoader
         }
     }
 
+    /// <summary>
+    /// In the game or the assemblies it uses (the plug-ins), loaded or not yet.
+    /// </summary>
     private static Type FindType(string name)
     {
-        foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+        System.Reflection.Assembly game = typeof(UIWndLoader).Assembly;
+        Type type = game.GetType(name);
+        if (type != null)
         {
-            Type type = assembly.GetType(name);
+            return type;
+        }
+        foreach (System.Reflection.AssemblyName reference in game.GetReferencedAssemblies())
+        {
+            type = System.Reflection.Assembly.Load(reference).GetType(name);
             if (type != null)
             {
                 return type;
