@@ -48,6 +48,7 @@ public enum UIFlag
     UI_Room,
     UI_RoomKick,
     UI_SecurityQuiz,
+    UI_Signin,
     UI_Studio,
     UI_Studio_Create,
     UI_VIP,
