@@ -47,7 +47,7 @@ public static class Program
         {
             case "click":
             {
-                GameObject go = GameObject.Find(rest);
+                GameObject go = Find(rest);
                 if (go == null)
                 {
                     Console.WriteLine("click " + rest + ": no active object there");
@@ -60,7 +60,7 @@ public static class Program
             case "type":
             {
                 string[] args = rest.Split(' ', 2);
-                GameObject go = GameObject.Find(args[0]);
+                GameObject go = Find(args[0]);
                 UIInput input = go == null ? null : go.GetComponent<UIInput>();
                 if (input == null)
                 {
@@ -74,7 +74,7 @@ public static class Program
             case "send":
             {
                 string[] args = rest.Split(' ', 3);
-                GameObject go = args.Length < 2 ? null : GameObject.Find(args[0]);
+                GameObject go = args.Length < 2 ? null : Find(args[0]);
                 if (go == null)
                 {
                     Console.WriteLine("send " + rest + ": no active object " + args[0]);
@@ -141,11 +141,53 @@ public static class Program
         foreach (UIInput input in t.GetComponents<UIInput>())
             parts.Add("input \"" + input.text + "\"");
         Console.WriteLine(parts.Count == 0 ? path : path + "  " + string.Join(", ", parts));
+        Dictionary<string, int> seen = new Dictionary<string, int>();
         for (int i = 0; i < t.childCount; i++)
         {
             Transform child = t.GetChild(i);
-            Show(child, path + "/" + child.name);
+            if (!child.gameObject.activeInHierarchy)
+                continue;
+            seen[child.name] = seen.TryGetValue(child.name, out int n) ? n + 1 : 1;
+            Show(child, path + "/" + child.name + (seen[child.name] > 1 ? "#" + seen[child.name] : ""));
         }
+    }
+
+    // An active object by its path; "name#n" is the n-th active child of that name, as show prints
+    // the clones of one template.
+    private static GameObject Find(string path)
+    {
+        GameObject found = null;
+        foreach (string part in path.Split('/'))
+        {
+            int mark = part.LastIndexOf('#');
+            string name = mark < 0 ? part : part.Substring(0, mark);
+            int nth = mark < 0 ? 1 : int.Parse(part.Substring(mark + 1));
+            IEnumerable<Transform> candidates = found == null ? Roots() : Children(found.transform);
+            found = null;
+            foreach (Transform t in candidates)
+            {
+                if (t.name == name && t.gameObject.activeInHierarchy && --nth == 0)
+                {
+                    found = t.gameObject;
+                    break;
+                }
+            }
+            if (found == null)
+                return null;
+        }
+        return found;
+    }
+
+    private static IEnumerable<Transform> Roots()
+    {
+        foreach (GameObject root in EngineLoop.RootObjects())
+            yield return root.transform;
+    }
+
+    private static IEnumerable<Transform> Children(Transform t)
+    {
+        for (int i = 0; i < t.childCount; i++)
+            yield return t.GetChild(i);
     }
 
     // data/UITemplates.txt: "Class.field Component...", the components that clones of a template
