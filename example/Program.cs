@@ -9,11 +9,12 @@ using UnityEngine;
 
 public static class Program
 {
-    private const string Actions = "click <path> | type <path> <text> | send <object> <method> <text> | frames <n> | show | open <UIFlag> | quit";
+    private const string Actions = "click <path> | type <path> <text> | send <object> <method> <text> | frames <n> | show | open <UIFlag> [value] | quit";
 
     public static int Main()
     {
-        GameObject first = PrefabPlaceholder.Make(typeof(MainGame), LoadTemplates());
+        // The first scene's object is a prefab like any other: made the way the game makes them.
+        GameObject first = UIWndLoader.LoadPrefab(typeof(MainGame));
         first.SetActive(true);
         Frames(30);
         Console.WriteLine("started: " + first.name + " carries MainGame and MainLogic; actions: " + Actions);
@@ -98,14 +99,23 @@ public static class Program
                 break;
             case "open":
             {
+                string[] args = rest.Split(' ', 2);
                 UIFlag flag;
-                if (!Enum.TryParse(rest, out flag))
+                if (!Enum.TryParse(args[0], out flag))
                 {
-                    Console.WriteLine("open " + rest + ": no such UIFlag");
+                    Console.WriteLine("open " + args[0] + ": no such UIFlag");
                     break;
                 }
-                UIMgr.ShowUISync(flag);
-                Console.WriteLine("open " + flag + ": shown");
+                // The value an entrance hands the window, if any: true/false, a number or text.
+                object exData = null;
+                if (args.Length > 1)
+                {
+                    bool b;
+                    long n;
+                    exData = bool.TryParse(args[1], out b) ? b : long.TryParse(args[1], out n) ? (object)n : args[1];
+                }
+                UIMgr.ShowUISync(flag, exData);
+                Console.WriteLine("open " + flag + (exData == null ? "" : " " + exData) + ": shown");
                 break;
             }
             case "quit":
@@ -192,30 +202,4 @@ public static class Program
 
     // data/UITemplates.txt: "Class.field Component...", the components that clones of a template
     // field's object are asked for.
-    private static Dictionary<string, Type[]> LoadTemplates()
-    {
-        Dictionary<string, Type[]> templates = new Dictionary<string, Type[]>();
-        foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "data", "UITemplates.txt")))
-        {
-            string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-            if (parts.Length == 0)
-                continue;
-            Type[] types = new Type[parts.Length - 1];
-            for (int i = 1; i < parts.Length; i++)
-                types[i - 1] = FindType(parts[i]);
-            templates[parts[0]] = types;
-        }
-        return templates;
-    }
-
-    private static Type FindType(string name)
-    {
-        foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-        {
-            Type type = assembly.GetType(name);
-            if (type != null)
-                return type;
-        }
-        throw new InvalidDataException("UITemplates.txt: no component type " + name);
-    }
 }
