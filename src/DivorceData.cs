@@ -7,6 +7,36 @@ using UnityEngine;
 /// </summary>
 public class DivorceData
 {
+    private static Dictionary<string, string> s_Config = StaticData.LoadKeyValueFile("DivorceConfig.txt");
+
+    /// <summary>
+    /// A DivorceControl.DivorceState: set by the divorce's actions as they arrive.
+    /// </summary>
+    public static int m_DivorceState = (int)DivorceControl.DivorceState.State_None;
+    /// <summary>
+    /// The other role of the divorce, from the couple it started from.
+    /// </summary>
+    public static uint m_ExRoleId = 0;
+    public static string m_ExName = string.Empty;
+    /// <summary>
+    /// The role the divorce was asked of: the one who may take it back (remarry).
+    /// </summary>
+    public static uint m_DivorceeID = 0;
+    /// <summary>
+    /// Whether the boy's and the girl's prints are on the divorce.
+    /// </summary>
+    public static bool m_MaleHasSign = false;
+    public static bool m_FemaleHasSign = false;
+
+    /// <summary>
+    /// The settings of data/DivorceConfig.txt: the items that a request and a compulsory divorce
+    /// use, and the remarry rate in percent; the rule text is a tip.
+    /// </summary>
+    public static ushort m_DivorceItemID = ushort.Parse(s_Config["DivorceItemID"]);
+    public static ushort m_CompulsoryItemID = ushort.Parse(s_Config["CompulsoryItemID"]);
+    public static int m_RemarryRate = int.Parse(s_Config["RemarryRate"]);
+    public static string m_DivorceRule = SystemTips.GetTipsContent("Divorce_Rule");
+
     /// <summary>
     /// True while the divorce animation scene is being set up.
     /// </summary>
@@ -32,6 +62,75 @@ public class DivorceData
     {
         m_AllDivorceActList.Add(actionMsg.m_ActInfo);
         m_SubDivorceActList.Add(actionMsg.m_ActInfo);
+        TakeAction(actionMsg.m_ActInfo);
+    }
+
+    /// <summary>
+    /// A request starts the divorce with its sender's print on it; taking it back ends it; the
+    /// other's print (agreeing) or a compulsory divorce completes it.
+    /// </summary>
+    private static void TakeAction(DivorceActionInfo actionInfo)
+    {
+        switch (actionInfo.m_ActionType)
+        {
+            case (byte)DivorceActionType.DA_RequestDivorce:
+                uint myRoleId = NewPlayer.MainPlayer.RoleAttr.RoleID;
+                m_DivorceState = (int)DivorceControl.DivorceState.State_InProgress;
+                m_ExRoleId = CoupleData.m_MyCoupleInfo.m_CoupleRoleId;
+                m_ExName = CoupleData.m_MyCoupleInfo.m_CoupleName;
+                m_DivorceeID = (actionInfo.m_SenderID == myRoleId ? m_ExRoleId : myRoleId);
+                m_MaleHasSign = false;
+                m_FemaleHasSign = false;
+                Sign(actionInfo);
+                break;
+            case (byte)DivorceActionType.DA_CancelDivorce:
+                m_DivorceState = (int)DivorceControl.DivorceState.State_None;
+                m_MaleHasSign = false;
+                m_FemaleHasSign = false;
+                break;
+            case (byte)DivorceActionType.DA_AgreeDivorce:
+                Sign(actionInfo);
+                m_DivorceState = (int)DivorceControl.DivorceState.State_Completed;
+                break;
+            case (byte)DivorceActionType.DA_CompulsoryDivorce:
+                m_DivorceState = (int)DivorceControl.DivorceState.State_Completed;
+                break;
+        }
+    }
+
+    /// <summary>
+    /// The sender's side is the girl's when it is m_SmallRoleId, or, with none, by its sex.
+    /// </summary>
+    private static void Sign(DivorceActionInfo actionInfo)
+    {
+        bool isGirl = (m_SmallRoleId != 0 ? actionInfo.m_SenderID == m_SmallRoleId : actionInfo.m_SenderSex == (byte)Sex_Type.Female);
+        if (isGirl)
+        {
+            m_FemaleHasSign = true;
+        }
+        else
+        {
+            m_MaleHasSign = true;
+        }
+    }
+
+    /// <summary>
+    /// What the divorce log shows for an action: a chat line as "name: text", any other action
+    /// by its tip (Divorce_Action_&lt;type&gt;) with the sender's name and the action's text.
+    /// </summary>
+    public static string GetActionText(DivorceActionInfo actionInfo)
+    {
+        string senderName = m_ExName;
+        if (NewPlayer.MainPlayer != null && actionInfo.m_SenderID == NewPlayer.MainPlayer.RoleAttr.RoleID)
+        {
+            senderName = NewPlayer.MainPlayer.RoleAttr.RoleName;
+        }
+
+        if (actionInfo.m_ActionType == (byte)DivorceControl.DivorceAction.Action_Chat)
+        {
+            return senderName + ": " + actionInfo.m_Content;
+        }
+        return SystemTips.GetTipsContent("Divorce_Action_" + actionInfo.m_ActionType, "", senderName, actionInfo.m_Content);
     }
 
     /// <summary>
@@ -133,6 +232,12 @@ public class DivorceData
     public static void ClearDivorceData()
     {
         DestroyAllPlayers();
+        m_DivorceState = (int)DivorceControl.DivorceState.State_None;
+        m_ExRoleId = 0;
+        m_ExName = string.Empty;
+        m_DivorceeID = 0;
+        m_MaleHasSign = false;
+        m_FemaleHasSign = false;
         m_SmallRoleId = 0;
         m_NeedThirdPlayer = false;
         m_MalePlayer = new DivorcePlayerInfo();

@@ -15,8 +15,22 @@ public class MediaPlayerControl : MonoBehaviour
         get { return s_PlayingMusic; }
     }
 
+    /// <summary>
+    /// The music StopMusic stopped, which StartMusic plays again.
+    /// </summary>
+    private static string s_StoppedMusic = string.Empty;
+
     public static void StopMusic()
     {
+        if (s_PlayingMusic != string.Empty)
+        {
+            s_StoppedMusic = s_PlayingMusic;
+        }
         s_PlayingMusic = string.Empty;
+    }
+
+    public static void StartMusic()
+    {
+        s_PlayingMusic = s_StoppedMusic;
     }
 }

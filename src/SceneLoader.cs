@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -7,10 +8,19 @@ using UnityEngine;
 public static class SceneLoader
 {
     /// <summary>
+    /// The scene part that a scene's root carries beside its CSceneBehaviour, made as a prefab
+    /// placeholder, by scene name.
+    /// </summary>
+    private static Dictionary<string, System.Type> s_SceneParts = new Dictionary<string, System.Type>
+    {
+        { "Divorce", typeof(DivorceSceneBehaviour) },
+    };
+
+    /// <summary>
     /// The previous scene goes and the new one becomes CSceneBehaviour.Current; the players, the
     /// windows and the rest of the game's objects stay. Scenes are art, which is missing here: the
-    /// scene is a blank root object named sceneName carrying its CSceneBehaviour. Takes a frame, by
-    /// whose end the previous scene is destroyed.
+    /// scene is a blank root object named sceneName carrying its CSceneBehaviour and its part, if
+    /// any. Takes a frame, by whose end the previous scene is destroyed.
     /// </summary>
     public static IEnumerator LoadStageScene(string sceneName)
     {
@@ -19,8 +29,11 @@ public static class SceneLoader
             Object.Destroy(CSceneBehaviour.Current.gameObject);
         }
 
-        GameObject sceneRoot = new GameObject(sceneName);
+        System.Type partType;
+        GameObject sceneRoot = (s_SceneParts.TryGetValue(sceneName, out partType) ? UIWndLoader.LoadPrefab(partType) : new GameObject());
+        sceneRoot.name = sceneName;
         sceneRoot.AddComponent<CSceneBehaviour>();
+        sceneRoot.SetActive(true);
         yield return null;
     }
 }

@@ -18,6 +18,7 @@ public static class UIWndLoader
     {
         { UIFlag.UI_Chat, "ChatUI_Ctrl" },
         { UIFlag.UI_Constellation, "ConstellationUI_Control" },
+        { UIFlag.UI_Couple_Accept, "CoupleUI_AcceptControl" },
         { UIFlag.UI_Couple_Remind, "PersonalBoard_CoupleRemind" },
         { UIFlag.UI_Divorce, "DivorceUI_Control" },
         { UIFlag.UI_Lobby, "LobbyUI_Ctrl" },
