@@ -17,7 +17,14 @@ public static class AnimationLoader
         Guide,
         WeddingOut,
         Studio,
+        World,
     }
+
+    public const string StandWorldBoy = "Stand_World_Boy";
+    public const string StandWorldGirl = "Stand_World_Girl";
+    public const string DressBoy = "Dress_Boy";
+    public const string DressGirl = "Dress_Girl";
+    public const string DressBehind = "Dress_Behind";
 
     private static Dictionary<string, AnimationClip> s_SingleClips = new Dictionary<string, AnimationClip>();
     private static Dictionary<string, int> s_SingleRefCount = new Dictionary<string, int>();
@@ -39,6 +46,35 @@ public static class AnimationLoader
         clip.name = clipName;
         s_SingleClips[clipName] = clip;
         s_SingleRefCount[clipName] = 1;
+        yield return null;
+    }
+
+    /// <summary>
+    /// The world's clips (standing and dressing up) are loaded.
+    /// </summary>
+    public static bool WorldAniExist
+    {
+        get { return s_SceneClips.ContainsKey(SceneAni.World); }
+    }
+
+    /// <summary>
+    /// Loads the world's clips once; they stay for the whole run. Takes a frame when they are not
+    /// loaded yet.
+    /// </summary>
+    public static IEnumerator LoadWorldAnimation()
+    {
+        if (WorldAniExist)
+        {
+            yield break;
+        }
+        Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
+        foreach (string clipName in new string[] { StandWorldBoy, StandWorldGirl, DressBoy, DressGirl, DressBehind })
+        {
+            AnimationClip clip = new AnimationClip();
+            clip.name = clipName;
+            clips[clipName] = clip;
+        }
+        s_SceneClips[SceneAni.World] = clips;
         yield return null;
     }
 

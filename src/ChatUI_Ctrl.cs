@@ -10,6 +10,19 @@ public class ChatUI_Ctrl : UIWnd
     [SerializeField]
     private UILabel m_ChatContent;
 
+    [SerializeField]
+    private UILabel m_InputTarget;
+
+    private ChatWndParam m_InputParam;
+
+    /// <summary>
+    /// Where the next line goes: its channel and, for a private line, its role.
+    /// </summary>
+    public ChatWndParam InputParam
+    {
+        get { return m_InputParam; }
+    }
+
     /// <summary>
     /// The chat window while it is shown, else null.
     /// </summary>
@@ -43,5 +56,14 @@ public class ChatUI_Ctrl : UIWnd
             text.Append(ChatData.GetChatText(chat));
         }
         m_ChatContent.text = text.ToString();
+    }
+
+    /// <summary>
+    /// The next line goes to the param's channel and role, whose name the input shows.
+    /// </summary>
+    public void SetInputText(ChatWndParam param)
+    {
+        m_InputParam = param;
+        m_InputTarget.text = param.m_Name;
     }
 }

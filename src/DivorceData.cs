@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// The main player's divorce: the actions so far and the roles of the divorce animation.
 /// </summary>
-public class DivorceData
+public partial class DivorceData
 {
     /// <summary>
     /// True while the divorce animation scene is being set up.

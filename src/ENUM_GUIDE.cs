@@ -22,6 +22,8 @@ public enum GuideArrowDir : int
     R2L = 1,    // 右到左
     T2B = 2,    // 上到下    
     B2T = 3,    // 下到上
+    Right = L2R,
+    Left = R2L,
 }
 
 public enum ProcGuide : int
@@ -67,6 +69,8 @@ public enum NewGuideStep
     GuideOsu,// 排键
     GuideTaiko,// 架子鼓
     GuidePhoto,// 合影
+    MakeUpgrade,
+    Null = None,
 
 }
 

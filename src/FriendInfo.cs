@@ -5,6 +5,7 @@ public class FriendInfo
 {
     public uint m_nRoleID = 0;
     public string m_strRoleName = string.Empty;
+    public byte m_nSex = 0;
     public bool m_bIsVIP = false;
     public ushort m_nVIPLevel = 0;
 

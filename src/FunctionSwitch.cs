@@ -4,4 +4,7 @@
 public enum FunctionSwitch
 {
     LBS,
+    HideForIos,
+    BuffBar,
+    NewDivorce,
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -108,22 +109,48 @@ public static class GlobalFunc
         return filter.transform.lossyScale.x;
     }
 
+    private static Dictionary<string, string> s_GeneKinds;
+
+    /// <summary>
+    /// Whether the gene adds experience, as data/GeneInfo.txt names its kind.
+    /// </summary>
+    public static bool IsExpGene(ushort nGeneID)
+    {
+        if (s_GeneKinds == null)
+        {
+            s_GeneKinds = StaticData.LoadKeyValueFile("GeneInfo.txt");
+        }
+        string kind;
+        return s_GeneKinds.TryGetValue(nGeneID.ToString(), out kind) && kind == "Exp";
+    }
+
     /// <summary>
     /// Puts the object, and with bRecursive everything under it, on the layer.
     /// </summary>
     public static void SetLayer(GameObject go, GameLayer layer, bool bRecursive)
     {
+        SetLayer(go, layer, bRecursive, GameLayer.NONE);
+    }
+
+    /// <summary>
+    /// As SetLayer, but objects on exceptLayer keep it (NONE: none do).
+    /// </summary>
+    public static void SetLayer(GameObject go, GameLayer layer, bool bRecursive, GameLayer exceptLayer)
+    {
         if (go == null)
         {
             return;
         }
-        go.layer = (int)layer;
+        if (exceptLayer == GameLayer.NONE || go.layer != (int)exceptLayer)
+        {
+            go.layer = (int)layer;
+        }
         if (bRecursive)
         {
             Transform tf = go.transform;
             for (int i = 0; i < tf.childCount; i++)
             {
-                SetLayer(tf.GetChild(i).gameObject, layer, true);
+                SetLayer(tf.GetChild(i).gameObject, layer, true, exceptLayer);
             }
         }
     }

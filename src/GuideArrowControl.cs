@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The arrow that points the novice at what to click next; at most one is attached at a time.
 /// </summary>
-public class GuideArrowControl : MonoBehaviour
+public partial class GuideArrowControl : MonoBehaviour
 {
     private static GuideArrowControl s_Arrow = null;
 

@@ -95,6 +95,12 @@ public class MainGame : MonoBehaviour
             yield return null;
         }
 
+        itor = AnimationLoader.LoadWorldAnimation();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+
         if (maingame != null)
         {
             maingame.IsInitRemainRes = true;

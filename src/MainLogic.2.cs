@@ -306,6 +306,11 @@ public partial class MainLogic : NetMonoBehaviour
         NetObserver.AddNetMsgProcessor(1408, new NetMsgProcessor(OnUpdateClothGroup));
         NetObserver.AddNetMsgProcessor(1410, new NetMsgProcessor(OnUpdateClothGroupName));
         NetObserver.AddNetMsgProcessor(1350, new NetMsgProcessor(OnChangeName));
+        NetObserver.AddNetMsgProcessor(20204, new NetMsgProcessor(OnFindPlayerResult));
+        NetObserver.AddNetMsgProcessor(20203, new NetMsgProcessor(OnFindPlayerFail));
+        NetObserver.AddNetMsgProcessor(20326, new NetMsgProcessor(OnRefreshLevel));
+        NetObserver.AddNetMsgProcessor(20322, new NetMsgProcessor(OnRefreshExp));
+        NetObserver.AddNetMsgProcessor(20139, new NetMsgProcessor(OnChangeSignature));
         NetObserver.AddNetMsgProcessor(1416, new NetMsgProcessor(OnRechargeRewardEnableSuc));
         NetObserver.AddNetMsgProcessor(1417, new NetMsgProcessor(OnRechargeRewardsRulesSuc));
         NetObserver.AddNetMsgProcessor(1414, new NetMsgProcessor(CompleteDanceAni));

@@ -1,4 +1,4 @@
-public class MallGood
+public partial class MallGood
 {
     public ushort m_nType = 0;
 

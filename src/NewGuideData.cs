@@ -2,7 +2,7 @@
 /// The new-player guide: the quest that leads it, that quest's state, and the current step with
 /// its tip.
 /// </summary>
-public class NewGuideData
+public partial class NewGuideData
 {
     public static ushort m_GuideQuestID = 0;
     public static byte m_GuideQuestState = 0;

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// A player in the scene, one per player object: the role's attributes and the title over its
-/// head. The body (model, clothes, animation) is art, which is missing here; what is kept is what
-/// the game reads back: whether it is shown, its style, how it moves and where it stands.
+/// A player in the scene, one per player object: the role's attributes, items and genes, the title
+/// over its head, its body with the cloth it wears, and its style. The body's model, clothes and
+/// animation are art, which is missing here; what is kept is what the game reads back: whether it
+/// is shown, its body objects, its style and clips, its cameras and layers, how it moves and where
+/// it stands.
 /// </summary>
 public class NewPlayer : MonoBehaviour
 {
@@ -15,6 +17,19 @@ public class NewPlayer : MonoBehaviour
     private PlayerTitle m_RoleTitle;
 
     private PlayerAttr m_RoleAttr = null;
+    private PlayerItem m_RoleItem = new PlayerItem(null);
+    private PlayerGene m_RoleGene = new PlayerGene(null);
+    private GameObject m_RoleBody = null;
+    private PlayerStyle m_RoleStyle = null;
+    private PlayerStyleType m_CurrentStyle = PlayerStyleType.None;
+    private PhysicsType m_PhysicsType = PhysicsType.Player;
+    private Camera m_UIRoleCamera = null;
+    private Camera m_UIFaceCamera = null;
+
+    /// <summary>
+    /// The layer the player's objects are on, which RefashPlayerLayerTo moves them to.
+    /// </summary>
+    public GameLayer m_CurrentPlayerLayer = GameLayer.Player;
 
     // The effect played when a VIP enters a room.
     private EffectBase m_VIPEnterRoomEffect = new EffectBase();
@@ -35,7 +50,67 @@ public class NewPlayer : MonoBehaviour
         get { return m_RoleTitle; }
     }
 
-    public PlayerStyleType CurrentStyle { get; set; }
+    public PlayerItem RoleItem
+    {
+        get { return m_RoleItem; }
+    }
+
+    public PlayerGene RoleGene
+    {
+        get { return m_RoleGene; }
+    }
+
+    /// <summary>
+    /// The body object: it carries the body's Animation, and the cloth worn, each a child named
+    /// after its position.
+    /// </summary>
+    public GameObject RoleBody
+    {
+        get { return m_RoleBody; }
+    }
+
+    /// <summary>
+    /// The style component of CurrentStyle; null for a style no class of this build plays.
+    /// </summary>
+    public PlayerStyle RoleStyle
+    {
+        get { return m_RoleStyle; }
+    }
+
+    /// <summary>
+    /// Setting another style removes the old style component and adds the new one.
+    /// </summary>
+    public PlayerStyleType CurrentStyle
+    {
+        get { return m_CurrentStyle; }
+        set
+        {
+            if (m_CurrentStyle != value)
+            {
+                m_CurrentStyle = value;
+                ChangeStyle();
+            }
+        }
+    }
+
+    public PlayerMovementMotor MovementMotor { get; set; }
+
+    public PhysicsType PhysicsType
+    {
+        get { return m_PhysicsType; }
+    }
+
+    public bool UseLightProbes { get; private set; } = true;
+
+    public Camera UIRoleCamera
+    {
+        get { return m_UIRoleCamera; }
+    }
+
+    public Camera UIFaceCamera
+    {
+        get { return m_UIFaceCamera; }
+    }
 
     /// <summary>
     /// How the player gets about: it walks until the server lets it fly.
@@ -52,6 +127,38 @@ public class NewPlayer : MonoBehaviour
     public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow)
     {
         return Create(attr, bShow, false);
+    }
+
+    /// <summary>
+    /// A player for a role that is not in the scene (a card's or a wedding's model), built from its
+    /// brief, wearing its item packet's cloth and carrying its gene packet's genes. The title shows
+    /// with bShowTitle.
+    /// </summary>
+    public static NewPlayer CreateLogic(BriefAttr brief, bool bShow, List<CEquipItem> itemPacket, Dictionary<ushort, uint> genePacket, bool bShowTitle = true)
+    {
+        NewPlayer player = Create(ToPlayerAttr(brief), bShow, false, itemPacket, genePacket);
+        player.m_RoleTitle.gameObject.SetActive(bShowTitle);
+        return player;
+    }
+
+    /// <summary>
+    /// Like CreateLogic, but a model only: GetPlayer does not find it as the role's player.
+    /// </summary>
+    public static NewPlayer CreateOtherPlayer(BriefAttr brief, bool bShow, bool bShowTitle, List<CEquipItem> itemPacket, Dictionary<ushort, uint> genePacket)
+    {
+        NewPlayer player = CreateLogic(brief, bShow, itemPacket, genePacket, bShowTitle);
+        s_Players.Remove(player);
+        return player;
+    }
+
+    private static PlayerAttr ToPlayerAttr(BriefAttr brief)
+    {
+        PlayerAttr attr = new PlayerAttr();
+        attr.RoleID = brief.m_nRoleID;
+        attr.RoleName = brief.m_strRoleName;
+        attr.IsBoy = brief.m_bIsBoy;
+        attr.SkinColor = brief.m_nSkinColor;
+        return attr;
     }
 
     /// <summary>
@@ -72,6 +179,11 @@ public class NewPlayer : MonoBehaviour
 
     private static NewPlayer Create(PlayerAttr attr, bool bShow, bool bMain)
     {
+        return Create(attr, bShow, bMain, null, null);
+    }
+
+    private static NewPlayer Create(PlayerAttr attr, bool bShow, bool bMain, List<CEquipItem> itemPacket, Dictionary<ushort, uint> genePacket)
+    {
         GameObject go = UIWndLoader.LoadPrefab(typeof(NewPlayer));
         go.name = attr.RoleName;
         go.SetActive(true);
@@ -79,10 +191,11 @@ public class NewPlayer : MonoBehaviour
         NewPlayer player = go.GetComponent<NewPlayer>();
         player.m_RoleAttr = attr;
         player.IsToShow = bShow;
+        player.m_RoleItem = new PlayerItem(itemPacket);
+        player.m_RoleGene = new PlayerGene(genePacket);
+        player.CreateBody();
         player.m_RoleTitle.SetPlayerName(attr.RoleName, bMain);
         player.m_RoleTitle.SetVIPIcon(attr.IsVIP, attr.VIPLevel);
-        // There is no model to load, so the body is there as soon as the player is.
-        player.BodyCreated = true;
         s_Players.Add(player);
         return player;
     }
@@ -101,6 +214,163 @@ public class NewPlayer : MonoBehaviour
             }
         }
         return null;
+    }
+
+    /// <summary>
+    /// There is no model to load, so the body is there as soon as the player is: an object with
+    /// the body's Animation, and under it an object with an Animation for each cloth worn.
+    /// </summary>
+    private void CreateBody()
+    {
+        m_RoleBody = new GameObject("Body");
+        m_RoleBody.transform.parent = transform;
+        m_RoleBody.AddComponent<Animation>();
+        foreach (CEquipItem item in m_RoleItem.AllEquips)
+        {
+            GameObject extra = new GameObject(item.ClothPos.ToString());
+            extra.transform.parent = m_RoleBody.transform;
+            extra.AddComponent<Animation>();
+        }
+        BodyCreated = true;
+    }
+
+    /// <summary>
+    /// The object of the cloth worn at the position; null when nothing is worn there.
+    /// </summary>
+    public GameObject GetBodyExtra(ItemCloth_Type pos)
+    {
+        Transform extra = m_RoleBody != null ? m_RoleBody.transform.Find(pos.ToString()) : null;
+        return extra != null ? extra.gameObject : null;
+    }
+
+    /// <summary>
+    /// Readies the player to stand in a scene as the physics type: a player that moves gets a
+    /// collider to be clicked by. Takes a frame, as loading did; the style's body work is done
+    /// then.
+    /// </summary>
+    public IEnumerator CreatePhysics(bool bMoveable, PhysicsType physicsType, Callback onCreated = null)
+    {
+        m_PhysicsType = physicsType;
+        if (bMoveable && GetComponent<CapsuleCollider>() == null)
+        {
+            gameObject.AddComponent<CapsuleCollider>();
+        }
+        yield return null;
+        if (onCreated != null)
+        {
+            onCreated();
+        }
+    }
+
+    private void ChangeStyle()
+    {
+        if (m_RoleStyle != null)
+        {
+            m_RoleStyle.BeRemoved();
+            DestroyImmediate(m_RoleStyle);
+            m_RoleStyle = null;
+        }
+        switch (m_CurrentStyle)
+        {
+            case PlayerStyleType.World:
+                m_RoleStyle = gameObject.AddComponent<PlayerWorldStyle>();
+                break;
+        }
+    }
+
+    public void EnableLightProb(bool bEnable)
+    {
+        UseLightProbes = bEnable;
+    }
+
+    /// <summary>
+    /// The player's objects on layer fromLayer move to m_CurrentPlayerLayer.
+    /// </summary>
+    public void RefashPlayerLayerTo(GameLayer fromLayer)
+    {
+        foreach (Transform tf in GetComponentsInChildren<Transform>(true))
+        {
+            if (tf.gameObject.layer == (int)fromLayer)
+            {
+                tf.gameObject.layer = (int)m_CurrentPlayerLayer;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A camera that shows the whole player to a window, in the screen rectangle between the two
+    /// corners as uiCamera sees them; the player goes to the UI player layer.
+    /// </summary>
+    public void CreateUIRoleCamera(Vector3 posTL, Vector3 posBR, Camera uiCamera)
+    {
+        if (m_UIRoleCamera == null)
+        {
+            m_UIRoleCamera = MakeCamera("UIRoleCamera");
+        }
+        PlaceCamera(m_UIRoleCamera, posTL, posBR, uiCamera);
+        GlobalFunc.SetLayer(gameObject, GameLayer.Player_UI, true);
+    }
+
+    /// <summary>
+    /// A camera on the player's face, shown in the screen rectangle between the two corners.
+    /// </summary>
+    public void CreateUIFaceCamera(Vector3 posTL, Vector3 posBR, Camera uiCamera)
+    {
+        if (m_UIFaceCamera == null)
+        {
+            m_UIFaceCamera = MakeCamera("UIFaceCamera");
+        }
+        PlaceCamera(m_UIFaceCamera, posTL, posBR, uiCamera);
+        ChangeUIFaceCameraPosY();
+    }
+
+    public void UpdateUIFaceCamera(Vector3 posTL, Vector3 posBR, Camera uiCamera)
+    {
+        if (m_UIFaceCamera != null)
+        {
+            PlaceCamera(m_UIFaceCamera, posTL, posBR, uiCamera);
+        }
+    }
+
+    public void DestroyUIFaceCamera()
+    {
+        if (m_UIFaceCamera != null)
+        {
+            GameObject cameraObj = m_UIFaceCamera.gameObject;
+            m_UIFaceCamera = null;
+            Destroy(cameraObj);
+        }
+    }
+
+    /// <summary>
+    /// The face camera stays at the height of the title over the player.
+    /// </summary>
+    public void ChangeUIFaceCameraPosY()
+    {
+        if (m_UIFaceCamera != null)
+        {
+            Vector3 pos = m_UIFaceCamera.transform.localPosition;
+            pos.y = m_RoleTitle.transform.localPosition.y;
+            m_UIFaceCamera.transform.localPosition = pos;
+        }
+    }
+
+    private Camera MakeCamera(string name)
+    {
+        GameObject cameraObj = new GameObject(name);
+        cameraObj.transform.parent = transform;
+        return cameraObj.AddComponent<Camera>();
+    }
+
+    /// <summary>
+    /// The camera draws over uiCamera, sized to the rectangle's height on the screen.
+    /// </summary>
+    private static void PlaceCamera(Camera camera, Vector3 posTL, Vector3 posBR, Camera uiCamera)
+    {
+        Vector3 screenTL = uiCamera.WorldToScreenPoint(posTL);
+        Vector3 screenBR = uiCamera.WorldToScreenPoint(posBR);
+        camera.depth = uiCamera.depth + 1;
+        camera.orthographicSize = Mathf.Abs(screenTL.y - screenBR.y) / 2f;
     }
 
     void OnDestroy()
@@ -123,6 +393,10 @@ public class NewPlayer : MonoBehaviour
             MainPlayer = null;
         }
         s_Players.RemoveAll(p => ReferenceEquals(p, this));
+        if (m_RoleStyle != null)
+        {
+            m_RoleStyle.BeRemoved();
+        }
         UnloadVIPEnterRoomEffect();
         m_RoleTitle.UnloadPlayerTitleEffect();
         Destroy(gameObject);

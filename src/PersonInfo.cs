@@ -1,9 +1,13 @@
+using System.Collections.Generic;
+
 public class PersonInfo
 {
     public uint m_nRoleId = 0;
     public string m_roleName = string.Empty;
     public byte m_cSex = 0;
     public byte m_cSkin = 0;
+    public List<CEquipItem> m_ItemPacket = new List<CEquipItem>();
+    public Dictionary<ushort, uint> m_GenePacket = new Dictionary<ushort, uint>();
 
     public void doDecode(NetReadBuffer DataIn)
     {
@@ -11,5 +15,7 @@ public class PersonInfo
         m_roleName = DataIn.GetPerfixString();
         m_cSex = DataIn.GetByte();
         m_cSkin = DataIn.GetByte();
+        m_ItemPacket = PlayerItem.DecodePacket(DataIn);
+        m_GenePacket = PlayerGene.DecodePacket(DataIn);
     }
 }

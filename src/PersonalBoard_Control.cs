@@ -768,7 +768,7 @@ public class PersonalBoard_Control : NetMonoBehaviour
     /// </summary>
     private void ShowNewGuideArrow()
     {
-        if (NewGuideData.m_GuideQuestState >= NewGuideStep.MakeUpgrade)
+        if ((NewGuideStep)NewGuideData.m_GuideQuestState >= NewGuideStep.MakeUpgrade)
         {
             if (NewGuideData.m_CurrentGuideStep != NewGuideStep.Null)
             {
@@ -817,7 +817,7 @@ public class PersonalBoard_Control : NetMonoBehaviour
     /// </summary>
     private void HideNewGuideArrow()
     {
-        if (NewGuideData.m_GuideQuestState >= NewGuideStep.MakeUpgrade)
+        if ((NewGuideStep)NewGuideData.m_GuideQuestState >= NewGuideStep.MakeUpgrade)
         {
             if (NewGuideData.m_CurrentGuideStep != NewGuideStep.Null)
             {

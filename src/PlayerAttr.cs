@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// A role's attributes: who it is and what it owns. The main player's come from the server at
 /// login (MainLogic._SyncExtraData) and change with the refresh messages.
@@ -10,7 +12,16 @@ public class PlayerAttr
 
     public bool IsBoy { get; set; }
 
+    public byte SkinColor { get; set; }
+
     public ushort Level { get; set; }
+
+    /// <summary>
+    /// The experience gained on the current level.
+    /// </summary>
+    public uint Exp { get; set; }
+
+    public string Signature { get; set; } = string.Empty;
 
     public bool IsVIP { get; set; }
 
@@ -48,4 +59,23 @@ public class PlayerAttr
     /// The transformation the role wears, 0 for none.
     /// </summary>
     public int TransformID { get; set; }
+
+    private static Dictionary<string, string> s_LevelExp;
+
+    /// <summary>
+    /// The experience that fills the level, from data/LevelExp.txt; 0 for a level not listed.
+    /// </summary>
+    public float GetTotalExpByLev(ushort level)
+    {
+        if (s_LevelExp == null)
+        {
+            s_LevelExp = StaticData.LoadKeyValueFile("LevelExp.txt");
+        }
+        string total;
+        if (s_LevelExp.TryGetValue(level.ToString(), out total))
+        {
+            return float.Parse(total, System.Globalization.CultureInfo.InvariantCulture);
+        }
+        return 0f;
+    }
 }

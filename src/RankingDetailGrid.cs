@@ -5,6 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Holds the ranking detail lists as children and pages through them.
 /// </summary>
+[RequireComponent(typeof(UIOverlappedGrid))]
 public class RankingDetailGrid : MonoBehaviour
 {
     [SerializeField]

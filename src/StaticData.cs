@@ -14,6 +14,9 @@ public class StaticData
     public static CQuestMgr QuestMgr = new CQuestMgr();
     public static CQuestNewMgr QuestNewMgr = new CQuestNewMgr();
     public static CEffectInfoMgr EffectInfoMgr = new CEffectInfoMgr();
+    public static CCoupleAnimationMgr CoupleAnimationMgr = new CCoupleAnimationMgr();
+    public static CAchieveInfoMgr AchieveInfoMgr = new CAchieveInfoMgr();
+    public static CTransformAniMgr TransformAniMgr = new CTransformAniMgr();
 
     /// <summary>
     /// Replaces rows with a table's rows: a u16 count, then each row as its Load reads it. A row

@@ -20,12 +20,22 @@ public static class UIWndLoader
         { UIFlag.UI_Constellation, "ConstellationUI_Control" },
         { UIFlag.UI_Couple_Remind, "PersonalBoard_CoupleRemind" },
         { UIFlag.UI_Divorce, "DivorceUI_Control" },
+        { UIFlag.UI_Infocard, "InfocardUI_Control" },
         { UIFlag.UI_Lobby, "LobbyUI_Ctrl" },
         { UIFlag.UI_Mall, "UIMallControl" },
         { UIFlag.UI_MallCart, "CartControl" },
         { UIFlag.UI_Quest, "Mission_Ctrl" },
+        { UIFlag.UI_RankingDetail, "UIRankingDetailControl" },
         { UIFlag.UI_Studio_Create, "StudioUI_CreateCtrl" },
         { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
+    };
+
+    /// <summary>
+    /// The parts a window carries, by class name, for windows whose own class no file holds.
+    /// </summary>
+    private static Dictionary<UIFlag, string[]> s_WndParts = new Dictionary<UIFlag, string[]>
+    {
+        { UIFlag.UI_World, new string[] { "PersonalBoard_Control" } },
     };
 
     private static Dictionary<string, Type[]> s_Templates;
@@ -94,6 +104,14 @@ public static class UIWndLoader
         go.name = flag.ToString();
         UIWnd wnd = go.GetComponent<UIWnd>();
         wnd.UIID = flag;
+        string[] parts;
+        if (s_WndParts.TryGetValue(flag, out parts))
+        {
+            foreach (string part in parts)
+            {
+                PrefabPlaceholder.Make(typeof(UIWndLoader).Assembly.GetType(part), Templates, go.transform).SetActive(true);
+            }
+        }
         return wnd;
     }
 

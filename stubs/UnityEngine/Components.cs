@@ -102,6 +102,12 @@ namespace UnityEngine
         {
             playing = null;
         }
+
+        public void Stop(string name)
+        {
+            if (playing == name)
+                playing = null;
+        }
     }
 
     public class AudioSource : Behaviour

@@ -54,6 +54,11 @@ namespace UnityEngine
             get { return GetComponent<Collider>(); }
         }
 
+        public Animation animation
+        {
+            get { return GetComponent<Animation>(); }
+        }
+
         public bool activeSelf
         {
             get { return m_ActiveSelf; }

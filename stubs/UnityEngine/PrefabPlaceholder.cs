@@ -15,8 +15,17 @@ namespace UnityEngine
         // to the components its template object carries, for code that asks a clone for them.
         public static GameObject Make(Type componentType, IDictionary<string, Type[]> templates)
         {
+            return Make(componentType, templates, null);
+        }
+
+        // A part of a prefab: made under parent first, so its fields are wired to the parent's
+        // components as they would be inside the prefab.
+        public static GameObject Make(Type componentType, IDictionary<string, Type[]> templates, Transform parent)
+        {
             GameObject go = new GameObject(componentType.Name);
             go.SetActive(false);
+            if (parent != null)
+                go.m_Transform.SetParentRaw(parent);
             AddAndWire(go, componentType, componentType.Assembly, templates);
             return go;
         }

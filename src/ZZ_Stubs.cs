@@ -1,0 +1,123 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+// Temporary stand-ins for members other areas own (the mall area 10 and the divorce area 15),
+// written from the call sites of the info card and the personal board; this file is dropped when
+// the areas are joined.
+
+public partial class NewGuideData
+{
+    public static bool m_GuideBlocking = false;
+}
+
+public partial class GuideArrowControl
+{
+    public GuideArrowDir m_Dir;
+
+    /// <summary>
+    /// The arrow, replacing any other, goes under the dock pointing its way.
+    /// </summary>
+    public static void AttachGuideArrow(Transform dock, GuideArrowDir dir)
+    {
+        DettachGuideArrow();
+        GameObject arrow = new GameObject("GuideArrow");
+        arrow.transform.parent = dock;
+        arrow.AddComponent<GuideArrowControl>().m_Dir = dir;
+    }
+
+    public static void AttachGuideArrow(Transform dock, GuideArrowDir dir, Vector3 blockTL, Vector3 blockBR)
+    {
+        AttachGuideArrow(dock, dir);
+    }
+}
+
+public partial class DivorceData
+{
+    public static byte m_DivorceState = 0;
+}
+
+public static class WorldSceneStubs
+{
+    public static void EnterBuilding(this WorldScene scene, UIFlag flag)
+    {
+        scene.StartCoroutine(scene.InBuilding(flag));
+    }
+}
+
+public static class MallCartData
+{
+    private static List<ushort> s_Items = new List<ushort>();
+
+    public static List<ushort> Data
+    {
+        get { return s_Items; }
+    }
+
+    public static void Clear()
+    {
+        s_Items.Clear();
+    }
+
+    public static void Prepare()
+    {
+    }
+
+    public static void Add(ushort itemId)
+    {
+        s_Items.Add(itemId);
+    }
+}
+
+public static class MallUtil
+{
+    public static void RequestSomeGoods(List<ushort> itemList)
+    {
+        MainLogic.SendMsg(new GameMsg_C2S_MallSomeGoods());
+    }
+
+    /// <summary>
+    /// All goods in one category, 0; nShowCount is how many.
+    /// </summary>
+    public static XQHashtable CreateTypeGoodMap(XQHashtable goodMap, ref ushort nShowCount)
+    {
+        XQHashtable typeMap = new XQHashtable();
+        XQHashtable goods = new XQHashtable();
+        foreach (object key in goodMap.Keys)
+        {
+            goods[key] = goodMap[key];
+        }
+        typeMap[(ushort)0] = goods;
+        nShowCount = (ushort)goods.Count;
+        return typeMap;
+    }
+}
+
+public class CartControl : UIWnd
+{
+    public enum CartType
+    {
+        Default = 0,
+        SaveCurrent,
+        MyWish,
+        InfoCard,
+        Chat,
+        ItemBag,
+        Official,
+    }
+
+    public static void CallMallCart(CartType type, List<ushort> itemList)
+    {
+        MallCartData.Prepare();
+        foreach (ushort itemId in itemList)
+        {
+            MallCartData.Add(itemId);
+        }
+        UIMgr.ShowUISync(UIFlag.UI_MallCart, type);
+    }
+}
+
+public partial class MallGood
+{
+    public CItemInfo m_ItemInfo;
+}
