@@ -40,6 +40,7 @@ public class UIRankingDetailControl : UIWnd
             }
             m_DetailGrid.DetailItemPrefab = m_DetailItemPrefab;
             m_DetailGrid.InitGrid();
+            m_DetailGrid.GetComponent<UIOverlappedGrid>().ShowGrid();
             RequestPage(0);
         }
         base.OnShowWnd(wndData);

@@ -1,0 +1,288 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The personal board in the world window, the info card, the player's world style and the
+// ranking detail, driven through the client and the server stand-in.
+public class InfocardTests
+{
+    private const string CardRules =
+        "on 21601 send 20204 u32:9 str:Cid u8:1 u8:2 u16:12 u8:1 u16:3 str:\"Hi all\" u32:5 str:Stars u32:0 str:\"\" u32:0 " +
+        "u16:2 u16:30001 u16:30002 u16:2 u16:40001 u16:40002 u16:1 u16:30001 u8:1 u16:1 u16:101 u32:1\n" +
+        "on 21601 send 20205 u32:9 u16:2 u16:1 u16:2 u16:1 u32:1\n" +
+        "on 21602 send 2317 str:Cid\n" +
+        "on 21603 send 2328 str:Fri_BlackListFull\n";
+
+    private static ServerStandIn Connect(string rules)
+    {
+        ServerStandIn server = new ServerStandIn(rules);
+        Game.Start();
+        server.Connect(new GameMsg_C2S_Login());
+        Game.EnterWorld(7, "Ann");
+        return server;
+    }
+
+    private static void Click(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        Assert.True(go != null, path);
+        UICamera.Notify(go, "OnClick", null);
+    }
+
+    private static string Label(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
+    }
+
+    private static string Tip()
+    {
+        return Label("TipsBoxControl/m_LabelContent");
+    }
+
+    private static void CloseTip()
+    {
+        Click("TipsBoxControl/m_BtnOK");
+        Scene.Frames(1);
+    }
+
+    private static NetReadBuffer Sent(ServerStandIn server, ushort code)
+    {
+        ServerStandIn.Until(() => { Scene.Frames(1); return server.Received(code).Count > 0; });
+        return server.Received(code)[0];
+    }
+
+    private const string Board = "UIRoot/UI_World/PersonalBoard_Control/";
+    private const string Info = Board + "m_Infomation/";
+    private const string Card = "UIRoot/UI_Infocard/";
+
+    // Name, level and experience follow the messages; a new name and signature go to the server,
+    // an empty name and an unchanged signature do not.
+    [Fact]
+    public void BoardShowsThePlayerAndChangesNameAndSignature()
+    {
+        using ServerStandIn server = Connect("on 20018 send 1350 u32:7 u8:0 str:Bea\non 20019 send 20139 u8:1 str:\"\"\n");
+        try
+        {
+            Assert.Equal("Ann", Label(Board + "m_PlayerName"));
+            Assert.Equal("Lv 10", Label(Board + "m_PlayerLevel"));
+            Game.Receive(20326, w => { w.AddUShort(11); w.AddUInt(1500); });
+            Assert.Equal("Lv 11", Label(Board + "m_PlayerLevel"));
+            Assert.Equal(45f, GameObject.Find(Board.TrimEnd('/')).transform.Find("m_ExpBar").localScale.x, 3);
+
+            Click(Board + "OnBoardClick");
+            Assert.Equal("1500/3000", Label(Info + "m_Exp"));
+            GameObject.Find(Info + "m_NameInput").GetComponent<UIInput>().text = " ";
+            Click(Info + "OnClickConfirmName");
+            Click(Info + "OnClickChangeName");
+            GameObject.Find(Info + "m_NameInput").GetComponent<UIInput>().text = "Bea";
+            Click(Info + "OnClickConfirmName");
+            Assert.Equal("Bea", Sent(server, 20018).GetPerfixString());
+            ServerStandIn.Until(() => { Scene.Frames(1); return Label(Board + "m_PlayerName") == "Bea"; });
+            Assert.Equal("Bea", Label(Info + "m_Name"));
+            Assert.Equal("Your name has been changed.", Tip());
+            Assert.Single(server.Received(20018));
+            CloseTip();
+
+            Click(Info + "OnClickConfirmSignature");
+            GameObject.Find(Info + "m_SignatureInput").GetComponent<UIInput>().text = "Dance!";
+            Click(Info + "OnClickConfirmSignature");
+            Assert.Equal("Dance!", Sent(server, 20019).GetPerfixString());
+            ServerStandIn.Until(() => { Scene.Frames(1); return Tip() == "Your signature could not be changed."; });
+            Assert.Equal("", GameObject.Find(Info + "m_SignatureInput").GetComponent<UIInput>().text);
+            Assert.Single(server.Received(20019));
+        }
+        finally
+        {
+            Game.Stop();
+        }
+    }
+
+    // Each button opens its window, closing the panel but for the buffs; without a couple the
+    // couple button opens the reminder.
+    [Fact]
+    public void BoardButtonsOpenTheirWindows()
+    {
+        Game.Start();
+        Game.EnterWorld(7, "Ann");
+        try
+        {
+            Dictionary<string, UIFlag> buttons = new Dictionary<string, UIFlag>
+            {
+                { "OnClickQuest", UIFlag.UI_Quest }, { "OnClickMail", UIFlag.UI_Mail }, { "OnClickVIP", UIFlag.UI_VIP },
+                { "OnClickFriend", UIFlag.UI_Friend }, { "OnClickBag", UIFlag.UI_ItemBag }, { "OnClickWish", UIFlag.UI_MyWish },
+                { "OnClickConstellation", UIFlag.UI_ChangeConstellation },
+            };
+            foreach (KeyValuePair<string, UIFlag> button in buttons)
+            {
+                Click(Board + "OnBoardClick");
+                Assert.True(GameObject.Find(Board + "m_Blocking") != null, button.Key);
+                Click(Info + button.Key);
+                Scene.Frames(2);
+                Assert.True(UIMgr.IsUIShowing(button.Value), button.Key);
+                UIMgr.HideUI(button.Value);
+                UIMgr.ShowUISync(UIFlag.UI_World);
+            }
+            // The couple reminder and the buff window leave the panel open.
+            Click(Board + "OnBoardClick");
+            Click(Info + "OnClickCouple");
+            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Couple_Remind));
+            Click(Info + "OnClickBuff");
+            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_PlayerBuff));
+            Assert.NotNull(GameObject.Find(Board + "m_Blocking"));
+        }
+        finally
+        {
+            Game.Stop();
+        }
+    }
+
+    // The card opens with the server's answer: name, sex, VIP badge, items, achievements and wishes;
+    // friend, black list, chat, mail and buy all reach the server or their windows.
+    [Fact]
+    public void CardShowsThePlayerAndActsOnHim()
+    {
+        using ServerStandIn server = Connect(CardRules);
+        try
+        {
+            MainLogic.RequestViewInfocard(9);
+            Assert.Equal(9u, Sent(server, 21601).GetUInt());
+            ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Infocard); });
+            Scene.Frames(3);
+            Assert.Equal("Cid", Label(Card + "m_PlayerName"));
+            Assert.True(GameObject.Find(Card + "m_PlayerSexBoy").activeSelf);
+            Assert.Equal("VIP_3", GameObject.Find(Card + "m_spriteVIPLevel").GetComponent<UISprite>().spriteName);
+            Assert.True(GameObject.Find(Card + "m_VIPEffect").activeSelf);
+            Assert.Equal("Hi all", Label(Card + "m_InfomationControl/m_Signature"));
+            Assert.Equal(2, GameObject.Find(Card + "m_EquiptList/m_Grid").transform.childCount);
+
+            Click(Card + "OnClickAchieveBtn");
+            Scene.Frames(3);
+            UISimpleGrid achieves = GameObject.Find(Card + "m_AchieveControl/m_AchieveList/m_AchieveGrid").GetComponent<UISimpleGrid>();
+            Assert.Equal(2, achieves.GridItems.Count);
+            Assert.Equal("achieve_friend_1", achieves.GridItems[1].transform.Find("m_AchieveIcon").GetComponent<UISprite>().spriteName);
+            Click(Card + "OnClickWishBtn");
+            Assert.Equal(2, GameObject.Find(Card + "m_WishList/m_Grid").GetComponent<UISimpleGrid>().GridItems.Count);
+
+            Click(Card + "OnClickAddFriendBtn");
+            Assert.Equal(9u, Sent(server, 21602).GetUInt());
+            ServerStandIn.Until(() => { Scene.Frames(1); return GameObject.Find("TipsBoxControl") != null; });
+            Assert.Equal("Friend request sent to Cid.", Tip());
+            CloseTip();
+            Click(Card + "OnClickAddBlackBtn");
+            Assert.Equal(9u, Sent(server, 21603).GetUInt());
+            ServerStandIn.Until(() => { Scene.Frames(1); return GameObject.Find("TipsBoxControl") != null && Tip() == "Your black list is full."; });
+
+            Click(Card + "OnClickChatBtn");
+            Assert.Equal(9u, ChatUI_Ctrl.Singletion.InputParam.m_RoleId);
+            Assert.Equal("Cid", Label("UIRoot/UI_Chat/m_InputTarget"));
+            UIMgr.ShowUISync(UIFlag.UI_Infocard);
+            Click(Card + "OnClickMailBtn");
+            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MailWriter));
+            UIMgr.ShowUISync(UIFlag.UI_Infocard);
+            Click(Card + "OnClickBuyAllBtn");
+            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
+            Assert.Equal(new ushort[] { 30001, 30002 }, MallCartData.Data);
+
+            Click(Card + "OnClickCloseBtn");
+            Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Infocard));
+        }
+        finally
+        {
+            Game.Stop();
+        }
+    }
+
+    // A gift sent takes the item off the wish list; a failure and an unknown player show their tips.
+    [Fact]
+    public void CardWishRepliesUpdateTheListOrShowTheTip()
+    {
+        using ServerStandIn server = Connect(CardRules);
+        try
+        {
+            MainLogic.RequestViewInfocard(9);
+            ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Infocard); });
+            Scene.Frames(3);
+            Click(Card + "OnClickWishBtn");
+            UISimpleGrid wishes = GameObject.Find(Card + "m_WishList/m_Grid").GetComponent<UISimpleGrid>();
+            Game.Receive(4883, w => { w.AddUInt(9); w.AddUShort(40001); });
+            Scene.Frames(1);
+            Assert.Single(wishes.GridItems);
+            Assert.Equal("Your gift has been sent.", Tip());
+
+            CloseTip();
+            Game.Receive(4884, w => w.AddPerfixString("Mall_SendFail"));
+            Assert.Equal("The gift could not be sent.", Tip());
+            CloseTip();
+            Game.Receive(20203, w => w.AddPerfixString("Infocard_FindPlayerFail"));
+            Assert.Equal("That player could not be found.", Tip());
+        }
+        finally
+        {
+            Game.Stop();
+        }
+    }
+
+    // A world style takes the body's clips: standing, dressing up from the front or behind, and a
+    // wing that makes the rider fly; the title shows the name and the dance group.
+    [Fact]
+    public void WorldStyleDressesTheBodyAndTheTitleShowsTheName()
+    {
+        Game.Start();
+        Game.EnterWorld(7, "Ann");
+        try
+        {
+            NewPlayer main = NewPlayer.MainPlayer;
+            PlayerWorldStyle style = Assert.IsType<PlayerWorldStyle>(main.RoleStyle);
+            Assert.Equal("Stand", style.OwnerAni.playing);
+            main.gameObject.SendMessage("OnDressUp", ItemCloth_Type.ItemCloth_Type_Wing);
+            Assert.Equal("DressBehind", style.OwnerAni.playing);
+            main.RoleTitle.SetDanceGroup("Stars", 1);
+            Assert.Equal("Ann", main.RoleTitle.transform.Find("m_NameLabel").GetComponent<UILabel>().text);
+            Assert.Equal("Stars", main.RoleTitle.transform.Find("m_DanceGroup").GetComponent<UILabel>().text);
+
+            CEquipItem wing = new CEquipItem { ItemInfo = new CItemInfo { m_nType = 30001 }, ClothPos = ItemCloth_Type.ItemCloth_Type_Wing };
+            NewPlayer rider = NewPlayer.CreateLogic(new BriefAttr { m_nRoleID = 8, m_strRoleName = "Dee" }, true, new List<CEquipItem> { wing }, null);
+            rider.PlayerMoveType = PlayerMoveType.Fly;
+            rider.CurrentStyle = PlayerStyleType.World;
+            Scene.Frames(3);
+            Assert.Equal(PlayerMoveType.Fly, rider.RoleStyle.RealMoveType);
+            Assert.Equal("Fly_Idle", rider.RoleStyle.OwnerAni["Stand"].clip.name);
+            Assert.Equal("Stand", rider.RoleStyle.OwnerAni.playing);
+        }
+        finally
+        {
+            Game.Stop();
+        }
+    }
+
+    // The ranking's page comes from the server into the grid's rows; a row shows its player's card.
+    [Fact]
+    public void RankingDetailFillsItsRowsAndShowsAPlayersCard()
+    {
+        using ServerStandIn server = Connect(CardRules +
+            "on 21604 send 20252 u8:2 u16:12 u16:0 u16:2 u16:3 u32:9 u16:1 str:Cid u16:4 u32:8 u16:1 str:Dee\n");
+        try
+        {
+            UIMgr.ShowUISync(UIFlag.UI_RankingDetail, new RankingParam { m_nTypeId = 2, m_strTitle = "Stars", m_ColTitleNames = new List<string> { "Name" } });
+            NetReadBuffer request = Sent(server, 21604);
+            Assert.Equal(2, request.GetByte());
+            Assert.Equal(0, request.GetUShort());
+            const string grid = "UIRoot/UI_RankingDetail/m_DetailGrid/";
+            RankingDetailItemList rows = GameObject.Find(grid.TrimEnd('/')).GetComponentInChildren<RankingDetailItemList>();
+            ServerStandIn.Until(() => { Scene.Frames(1); return rows.Items.Count > 0; });
+            Assert.Equal("Stars", Label("UIRoot/UI_RankingDetail/m_Title"));
+            Assert.Equal("3", rows.Items[0].transform.Find("m_RankSprite").GetComponent<UISprite>().spriteName);
+            Assert.Equal("NO.4", rows.Items[1].transform.Find("m_RankLabel").GetComponent<UILabel>().text);
+            Assert.False(rows.Items[2].gameObject.activeSelf);
+
+            rows.Items[1].OnClickRankingDetail();
+            Assert.True(rows.Items[1].IsSelected);
+            Assert.False(rows.Items[0].IsSelected);
+            Assert.Equal(8u, Sent(server, 21601).GetUInt());
+        }
+        finally
+        {
+            Game.Stop();
+        }
+    }
+}
