@@ -17,9 +17,11 @@ public static class Game
         return first.GetComponent<MainLogic>();
     }
 
-    // Destroys every object, as a fresh run of the program would start without them.
+    // Destroys every object and leaves any room, as a fresh run of the program would start
+    // without them.
     public static void Stop()
     {
+        RoomData.DestroyRoom();
         UIMgr.DestoryAllUI();
         foreach (GameObject go in EngineLoop.RootObjects())
             UnityEngine.Object.DestroyImmediate(go);
@@ -63,6 +65,9 @@ public static class Game
             w.AddUShort(0);
             w.AddInt(0);
         });
-        Scene.Frames(10);
+        // The first entry also loads the client's resources, which takes longer.
+        for (int i = 0; i < 300 && !(UIMgr.IsUIShowing(UIFlag.UI_World) && NewPlayer.MainPlayer.RoleStyle != null); i++)
+            Scene.Frames(1);
+        Scene.Frames(1);
     }
 }
