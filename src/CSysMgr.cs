@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// System settings: the function switches and the position report interval come from
-/// data/SysConfig.txt; the loading advertisement comes from the server.
+/// System settings: the function switches, the position report interval and whether recharging
+/// is open come from data/SysConfig.txt; the loading advertisement comes from the server.
 /// </summary>
 public class CSysMgr
 {
@@ -14,6 +14,17 @@ public class CSysMgr
     /// Seconds between two position reports while the LBS function is on.
     /// </summary>
     public int m_nUpdateLBSPosInterval = 0;
+
+    /// <summary>
+    /// Whether players can recharge, and whether the first-recharge reward is offered.
+    /// </summary>
+    public bool m_RechargeOpen = false;
+    public bool m_FirstRechargeOpen = false;
+
+    /// <summary>
+    /// How a player shown in a window (the mall's model) moves.
+    /// </summary>
+    public PlayerMoveType m_DefPlayerMoveType = PlayerMoveType.Walk;
 
     private Dictionary<FunctionSwitch, bool> m_FunctionState = new Dictionary<FunctionSwitch, bool>();
 
@@ -25,6 +36,14 @@ public class CSysMgr
             if (kvp.Key == "UpdateLBSPosInterval")
             {
                 m_nUpdateLBSPosInterval = int.Parse(kvp.Value);
+            }
+            else if (kvp.Key == "RechargeOpen")
+            {
+                m_RechargeOpen = kvp.Value != "0";
+            }
+            else if (kvp.Key == "FirstRechargeOpen")
+            {
+                m_FirstRechargeOpen = kvp.Value != "0";
             }
             else if (Enum.TryParse<FunctionSwitch>(kvp.Key, out function))
             {

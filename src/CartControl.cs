@@ -42,6 +42,11 @@ public class CartControl : UIWnd
         InfoCard,
         Chat,
         ItemBag,
+        CART_TYPE_DIVORCE,
+        Official,
+        FashionCart,
+        Studio,
+        PreciousStore,
     }
 
     private const int MsgReqAllMallGoods = 4875;

@@ -4,4 +4,8 @@
 public enum FunctionSwitch
 {
     LBS,
+    Recharge,
+    HideForIos,
+    BuffBar,
+    NewDivorce,
 }

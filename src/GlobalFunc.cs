@@ -130,8 +130,8 @@ public static class GlobalFunc
 
     #region platform
     /// <summary>
-    /// Hands a numbered request to the platform SDK (1: show its login, 4: exit through it, 6:
-    /// switch account).
+    /// Hands a numbered request to the platform SDK (1: show its login, 2: open its payment, 4: exit
+    /// through it, 6: switch account).
     /// </summary>
     public static void SendPlatformUnityMsg(int msgType)
     {

@@ -7,6 +7,13 @@ public class GuideArrowControl : MonoBehaviour
 {
     private static GuideArrowControl s_Arrow = null;
 
+    private GuideArrowDir m_Dir = GuideArrowDir.L2R;
+
+    // The screen rectangle a blocking arrow leaves clear; the rest of the screen is dimmed.
+    private bool m_bBlocking = false;
+    private Vector3 m_BlockingTL = Vector3.zero;
+    private Vector3 m_BlockingBR = Vector3.zero;
+
     void Awake()
     {
         s_Arrow = this;
@@ -18,6 +25,28 @@ public class GuideArrowControl : MonoBehaviour
         {
             s_Arrow = null;
         }
+    }
+
+    /// <summary>
+    /// The arrow points at the dock, from the side dir names, in place of any other arrow.
+    /// </summary>
+    public static void AttachGuideArrow(Transform dock, GuideArrowDir dir)
+    {
+        DettachGuideArrow();
+        GameObject arrow = new GameObject("GuideArrowControl");
+        arrow.AddComponent<GuideArrowControl>().m_Dir = dir;
+        arrow.transform.parent = dock;
+    }
+
+    /// <summary>
+    /// A blocking arrow: the screen outside blockingTL-blockingBR (screen points) is dimmed.
+    /// </summary>
+    public static void AttachGuideArrow(Transform dock, GuideArrowDir dir, Vector3 blockingTL, Vector3 blockingBR)
+    {
+        AttachGuideArrow(dock, dir);
+        s_Arrow.m_bBlocking = true;
+        s_Arrow.m_BlockingTL = blockingTL;
+        s_Arrow.m_BlockingBR = blockingBR;
     }
 
     /// <summary>

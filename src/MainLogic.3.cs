@@ -1179,6 +1179,7 @@ public partial class MainLogic : NetMonoBehaviour
         {
             yield return null;
         }
+        CSceneBehaviour.Current.gameObject.AddComponent<RoomScene>();
 
         itor = UIMgr.ShowUIAsync(flag, null);
         while (itor.MoveNext())

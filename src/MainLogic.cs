@@ -433,6 +433,15 @@ public partial class MainLogic : NetMonoBehaviour
         SendMsg(msg);
     }
 
+    /// <summary>
+    /// Opens the platform's payment (platform message 2). What is paid reaches the game as the
+    /// server's money refresh; here no payment answers.
+    /// </summary>
+    public static void RequestRecharge()
+    {
+        GlobalFunc.SendPlatformUnityMsg(2);
+    }
+
     public static void SharePhoto( string filePath, string shareContent, string platform, string shareuiFlag = "0")
     {
         // A null or empty path logs a warning and returns before any Java call.

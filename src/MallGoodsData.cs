@@ -27,6 +27,22 @@ public class MallGoodsData
         get { return s_bGoodsLoaded; }
     }
 
+    /// <summary>
+    /// Every goods the mall sells, in the order the list brought them.
+    /// </summary>
+    public static IEnumerable<MallGood> AllGoods
+    {
+        get { return s_Goods.Values; }
+    }
+
+    /// <summary>
+    /// Asks the server for the whole goods list; it comes back as GameMsg_S2C_MallGoodsInfo.
+    /// </summary>
+    public static void Request()
+    {
+        MainLogic.SendMsg(new GameMsg_C2S_MallGoodsInfo());
+    }
+
     public static void Load(XQHashtable goodMap)
     {
         s_Goods = new Dictionary<ushort, MallGood>();
@@ -61,12 +77,18 @@ public class MallGoodsData
         return good;
     }
 
+    /// <summary>
+    /// Goods whose item the item table lacks are left out: nothing of theirs could be shown.
+    /// </summary>
     private static void AddGoods(Dictionary<ushort, MallGood> goods, XQHashtable goodMap)
     {
         foreach (DictionaryEntry entry in goodMap)
         {
             MallGood good = (MallGood)entry.Value;
-            goods[good.m_nType] = good;
+            if (good.m_ItemInfo != null)
+            {
+                goods[good.m_nType] = good;
+            }
         }
     }
 }

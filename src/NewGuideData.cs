@@ -10,6 +10,11 @@ public class NewGuideData
     public static string m_GuideTips = string.Empty;
 
     /// <summary>
+    /// Whether a guide arrow also dims the screen around what it points at.
+    /// </summary>
+    public static bool m_GuideBlocking = false;
+
+    /// <summary>
     /// A quest that leads a guide step makes it current. A freshly accepted quest (bNewAccept)
     /// takes the guide over; one from a reloaded quest list leaves another running guide alone.
     /// </summary>

@@ -16,6 +16,7 @@ public static class UIWndLoader
     /// </summary>
     private static Dictionary<UIFlag, string> s_WndClasses = new Dictionary<UIFlag, string>
     {
+        { UIFlag.UI_AmusementRoom, "AmusementUI_Control" },
         { UIFlag.UI_Chat, "ChatUI_Ctrl" },
         { UIFlag.UI_Constellation, "ConstellationUI_Control" },
         { UIFlag.UI_Couple_Remind, "PersonalBoard_CoupleRemind" },
@@ -28,7 +29,16 @@ public static class UIWndLoader
         { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
     };
 
+    /// <summary>
+    /// The parts a blank window carries, by name, each on a child named after it.
+    /// </summary>
+    private static Dictionary<UIFlag, string[]> s_WndParts = new Dictionary<UIFlag, string[]>
+    {
+        { UIFlag.UI_Activity, new string[] { "ActivityUI_MallShare" } },
+    };
+
     private static Dictionary<string, Type[]> s_Templates;
+    private static Dictionary<string, string> s_CheckboxEvents;
     private static Dictionary<string, AssetBundle> s_Textures = new Dictionary<string, AssetBundle>();
 
     /// <summary>
@@ -66,6 +76,31 @@ public static class UIWndLoader
         }
     }
 
+    /// <summary>
+    /// data/UIEvents.txt: one line per checkbox the editor points at a handler, "Class.field
+    /// Handler": the checkbox sends the handler's message to its owner's object when it changes.
+    /// </summary>
+    private static Dictionary<string, string> CheckboxEvents
+    {
+        get
+        {
+            if (s_CheckboxEvents == null)
+            {
+                s_CheckboxEvents = new Dictionary<string, string>();
+                string path = Path.Combine(AppContext.BaseDirectory, "data", "UIEvents.txt");
+                foreach (string line in File.ReadAllLines(path))
+                {
+                    string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length == 2)
+                    {
+                        s_CheckboxEvents[parts[0]] = parts[1];
+                    }
+                }
+            }
+            return s_CheckboxEvents;
+        }
+    }
+
     private static Type FindType(string name)
     {
         foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -92,9 +127,37 @@ public static class UIWndLoader
         }
         GameObject go = LoadPrefab(type ?? typeof(UIWnd));
         go.name = flag.ToString();
+        string[] parts;
+        if (type == null && s_WndParts.TryGetValue(flag, out parts))
+        {
+            foreach (string partName in parts)
+            {
+                GameObject part = LoadPrefab(typeof(UIWndLoader).Assembly.GetType(partName));
+                part.transform.parent = go.transform;
+                part.SetActive(true);
+            }
+        }
+        WireCheckboxes(go);
         UIWnd wnd = go.GetComponent<UIWnd>();
         wnd.UIID = flag;
         return wnd;
+    }
+
+    private static void WireCheckboxes(GameObject go)
+    {
+        foreach (MonoBehaviour owner in go.GetComponentsInChildren<MonoBehaviour>(true))
+        {
+            foreach (System.Reflection.FieldInfo field in owner.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                string handler;
+                UICheckbox checkbox = field.GetValue(owner) as UICheckbox;
+                if (checkbox != null && CheckboxEvents.TryGetValue(owner.GetType().Name + "." + field.Name, out handler))
+                {
+                    checkbox.eventReceiver = owner.gameObject;
+                    checkbox.functionName = handler;
+                }
+            }
+        }
     }
 
     /// <summary>

@@ -70,6 +70,37 @@ public class WorldScene : MonoBehaviour
     }
 
     /// <summary>
+    /// The player walks into the building: its window opens over the world's, told it came from
+    /// the world, and the world's window hides.
+    /// </summary>
+    public void EnterBuilding(UIFlag flag)
+    {
+        m_IsInBuilding = true;
+        m_CurBuilding = flag;
+        UIMgr.ShowUISync(flag, UIFlag.UI_World, UIFlag.UI_World);
+    }
+
+    /// <summary>
+    /// The player leaves the building: the world's window opens and the building's hides.
+    /// </summary>
+    public void LeaveBuilding(UIFlag flag)
+    {
+        m_IsInBuilding = false;
+        m_CurBuilding = UIFlag.UI_World;
+        UIMgr.ShowUISync(UIFlag.UI_World, null, flag);
+    }
+
+    /// <summary>
+    /// From one building straight into another.
+    /// </summary>
+    public void SwitchBuilding(SwitchInfo info)
+    {
+        m_IsInBuilding = true;
+        m_CurBuilding = info.ToFlag;
+        UIMgr.ShowUISync(info.ToFlag, UIFlag.UI_World, info.FromFlag);
+    }
+
+    /// <summary>
     /// The constellation building shows its effect while the constellation lobby is open.
     /// </summary>
     public void SetConstellationBuildEffect()

@@ -10,28 +10,28 @@ public class WindowFrameworkTests
     [Fact]
     public void UIMgrShowsHidesAndDestroysAWindow()
     {
-        UIMgr.ShowUISync(UIFlag.UI_Mall, "data");
-        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Mall));
-        GameObject go = GameObject.Find("UIRoot/UI_Mall");
+        UIMgr.ShowUISync(UIFlag.UI_Desire, "data");
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Desire));
+        GameObject go = GameObject.Find("UIRoot/UI_Desire");
         UIWnd wnd = go.GetComponent<UIWnd>();
-        Assert.Equal(UIFlag.UI_Mall, wnd.UIID);
+        Assert.Equal(UIFlag.UI_Desire, wnd.UIID);
         int hidden = 0;
         wnd.AddHideWndHanlder(() => hidden++);
 
-        UIMgr.HideUI(UIFlag.UI_Mall);
-        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Mall));
+        UIMgr.HideUI(UIFlag.UI_Desire);
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Desire));
         Assert.False(go.activeSelf);
         Assert.Equal(1, hidden);
 
-        IEnumerator show = UIMgr.ShowUIAsync(UIFlag.UI_Mall, null);
+        IEnumerator show = UIMgr.ShowUIAsync(UIFlag.UI_Desire, null);
         while (show.MoveNext())
         {
         }
-        Assert.Same(wnd, GameObject.Find("UIRoot/UI_Mall").GetComponent<UIWnd>());
+        Assert.Same(wnd, GameObject.Find("UIRoot/UI_Desire").GetComponent<UIWnd>());
 
         UIMgr.DestoryAllUI();
         Assert.Equal(2, hidden);
-        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Mall));
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Desire));
         Scene.Frames(1);
         Assert.True(wnd == null);
     }

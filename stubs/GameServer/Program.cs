@@ -46,7 +46,7 @@ public static class Program
                 if (frame.Length < 2 || !ReadAll(stream, frame))
                     break;
                 ushort code = BitConverter.ToUInt16(frame, 0);
-                Console.WriteLine("recv code=" + code + " length=" + (frame.Length - 2) + " body=" + BitConverter.ToString(frame, 2));
+                Console.WriteLine("recv code=" + code + " length=" + (frame.Length - 2) + " body=" + BitConverter.ToString(frame[2..]));
                 foreach (Rule rule in rules)
                 {
                     if (rule.On != code)
