@@ -63,26 +63,18 @@ public class GoodsPresent : MonoBehaviour
 
     void OnClickPresent()
     {
-        FriendInfo friend = GetFriend();
-        if (friend != null)
+        GameMsg_C2S_MallSend msg = new GameMsg_C2S_MallSend();
+        if (FillRequest(out msg.m_nFriendID, out msg.m_strWords, out msg.m_Bill))
         {
-            GameMsg_C2S_MallSend msg = new GameMsg_C2S_MallSend();
-            msg.m_nFriendID = friend.m_nRoleID;
-            msg.m_strWords = m_inputWords.text;
-            msg.m_Bill = MakeBill();
             MainLogic.SendMsg(msg);
         }
     }
 
     void OnClickAskFor()
     {
-        FriendInfo friend = GetFriend();
-        if (friend != null)
+        GameMsg_C2S_MallAskFor msg = new GameMsg_C2S_MallAskFor();
+        if (FillRequest(out msg.m_nFriendID, out msg.m_strWords, out msg.m_Bill))
         {
-            GameMsg_C2S_MallAskFor msg = new GameMsg_C2S_MallAskFor();
-            msg.m_nFriendID = friend.m_nRoleID;
-            msg.m_strWords = m_inputWords.text;
-            msg.m_Bill = MakeBill();
             MainLogic.SendMsg(msg);
         }
     }
@@ -93,14 +85,17 @@ public class GoodsPresent : MonoBehaviour
     }
 
     /// <summary>
-    /// Null, with the reason shown, when there are no goods or the name is not a friend's.
+    /// False, with the reason shown, when there are no goods or the name is not a friend's.
     /// </summary>
-    private FriendInfo GetFriend()
+    private bool FillRequest(out uint nFriendID, out string strWords, out GoodsBill bill)
     {
+        nFriendID = 0;
+        strWords = m_inputWords.text;
+        bill = new GoodsBill();
         if (m_Goods.Count == 0)
         {
             TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent("Goods_EmptyCart"));
-            return null;
+            return false;
         }
 
         string name = m_inputFriend.text.Trim();
@@ -108,17 +103,14 @@ public class GoodsPresent : MonoBehaviour
         if (friend == null)
         {
             TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent("Goods_Present_NotFriend", string.Empty, name));
+            return false;
         }
-        return friend;
-    }
 
-    private GoodsBill MakeBill()
-    {
-        GoodsBill bill = new GoodsBill();
+        nFriendID = friend.m_nRoleID;
         foreach (MallGood good in m_Goods)
         {
             bill.Add(good);
         }
-        return bill;
+        return true;
     }
 }

@@ -4,8 +4,13 @@ using Xunit;
 
 // The mall and its cart against the server stand-in: goods from its list, by tab; trying on; the
 // wish list; buying, presenting and asking for the cart's goods; sharing a photo; going back.
-public class MallTests
+public class MallTests : System.IDisposable
 {
+    public void Dispose()
+    {
+        Game.Stop();
+    }
+
     // Items 101 (a top), 102 (trousers), 103 (hair) and 104 (a prop). Goods 101 (hot top) and 103
     // (hair on sale, 40 for 30) cost M coins, 102 (400) gold and 104 bound M coins. The role has 100 of
     // each; Bob (role 9) is a friend.
@@ -56,6 +61,20 @@ public class MallTests
     {
         UICamera.Notify(Find(path), "OnClick", null);
         Scene.Frames(2);
+    }
+
+    // The goods' button (OnClickDress, OnClickBuy, OnClickDesire) in the mall's list.
+    private static void Goods(int id, string button)
+    {
+        Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods" + id + "/" + button);
+    }
+
+    // The goods put in the cart, and the cart opened.
+    private static void Cart(params int[] ids)
+    {
+        foreach (int id in ids)
+            Goods(id, "OnClickBuy");
+        Click("UI_Mall/OnClick_UICart");
     }
 
     private static string Text(string path)
@@ -114,31 +133,24 @@ public class MallTests
     {
         MainLogic.FirstEnterMall = true;
         using ServerStandIn server = Open("on 20029 send 4888 bool:true str:Help str:\"Read me\"\n");
-        try
-        {
-            Until(server, 20029);
-            Assert.Equal("Unused bound M-coins are cleared at the end of the season.", Tip("m_BtnOK"));
-            Assert.Equal("100", Text("UI_Mall/m_lblMValue"));
-            Assert.Equal(new[] { "Red Coat", "Blue Jeans", "Long Hair", "Horn" }, Shown());
-            Assert.Equal(new[] { "50", "400", "30", "20" }, Shown(label: "m_lblPrice"));
+        Until(server, 20029);
+        Assert.Equal("Unused bound M-coins are cleared at the end of the season.", Tip("m_BtnOK"));
+        Assert.Equal("100", Text("UI_Mall/m_lblMValue"));
+        Assert.Equal(new[] { "Red Coat", "Blue Jeans", "Long Hair", "Horn" }, Shown());
+        Assert.Equal(new[] { "50", "400", "30", "20" }, Shown(label: "m_lblPrice"));
 
-            Click("UI_Mall/m_chkGoodsTypeHot");
-            Assert.Equal(new[] { "Red Coat" }, Shown());
-            Assert.Equal("Hot", Text("UI_Mall/m_lblGoodsType"));
-            Click("UI_Mall/m_chkGoodsTypeCoinMB");
-            Click("UI_Mall/m_chkGoodsTypeClothes");
-            Assert.Equal(new[] { "Red Coat", "Long Hair" }, Shown());
-            Click("UI_Mall/OnClick_SortPrice");
-            Assert.Equal(new[] { "Long Hair", "Red Coat" }, Shown());
-            Assert.Equal("paixu_up", Find("UI_Mall/m_arrowSortPrice").GetComponent<UISprite>().spriteName);
+        Click("UI_Mall/m_chkGoodsTypeHot");
+        Assert.Equal(new[] { "Red Coat" }, Shown());
+        Assert.Equal("Hot", Text("UI_Mall/m_lblGoodsType"));
+        Click("UI_Mall/m_chkGoodsTypeCoinMB");
+        Click("UI_Mall/m_chkGoodsTypeClothes");
+        Assert.Equal(new[] { "Red Coat", "Long Hair" }, Shown());
+        Click("UI_Mall/OnClick_SortPrice");
+        Assert.Equal(new[] { "Long Hair", "Red Coat" }, Shown());
+        Assert.Equal("paixu_up", Find("UI_Mall/m_arrowSortPrice").GetComponent<UISprite>().spriteName);
 
-            Click("UI_Mall/OnClickMallHelpBtn");
-            Assert.Equal("Read me", Text("UI_Mall/m_HelpUI/m_lblContent"));
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        Click("UI_Mall/OnClickMallHelpBtn");
+        Assert.Equal("Read me", Text("UI_Mall/m_HelpUI/m_lblContent"));
     }
 
     // The enter request goes once; a blank search is ignored, a name lists what holds it.
@@ -147,96 +159,68 @@ public class MallTests
     {
         MainLogic.FirstEnterMall = false;
         using ServerStandIn server = Open("");
-        try
-        {
-            Find("UI_Mall/m_UISearchGoods/m_inputName").GetComponent<UIInput>().text = "  ";
-            Click("UI_Mall/m_UISearchGoods/OnClickSearch");
-            Assert.Equal(4, Shown().Count);
-            Click("UI_Mall/OnClick_SearchGoods");
-            Find("UI_Mall/m_UISearchGoods/m_inputName").GetComponent<UIInput>().text = "Jeans";
-            Click("UI_Mall/m_UISearchGoods/OnClickSearch");
-            Assert.Equal(new[] { "Blue Jeans" }, Shown());
-            Assert.Empty(server.Received(20029));
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        Find("UI_Mall/m_UISearchGoods/m_inputName").GetComponent<UIInput>().text = "  ";
+        Click("UI_Mall/m_UISearchGoods/OnClickSearch");
+        Assert.Equal(4, Shown().Count);
+        Click("UI_Mall/OnClick_SearchGoods");
+        Find("UI_Mall/m_UISearchGoods/m_inputName").GetComponent<UIInput>().text = "Jeans";
+        Click("UI_Mall/m_UISearchGoods/OnClickSearch");
+        Assert.Equal(new[] { "Blue Jeans" }, Shown());
+        Assert.Empty(server.Received(20029));
     }
 
     [Fact]
     public void TryingOnDressesTheModelAndSavingPutsItInACart()
     {
         using ServerStandIn server = Open("");
-        try
-        {
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/OnClickDress");
-            Assert.True(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/m_goDressed"));
-            Assert.False(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods102/m_goDressed"));
-            EngineLoop.Step(0.5f);
-            Assert.True(Active("UI_Mall/m_SaveEffect"));
+        Goods(101, "OnClickDress");
+        Assert.True(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/m_goDressed"));
+        Assert.False(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods102/m_goDressed"));
+        EngineLoop.Step(0.5f);
+        Assert.True(Active("UI_Mall/m_SaveEffect"));
 
-            Click("UI_Mall/OnClick_SaveImage");
-            Assert.Equal(new[] { "Red Coat" }, Shown("UI_MallCart/cartGrid"));
-            Assert.False(Active("UI_MallCart/presentAll"));
-            UIMgr.HideUI(UIFlag.UI_MallCart);
+        Click("UI_Mall/OnClick_SaveImage");
+        Assert.Equal(new[] { "Red Coat" }, Shown("UI_MallCart/cartGrid"));
+        Assert.False(Active("UI_MallCart/presentAll"));
+        UIMgr.HideUI(UIFlag.UI_MallCart);
 
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/OnClickDress");
-            Assert.False(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/m_goDressed"));
-            EngineLoop.Step(0.5f);
-            Assert.False(Active("UI_Mall/m_SaveEffect"));
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        Goods(101, "OnClickDress");
+        Assert.False(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/m_goDressed"));
+        EngineLoop.Step(0.5f);
+        Assert.False(Active("UI_Mall/m_SaveEffect"));
     }
 
     [Fact]
     public void WishingSendsTheGoodsAndShowsTheReply()
     {
         using ServerStandIn server = Open("on 20051 send 4880 str:\"Your wish was sent.\"\n");
-        try
-        {
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods102/OnClickDesire");
-            Assert.Equal(102, Sent(server, 20051).GetUShort());
-            Assert.Equal("Your wish was sent.", Tip());
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        Goods(102, "OnClickDesire");
+        Assert.Equal(102, Sent(server, 20051).GetUShort());
+        Assert.Equal("Your wish was sent.", Tip());
     }
 
     [Fact]
     public void PayingBuysTheCartAndEmptiesIt()
     {
         using ServerStandIn server = Open("on 20050 send 4877 i32:0 u8:0 str:\"\"\non 20050 send 1311 u32:20\n");
-        try
-        {
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/OnClickBuy");
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods103/OnClickBuy");
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods103/OnClickBuy");
-            Assert.Equal("2", Text("UI_Mall/m_lblGoodsCount"));
-            Click("UI_Mall/OnClick_UICart");
-            Assert.Equal(new[] { "Red Coat", "Long Hair" }, Shown("UI_MallCart/cartGrid"));
-            Assert.Equal("80", Text("UI_MallCart/totalActPrice"));
-            Assert.Equal("90", Text("UI_MallCart/totalOrgPrice"));
+        Goods(101, "OnClickBuy");
+        Goods(103, "OnClickBuy");
+        Goods(103, "OnClickBuy");
+        Assert.Equal("2", Text("UI_Mall/m_lblGoodsCount"));
+        Click("UI_Mall/OnClick_UICart");
+        Assert.Equal(new[] { "Red Coat", "Long Hair" }, Shown("UI_MallCart/cartGrid"));
+        Assert.Equal("80", Text("UI_MallCart/totalActPrice"));
+        Assert.Equal("90", Text("UI_MallCart/totalOrgPrice"));
 
-            Click("UI_MallCart/OnClickPay");
-            Assert.Equal("Pay for the goods in your cart?", Tip("m_BtnYes"));
-            NetReadBuffer bill = Sent(server, 20050);
-            Assert.Equal(new[] { 0, 2 }, new int[] { bill.GetByte(), bill.GetUShort() });
-            Assert.Equal(new uint[] { 101, 1, 50, 103, 1, 30 }, new uint[] { bill.GetUShort(), bill.GetByte(), bill.GetUInt(), bill.GetUShort(), bill.GetByte(), bill.GetUInt() });
-            Assert.Equal("20", Text("UI_Mall/m_lblMValue"));
-            Assert.Equal("Purchase complete.", Tip("m_BtnOK"));
-            Assert.False(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
-            Assert.Equal(0, MallCartData.Count);
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        Click("UI_MallCart/OnClickPay");
+        Assert.Equal("Pay for the goods in your cart?", Tip("m_BtnYes"));
+        NetReadBuffer bill = Sent(server, 20050);
+        Assert.Equal(new[] { 0, 2 }, new int[] { bill.GetByte(), bill.GetUShort() });
+        Assert.Equal(new uint[] { 101, 1, 50, 103, 1, 30 }, new uint[] { bill.GetUShort(), bill.GetByte(), bill.GetUInt(), bill.GetUShort(), bill.GetByte(), bill.GetUInt() });
+        Assert.Equal("20", Text("UI_Mall/m_lblMValue"));
+        Assert.Equal("Purchase complete.", Tip("m_BtnOK"));
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
+        Assert.Equal(0, MallCartData.Count);
     }
 
     // An empty cart, a bill the money cannot cover and a refused purchase each say so.
@@ -244,69 +228,52 @@ public class MallTests
     public void PayingFailsOnAnEmptyCartTooLittleMoneyOrARefusal()
     {
         using ServerStandIn server = Open("on 20050 send 4877 i32:3 u8:0 str:\"Not sold now.\"\n");
-        try
-        {
-            Click("UI_Mall/OnClick_UICart");
-            Assert.False(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
-            CartControl.CallMallCart(CartControl.CartType.Chat, new List<ushort>());
-            Scene.Frames(2);
-            Click("UI_MallCart/OnClickPay");
-            Assert.Equal("Your cart is empty.", Tip("m_BtnOK"));
-            UIMgr.HideUI(UIFlag.UI_MallCart);
+        Cart();
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
+        CartControl.CallMallCart(CartControl.CartType.Chat, new List<ushort>());
+        Scene.Frames(2);
+        Click("UI_MallCart/OnClickPay");
+        Assert.Equal("Your cart is empty.", Tip("m_BtnOK"));
+        UIMgr.HideUI(UIFlag.UI_MallCart);
 
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods102/OnClickBuy");
-            Click("UI_Mall/OnClick_UICart");
-            Click("UI_MallCart/OnClickPay");
-            Tip("m_BtnYes");
-            Assert.Equal("You do not have enough money. Recharge now?", Tip("m_BtnNo"));
-            Click("UI_MallCart/cartGrid/prefabCartGoods(Clone)/OnClickDelete");
-            Assert.Empty(Shown("UI_MallCart/cartGrid"));
-            UIMgr.HideUI(UIFlag.UI_MallCart);
+        Cart(102);
+        Click("UI_MallCart/OnClickPay");
+        Tip("m_BtnYes");
+        Assert.Equal("You do not have enough money. Recharge now?", Tip("m_BtnNo"));
+        Click("UI_MallCart/cartGrid/prefabCartGoods(Clone)/OnClickDelete");
+        Assert.Empty(Shown("UI_MallCart/cartGrid"));
+        UIMgr.HideUI(UIFlag.UI_MallCart);
 
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods104/OnClickBuy");
-            Click("UI_Mall/OnClick_UICart");
-            Click("UI_MallCart/OnClickPay");
-            Tip("m_BtnYes");
-            Until(server, 20050);
-            Assert.Equal("Not sold now.", Tip("m_BtnOK"));
-            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        Cart(104);
+        Click("UI_MallCart/OnClickPay");
+        Tip("m_BtnYes");
+        Until(server, 20050);
+        Assert.Equal("Not sold now.", Tip("m_BtnOK"));
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
     }
 
     [Fact]
     public void PresentingAndAskingSendTheCartToAFriend()
     {
         using ServerStandIn server = Open("on 20054 send 4878 i32:0 str:\"Sent to Bob.\"\non 20049 send 4879 i32:0 str:\"Asked Bob.\"\n");
-        try
+        foreach (string kind in new[] { "Present", "AskFor" })
         {
-            foreach (string kind in new[] { "Present", "AskFor" })
-            {
-                string panel = kind == "Present" ? "UI_MallCart/presentCtl/" : "UI_MallCart/askForCtl/";
-                Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/OnClickBuy");
-                Click("UI_Mall/OnClick_UICart");
-                Click("UI_MallCart/OnClick" + kind);
-                if (kind == "Present")
-                    Assert.Equal("Presents cannot be taken back once sent.", Tip("m_BtnOK"));
-                Assert.Equal("Red Coat", Text(panel + "m_lblGoods"));
-                Find(panel + "m_inputFriend").GetComponent<UIInput>().text = "Bob";
-                Find(panel + "m_inputWords").GetComponent<UIInput>().text = "Hi";
-                Click(panel + "OnClick" + kind);
-                NetReadBuffer body = Sent(server, (ushort)(kind == "Present" ? 20054 : 20049));
-                Assert.Equal(9u, body.GetUInt());
-                Assert.Equal("Hi", body.GetPerfixString());
-                Assert.Equal(new uint[] { 1, 101 }, new uint[] { body.GetUShort(), body.GetUShort() });
-                Assert.Equal(kind == "Present" ? "Sent to Bob." : "Asked Bob.", Tip("m_BtnOK"));
-                Assert.False(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
-                Assert.Equal(0, MallCartData.Count);
-            }
-        }
-        finally
-        {
-            Game.Stop();
+            string panel = kind == "Present" ? "UI_MallCart/presentCtl/" : "UI_MallCart/askForCtl/";
+            Cart(101);
+            Click("UI_MallCart/OnClick" + kind);
+            if (kind == "Present")
+                Assert.Equal("Presents cannot be taken back once sent.", Tip("m_BtnOK"));
+            Assert.Equal("Red Coat", Text(panel + "m_lblGoods"));
+            Find(panel + "m_inputFriend").GetComponent<UIInput>().text = "Bob";
+            Find(panel + "m_inputWords").GetComponent<UIInput>().text = "Hi";
+            Click(panel + "OnClick" + kind);
+            NetReadBuffer body = Sent(server, (ushort)(kind == "Present" ? 20054 : 20049));
+            Assert.Equal(9u, body.GetUInt());
+            Assert.Equal("Hi", body.GetPerfixString());
+            Assert.Equal(new uint[] { 1, 101 }, new uint[] { body.GetUShort(), body.GetUShort() });
+            Assert.Equal(kind == "Present" ? "Sent to Bob." : "Asked Bob.", Tip("m_BtnOK"));
+            Assert.False(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
+            Assert.Equal(0, MallCartData.Count);
         }
     }
 
@@ -315,28 +282,20 @@ public class MallTests
     public void PresentingFailsForAStrangerOrARefusal()
     {
         using ServerStandIn server = Open("on 20054 send 4878 i32:2 str:\"Bob's bag is full.\"\n");
-        try
-        {
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/OnClickBuy");
-            Click("UI_Mall/OnClick_UICart");
-            Click("UI_MallCart/OnClickPresent");
-            Tip("m_BtnOK");
-            Find("UI_MallCart/presentCtl/m_inputFriend").GetComponent<UIInput>().text = "Eve";
-            Click("UI_MallCart/presentCtl/OnClickPresent");
-            Assert.Equal("\"Eve\" is not in your friend list.", Tip("m_BtnOK"));
+        Cart(101);
+        Click("UI_MallCart/OnClickPresent");
+        Tip("m_BtnOK");
+        Find("UI_MallCart/presentCtl/m_inputFriend").GetComponent<UIInput>().text = "Eve";
+        Click("UI_MallCart/presentCtl/OnClickPresent");
+        Assert.Equal("\"Eve\" is not in your friend list.", Tip("m_BtnOK"));
 
-            Find("UI_MallCart/presentCtl/m_inputFriend").GetComponent<UIInput>().text = "Bob";
-            Click("UI_MallCart/presentCtl/OnClickPresent");
-            Until(server, 20054);
-            Assert.Single(server.Received(20054));
-            Assert.Equal("Bob's bag is full.", Tip("m_BtnOK"));
-            Assert.True(Active("UI_MallCart/presentCtl"));
-            Assert.Equal(1, MallCartData.Count);
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        Find("UI_MallCart/presentCtl/m_inputFriend").GetComponent<UIInput>().text = "Bob";
+        Click("UI_MallCart/presentCtl/OnClickPresent");
+        Until(server, 20054);
+        Assert.Single(server.Received(20054));
+        Assert.Equal("Bob's bag is full.", Tip("m_BtnOK"));
+        Assert.True(Active("UI_MallCart/presentCtl"));
+        Assert.Equal(1, MallCartData.Count);
     }
 
     // The share activity with its reward levels (the second without a description), and the first
@@ -374,30 +333,23 @@ public class MallTests
     public void SharingAPhotoSendsTheClothesWornAndShowsTheReward()
     {
         using ServerStandIn server = Open("on 20013 send 6746 u8:1 u16:1 u8:0 i32:0 i32:0 u16:1 u16:104 u16:2 i32:0\n");
-        try
-        {
-            ShareActivity(false);
-            UIMgr.HideUI(UIFlag.UI_Mall);
-            UIMgr.ShowUISync(UIFlag.UI_Mall);
-            Scene.Frames(2);
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/OnClickDress");
-            Click("UI_Mall/m_ShareDock/PhotoCaptureControl/OnClickCapture");
-            Assert.False(Active("UI_Mall/m_SharePhotoCtrl"));
-            GameObject.Find("MainLogic").SendMessage("OnShareSuc", "1&101");
-            NetReadBuffer body = Sent(server, 20013);
-            Assert.Equal(new[] { 1, 1, 101 }, new int[] { body.GetByte(), body.GetUShort(), body.GetUShort() });
-            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Reward));
+        ShareActivity(false);
+        UIMgr.HideUI(UIFlag.UI_Mall);
+        UIMgr.ShowUISync(UIFlag.UI_Mall);
+        Scene.Frames(2);
+        Goods(101, "OnClickDress");
+        Click("UI_Mall/m_ShareDock/PhotoCaptureControl/OnClickCapture");
+        Assert.False(Active("UI_Mall/m_SharePhotoCtrl"));
+        GameObject.Find("MainLogic").SendMessage("OnShareSuc", "1&101");
+        NetReadBuffer body = Sent(server, 20013);
+        Assert.Equal(new[] { 1, 1, 101 }, new int[] { body.GetByte(), body.GetUShort(), body.GetUShort() });
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Reward));
 
-            UIMgr.ShowUISync(UIFlag.UI_Activity);
-            Assert.Equal("Share reward", Text("UI_Activity/ActivityUI_MallShare/m_lblTitle"));
-            Transform root = Find("UI_Activity/ActivityUI_MallShare/m_RewardRoot").transform;
-            Assert.Equal("Wear 1 piece", root.GetChild(0).Find("m_RewardTarget").GetComponent<UILabel>().text);
-            Assert.Equal("A badge", root.GetChild(1).Find("m_RewoardContect").GetComponent<UILabel>().text);
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        UIMgr.ShowUISync(UIFlag.UI_Activity);
+        Assert.Equal("Share reward", Text("UI_Activity/ActivityUI_MallShare/m_lblTitle"));
+        Transform root = Find("UI_Activity/ActivityUI_MallShare/m_RewardRoot").transform;
+        Assert.Equal("Wear 1 piece", root.GetChild(0).Find("m_RewardTarget").GetComponent<UILabel>().text);
+        Assert.Equal("A badge", root.GetChild(1).Find("m_RewoardContect").GetComponent<UILabel>().text);
     }
 
     // A reward already taken sends no share; a level without a description hides its background.
@@ -405,56 +357,42 @@ public class MallTests
     public void ATakenShareRewardSendsNothing()
     {
         using ServerStandIn server = Open("");
-        try
-        {
-            ShareActivity(true);
-            GameObject.Find("MainLogic").SendMessage("OnShareSuc", "1&101");
-            Scene.Frames(5);
-            Assert.Empty(server.Received(20013));
+        ShareActivity(true);
+        GameObject.Find("MainLogic").SendMessage("OnShareSuc", "1&101");
+        Scene.Frames(5);
+        Assert.Empty(server.Received(20013));
 
-            UIMgr.ShowUISync(UIFlag.UI_Activity);
-            Transform root = Find("UI_Activity/ActivityUI_MallShare/m_RewardRoot").transform;
-            Assert.True(root.GetChild(0).Find("m_BackGround").GetComponent<UISprite>().enabled);
-            Assert.False(root.GetChild(1).Find("m_BackGround").GetComponent<UISprite>().enabled);
-            Assert.Equal(-220f, root.GetChild(1).localPosition.y);
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        UIMgr.ShowUISync(UIFlag.UI_Activity);
+        Transform root = Find("UI_Activity/ActivityUI_MallShare/m_RewardRoot").transform;
+        Assert.True(root.GetChild(0).Find("m_BackGround").GetComponent<UISprite>().enabled);
+        Assert.False(root.GetChild(1).Find("m_BackGround").GetComponent<UISprite>().enabled);
+        Assert.Equal(-220f, root.GetChild(1).localPosition.y);
     }
 
     [Fact]
     public void BackGoesWhereTheMallWasOpenedFrom()
     {
         using ServerStandIn server = Open("");
-        try
-        {
-            UIMgr.HideUI(UIFlag.UI_Mall);
-            CSceneBehaviour.Current.GetComponent<WorldScene>().EnterBuilding(UIFlag.UI_Mall);
-            Scene.Frames(2);
-            Assert.False(UIMgr.IsUIShowing(UIFlag.UI_World));
-            Click("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/OnClickBuy");
-            Click("UI_Mall/OnClick_Return");
-            Assert.Equal("Your cart still holds goods. Leave the mall anyway?", Tip("m_BtnNo"));
-            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Mall));
-            Click("UI_Mall/OnClick_Return");
-            Tip("m_BtnYes");
-            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_World));
-            Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Mall));
+        UIMgr.HideUI(UIFlag.UI_Mall);
+        CSceneBehaviour.Current.GetComponent<WorldScene>().EnterBuilding(UIFlag.UI_Mall);
+        Scene.Frames(2);
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_World));
+        Goods(101, "OnClickBuy");
+        Click("UI_Mall/OnClick_Return");
+        Assert.Equal("Your cart still holds goods. Leave the mall anyway?", Tip("m_BtnNo"));
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Mall));
+        Click("UI_Mall/OnClick_Return");
+        Tip("m_BtnYes");
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_World));
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Mall));
 
-            MainGame.maingame.StartCoroutine(MainLogic.SwitchToRoom());
-            Scene.Frames(5);
-            UIMgr.ShowUISync(UIFlag.UI_Mall, UIFlag.UI_Room, UIFlag.UI_Room);
-            Assert.Equal(0, Sent(server, 20044).GetByte());
-            Click("UI_Mall/OnClick_Return");
-            Assert.Equal(0, Sent(server, 20056).GetByte());
-            Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Room));
-            Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Mall));
-        }
-        finally
-        {
-            Game.Stop();
-        }
+        MainGame.maingame.StartCoroutine(MainLogic.SwitchToRoom());
+        Scene.Frames(5);
+        UIMgr.ShowUISync(UIFlag.UI_Mall, UIFlag.UI_Room, UIFlag.UI_Room);
+        Assert.Equal(0, Sent(server, 20044).GetByte());
+        Click("UI_Mall/OnClick_Return");
+        Assert.Equal(0, Sent(server, 20056).GetByte());
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Room));
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Mall));
     }
 }
