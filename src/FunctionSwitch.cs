@@ -4,6 +4,7 @@
 public enum FunctionSwitch
 {
     LBS,
+    Recharge,
     HideForIos,
     BuffBar,
     NewDivorce,

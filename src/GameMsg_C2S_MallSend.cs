@@ -2,8 +2,12 @@ using System;
 
 public class GameMsg_C2S_MallSend : GameMsgBase
 {
-    public uint m_nReceiverID = 0;
-    public ushort m_nItemType = 0;
+    /// <summary>
+    /// The friend the goods go to, as a present the player pays for.
+    /// </summary>
+    public uint m_nFriendID = 0;
+    public string m_strWords = string.Empty;
+    public GoodsBill m_Bill = new GoodsBill();
 
     public GameMsg_C2S_MallSend() : base((UInt16)GameMsgCode.MallSendC2S)
     {
@@ -16,8 +20,9 @@ public class GameMsg_C2S_MallSend : GameMsgBase
 
     public override bool doEncode(NetWriteBuffer DataOut)
     {
-        DataOut.AddUInt(m_nReceiverID);
-        DataOut.AddUShort(m_nItemType);
+        DataOut.AddUInt(m_nFriendID);
+        DataOut.AddPerfixString(m_strWords);
+        m_Bill.doEncode(DataOut);
         return true;
     }
 }

@@ -28,8 +28,8 @@ public class InfocardUI_SendWish : MonoBehaviour
     private void OnClickSendBtn()
     {
         GameMsg_C2S_MallSend msg = new GameMsg_C2S_MallSend();
-        msg.m_nReceiverID = m_nReceiverID;
-        msg.m_nItemType = m_Good.m_nType;
+        msg.m_nFriendID = m_nReceiverID;
+        msg.m_Bill.Add(m_Good);
         MainLogic.SendMsg(msg);
         gameObject.SetActive(false);
     }

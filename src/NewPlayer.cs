@@ -332,6 +332,17 @@ public class NewPlayer : MonoBehaviour
         }
     }
 
+    public void DestroyUIRoleCamera()
+    {
+        if (m_UIRoleCamera != null)
+        {
+            GameObject cameraObj = m_UIRoleCamera.gameObject;
+            m_UIRoleCamera = null;
+            Destroy(cameraObj);
+            GlobalFunc.SetLayer(gameObject, GameLayer.Player, true);
+        }
+    }
+
     public void DestroyUIFaceCamera()
     {
         if (m_UIFaceCamera != null)
@@ -414,6 +425,16 @@ public class NewPlayer : MonoBehaviour
     public void MoveTo(Vector3 pos)
     {
         transform.position = pos;
+    }
+
+    /// <summary>
+    /// Whether the body wears its transform's clothes (RoleAttr.TransformID) or its own.
+    /// </summary>
+    public bool ClothTransformed { get; private set; }
+
+    public void ChangeClothToTransform(bool bTransform)
+    {
+        ClothTransformed = bTransform && m_RoleAttr.TransformID != 0;
     }
 
     public void OnRefreshTransformID(int transformID)

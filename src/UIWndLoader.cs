@@ -16,6 +16,7 @@ public static class UIWndLoader
     /// </summary>
     private static Dictionary<UIFlag, string> s_WndClasses = new Dictionary<UIFlag, string>
     {
+        { UIFlag.UI_AmusementRoom, "AmusementUI_Control" },
         { UIFlag.UI_Chat, "ChatUI_Ctrl" },
         { UIFlag.UI_Constellation, "ConstellationUI_Control" },
         { UIFlag.UI_Couple_Accept, "CoupleUI_AcceptControl" },
@@ -38,10 +39,12 @@ public static class UIWndLoader
     /// </summary>
     private static Dictionary<UIFlag, string[]> s_WndParts = new Dictionary<UIFlag, string[]>
     {
+        { UIFlag.UI_Activity, new string[] { "ActivityUI_MallShare" } },
         { UIFlag.UI_World, new string[] { "PersonalBoard_Control" } },
     };
 
     private static Dictionary<string, Type[]> s_Templates;
+    private static Dictionary<string, string> s_CheckboxEvents;
     private static Dictionary<string, AssetBundle> s_Textures = new Dictionary<string, AssetBundle>();
 
     /// <summary>
@@ -82,6 +85,30 @@ public static class UIWndLoader
     /// <summary>
     /// In the game or the assemblies it uses (the plug-ins), loaded or not yet.
     /// </summary>
+    /// data/UIEvents.txt: one line per checkbox the editor points at a handler, "Class.field
+    /// Handler": the checkbox sends the handler's message to its owner's object when it changes.
+    /// </summary>
+    private static Dictionary<string, string> CheckboxEvents
+    {
+        get
+        {
+            if (s_CheckboxEvents == null)
+            {
+                s_CheckboxEvents = new Dictionary<string, string>();
+                string path = Path.Combine(AppContext.BaseDirectory, "data", "UIEvents.txt");
+                foreach (string line in File.ReadAllLines(path))
+                {
+                    string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length == 2)
+                    {
+                        s_CheckboxEvents[parts[0]] = parts[1];
+                    }
+                }
+            }
+            return s_CheckboxEvents;
+        }
+    }
+
     private static Type FindType(string name)
     {
         System.Reflection.Assembly game = typeof(UIWndLoader).Assembly;
@@ -124,7 +151,25 @@ public static class UIWndLoader
                 PrefabPlaceholder.Make(typeof(UIWndLoader).Assembly.GetType(part), Templates, go.transform).SetActive(true);
             }
         }
+        WireCheckboxes(go);
         return wnd;
+    }
+
+    private static void WireCheckboxes(GameObject go)
+    {
+        foreach (MonoBehaviour owner in go.GetComponentsInChildren<MonoBehaviour>(true))
+        {
+            foreach (System.Reflection.FieldInfo field in owner.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                string handler;
+                UICheckbox checkbox = field.GetValue(owner) as UICheckbox;
+                if (checkbox != null && CheckboxEvents.TryGetValue(owner.GetType().Name + "." + field.Name, out handler))
+                {
+                    checkbox.eventReceiver = owner.gameObject;
+                    checkbox.functionName = handler;
+                }
+            }
+        }
     }
 
     /// <summary>
