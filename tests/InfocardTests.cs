@@ -181,7 +181,7 @@ public class InfocardTests
             UIMgr.ShowUISync(UIFlag.UI_Infocard);
             Click(Card + "OnClickBuyAllBtn");
             Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
-            Assert.Equal(new ushort[] { 30001, 30002 }, MallCartData.Data);
+            Assert.Equal(new ushort[] { 30001, 30002 }, MallCartData.Data.Keys);
 
             Click(Card + "OnClickCloseBtn");
             Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Infocard));
