@@ -19,7 +19,7 @@ public class DivorceTests : IDisposable
         "on 20063 send 5455\n" +
         "on 20026 send 5466 u8:6 u32:400 u32:1 u8:1 str:\"Take care\"\non 20026 send 20174\n" +
         "on 20064 send 20340 u16:1 u16:31018\n" +
-        "on 20055 send 4876 u16:1 u16:31018\n" +
+        "on 20055 send 4876 u16:1 u16:31018 u8:1 u32:100 u32:0 u16:0\n" +
         "on 20087 send 20177\n" +
         "on 20066 send 5470 u32:0 bool:false u32:1 str:Dancer bool:true u32:2 str:Partner bool:false u32:0 str:\"\" bool:false " +
         "u16:2 u8:1 u32:100 u32:2 u8:2 str:\"\" u8:6 u32:200 u32:1 u8:1 str:Bye\n";

@@ -45,6 +45,29 @@ public static class Game
         return msg;
     }
 
+    // The item table the server sends: its byte count, then each row as CItemInfo.Load reads it,
+    // here for both sexes, new, with icon "icon<type>" and nothing it takes off.
+    public static void ReceiveItems(params (ushort type, string name, byte cls, byte sub, byte pos)[] rows)
+    {
+        Receive<GameMsg_S2C_SynExtendItemBinData>(GameMsgCode.SynExtendItemBinData, w =>
+        {
+            NetWriteBuffer table = new NetWriteBuffer();
+            table.AddUShort((ushort)rows.Length);
+            foreach ((ushort type, string name, byte cls, byte sub, byte pos) in rows)
+            {
+                table.AddUShort(type);
+                foreach (string s in new[] { name, "", "icon" + type, "atlas" })
+                    table.AddPerfixString(s);
+                foreach (byte b in new byte[] { cls, sub, pos, 0, 1, 0 })
+                    table.AddByte(b);
+            }
+            byte[] bytes = table.ToArray();
+            w.AddUShort((ushort)bytes.Length);
+            foreach (byte b in bytes)
+                w.AddByte(b);
+        });
+    }
+
     // The role the server sends once the account has one: the main player, then the world.
     public static void EnterWorld(uint roleId, string name)
     {

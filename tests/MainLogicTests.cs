@@ -277,16 +277,7 @@ public class MainLogicTests : IDisposable
     [Fact]
     public void StaticTablesAreLookedUpByID()
     {
-        Game.Receive<GameMsg_S2C_SynExtendItemBinData>(GameMsgCode.SynExtendItemBinData, w =>
-        {
-            NetWriteBuffer t = new NetWriteBuffer();
-            t.AddUShort(2);
-            t.AddUShort(1001);
-            t.AddPerfixString("Hat");
-            t.AddUShort(2002);
-            t.AddPerfixString("Ring");
-            Bytes(w, t);
-        });
+        Game.ReceiveItems((1001, "Hat", 0, 0, 0), (2002, "Ring", 0, 0, 0));
         Game.Receive<GameMsg_S2C_SendQuestNewStaticBinData>(GameMsgCode.SendQuestNewStaticBinData, w => QuestTable(w, 101, 1));
 
         Assert.Equal("Ring", StaticData.ItemDataMgr.GetByID(2002).m_strName);

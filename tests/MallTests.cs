@@ -23,33 +23,11 @@ public class MallTests : System.IDisposable
         Game.Start();
         ServerStandIn server = new ServerStandIn(Rules + rules);
         server.Connect(new GameMsg_C2S_Login());
-        Game.Receive(1397, w =>
-        {
-            NetWriteBuffer table = new NetWriteBuffer();
-            table.AddUShort(4);
-            Item(table, 101, "Red Coat", 1, 1, 1);
-            Item(table, 102, "Blue Jeans", 1, 1, 2);
-            Item(table, 103, "Long Hair", 1, 1, 0);
-            Item(table, 104, "Horn", 2, 1, 0);
-            byte[] bytes = table.ToArray();
-            w.AddUShort((ushort)bytes.Length);
-            foreach (byte b in bytes)
-                w.AddByte(b);
-        });
+        Game.ReceiveItems((101, "Red Coat", 1, 1, 1), (102, "Blue Jeans", 1, 1, 2), (103, "Long Hair", 1, 1, 0), (104, "Horn", 2, 1, 0));
         Game.EnterWorld(7, "Ann");
         UIMgr.ShowUISync(UIFlag.UI_Mall, from);
         Until(server, 20052);
         return server;
-    }
-
-    private static void Item(NetWriteBuffer w, ushort type, string name, byte cls, byte sub, byte pos)
-    {
-        w.AddUShort(type);
-        w.AddPerfixString(name);
-        foreach (string s in new[] { "", "icon" + type, "atlas" })
-            w.AddPerfixString(s);
-        foreach (byte b in new byte[] { cls, sub, pos, 0, 1, 0 })
-            w.AddByte(b);
     }
 
     private static GameObject Find(string path)
@@ -340,7 +318,7 @@ public class MallTests : System.IDisposable
         Goods(101, "OnClickDress");
         Click("UI_Mall/m_ShareDock/PhotoCaptureControl/OnClickCapture");
         Assert.False(Active("UI_Mall/m_SharePhotoCtrl"));
-        GameObject.Find("MainLogic").SendMessage("OnShareSuc", "1&101");
+        GameObject.Find("MainGame").SendMessage("OnShareSuc", "1&101");
         NetReadBuffer body = Sent(server, 20013);
         Assert.Equal(new[] { 1, 1, 101 }, new int[] { body.GetByte(), body.GetUShort(), body.GetUShort() });
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Reward));
@@ -358,7 +336,7 @@ public class MallTests : System.IDisposable
     {
         using ServerStandIn server = Open("");
         ShareActivity(true);
-        GameObject.Find("MainLogic").SendMessage("OnShareSuc", "1&101");
+        GameObject.Find("MainGame").SendMessage("OnShareSuc", "1&101");
         Scene.Frames(5);
         Assert.Empty(server.Received(20013));
 

@@ -3,15 +3,20 @@ using Xunit;
 
 // The sign-in window against the server stand-in: the calendar of 15 June 2024 holds day 1 signed
 // (100 gold), day 2 today (2 Flowers) and day 3 not yet (5 Flowers, doubled from VIP 2).
-public class SigninTests
+public class SigninTests : System.IDisposable
 {
     const string Rules =
-        "on 257 send 1397 u16:12 u16:1 u16:5 str:Flower\n" +
+        "on 257 send 1397 u16:24 u16:1 u16:5 str:Flower str:\"\" str:\"\" str:\"\" u8:0 u8:0 u8:0 u8:0 bool:false u8:0\n" +
         "on 20032 send 6403 u32:1718452800 str:\"Sign in daily.\" u16:3" +
         " u32:1 u16:0 u16:0 i32:0 u32:100 u32:0 u32:0" +
         " u32:2 u16:5 u16:2 i32:-1 u32:0 u32:0 u32:0" +
         " u32:3 u16:5 u16:5 i32:-1 u32:0 u32:0 u32:2" +
         " u16:3 u8:1 u8:0 u8:3\n";
+
+    public void Dispose()
+    {
+        Game.Stop();
+    }
 
     static ServerStandIn Open(string rules)
     {
@@ -69,7 +74,6 @@ public class SigninTests
         Assert.False(Day(2, "m_Signin").gameObject.activeSelf);
         Assert.Equal("VIP 2: double", Text(Day(2, "m_VIPDouble")));
         Assert.Null(GameObject.Find("MsgWaitControl"));
-        Game.Stop();
     }
 
     // A signed day then does nothing when clicked.
@@ -87,7 +91,6 @@ public class SigninTests
         Click(Day(1, "OnClickDay"));
         Click(Day(0, "OnClickDay"));
         Assert.Single(server.Received(20020));
-        Game.Stop();
     }
 
     // A day not come yet shows its item's introduction and sends nothing.
@@ -102,7 +105,6 @@ public class SigninTests
         Assert.Equal("You have already signed in today.", TakeBox());
         Assert.Single(server.Received(20020));
         Assert.True(Day(1, "m_Signin").gameObject.activeSelf);
-        Game.Stop();
     }
 
     [Fact]
@@ -128,6 +130,5 @@ public class SigninTests
         Click(wnd.transform.Find("OnClickCloseBtn"));
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_World));
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Signin));
-        Game.Stop();
     }
 }

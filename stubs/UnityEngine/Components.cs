@@ -57,10 +57,12 @@ namespace UnityEngine
             }
         }
 
+        // Under a name other than its own the engine adds a copy of the clip, which the animation
+        // owns: destroying the copy (GetClip, then Destroy) leaves the clip that was added.
         public void AddClip(AnimationClip clip, string newName)
         {
             if (clip != null)
-                m_States[newName] = new AnimationState { clip = clip };
+                m_States[newName] = new AnimationState { clip = clip.name == newName ? clip : new AnimationClip { name = clip.name, length = clip.length } };
         }
 
         public AnimationClip GetClip(string name)
