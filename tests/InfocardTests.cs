@@ -87,7 +87,7 @@ public class InfocardTests
             GameObject.Find(Info + "m_SignatureInput").GetComponent<UIInput>().text = "Dance!";
             Click(Info + "OnClickConfirmSignature");
             Assert.Equal("Dance!", Sent(server, 20019).GetPerfixString());
-            ServerStandIn.Until(() => { Scene.Frames(1); return Tip() == "Your signature could not be changed."; });
+            ServerStandIn.Until(() => { Scene.Frames(1); return GameObject.Find("TipsBoxControl") != null && Tip() == "Your signature could not be changed."; });
             Assert.Equal("", GameObject.Find(Info + "m_SignatureInput").GetComponent<UIInput>().text);
             Assert.Single(server.Received(20019));
         }
