@@ -21,7 +21,9 @@ public class GameMsg_S2C_RequestMainStageListRes : GameMsgBase
         UInt16 nSize = DataIn.GetUShort();
         for (int i = 0; i < nSize; i++)
         {
-            m_MainPicNameList.Add(new LanternPictureInfo());
+            LanternPictureInfo pic = new LanternPictureInfo();
+            pic.doDecode(DataIn);
+            m_MainPicNameList.Add(pic);
         }
         m_MainStageList.Clear();
         nSize = DataIn.GetUShort();

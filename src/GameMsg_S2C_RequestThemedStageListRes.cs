@@ -21,7 +21,9 @@ public class GameMsg_S2C_RequestThemedStageListRes : GameMsgBase
         UInt16 nSize = DataIn.GetUShort();
         for (int i = 0; i < nSize; i++)
         {
-            m_ThemedPicNameList.Add(new LanternPictureInfo());
+            LanternPictureInfo pic = new LanternPictureInfo();
+            pic.doDecode(DataIn);
+            m_ThemedPicNameList.Add(pic);
         }
         m_ThemedStageList.Clear();
         nSize = DataIn.GetUShort();

@@ -12,6 +12,10 @@ public class LanternData
     /// </summary>
     public static float m_CrystalCountdown = 0;
     public static int m_StarDustCount = 0;
+    /// <summary>
+    /// The rub guide shows until the first rub that counts.
+    /// </summary>
+    public static bool m_StarDustGuide = true;
     public static int m_StarCount = 0;
 
     public static int m_MyRank = 0;
@@ -24,6 +28,7 @@ public class LanternData
     /// True while the main plot is chosen, false for the themed stages.
     /// </summary>
     public static bool m_IsChooseMainPlot = false;
+    public static byte m_ChoosedZone = 0;
     public static byte m_ChoosedStage = 0;
     public static byte m_NewActivedStage = 0;
 
@@ -33,6 +38,10 @@ public class LanternData
     public static List<LanternInstanceZoneBriefInfo> m_InstanceZoneList = new List<LanternInstanceZoneBriefInfo>();
     public static List<LanternPictureInfo> m_ListMainStagePicName = new List<LanternPictureInfo>();
     public static List<LanternPictureInfo> m_ListThemedStagePicName = new List<LanternPictureInfo>();
+    /// <summary>
+    /// The pictures shown when the chosen plot's list has none.
+    /// </summary>
+    public static List<LanternPictureInfo> m_ListTotlePicName = new List<LanternPictureInfo>();
     /// <summary>
     /// The stages of the zone last asked for.
     /// </summary>
@@ -148,6 +157,28 @@ public class LanternData
             }
         }
         return null;
+    }
+
+    /// <summary>
+    /// The page of the section list that shows the zone: page 0 holds the first half page, every
+    /// later page a whole one. A zone not in the list is on page 0.
+    /// </summary>
+    public static int GetInstanceZonePage(byte zoneIndex, int perPageCount)
+    {
+        int half = perPageCount / 2;
+        for (int i = 0; i < m_InstanceZoneList.Count; i++)
+        {
+            LanternInstanceZoneBriefInfo info = m_InstanceZoneList[i];
+            if (info != null && info.m_ZoneIndex == zoneIndex)
+            {
+                if (i < half)
+                {
+                    return 0;
+                }
+                return (i + half) / perPageCount;
+            }
+        }
+        return 0;
     }
 
     public static LanternStarRewardInfo GetStarRewardInfoByIndex(byte rewardIndex)

@@ -39,6 +39,7 @@ public static class UIWndLoader
     private static Dictionary<UIFlag, string[]> s_WndParts = new Dictionary<UIFlag, string[]>
     {
         { UIFlag.UI_World, new string[] { "PersonalBoard_Control" } },
+        { UIFlag.UI_LanternWorld, new string[] { "LanternSection", "LanternPictureList", "LanternPiece", "LanternStarDust", "LanternStarReward", "PersonalBoard_Control" } },
     };
 
     private static Dictionary<string, Type[]> s_Templates;

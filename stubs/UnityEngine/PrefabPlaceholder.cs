@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine, written for this project; not Unity's code.
 // Prefabs are not written here. A placeholder is made from a component type instead: an object
 // with that component whose unset serialized fields are wired the way the editor would have, and
-// a button for each click handler that the editor wires to a button (a UIButtonMessage).
+// a button for each click handler that the editor wires to a button (a UIButtonMessage), and a
+// check handler as the receiver of the component's checkboxes.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -66,6 +67,36 @@ namespace UnityEngine
                         f.SetValue(comp, FindUpwards(comp, ft) ?? AddAndWire(NewChild(comp.m_GameObject, f.Name), ft, game, templates));
                 }
                 AddButtons(comp, t);
+                AddCheckReceivers(comp, t);
+            }
+        }
+
+        // The one method named like a check handler (OnCheckPiece, ...) taking a bool gets the state
+        // of the component's checkbox fields, as the editor wires a checkbox's event receiver.
+        private static void AddCheckReceivers(Component comp, Type t)
+        {
+            Type checkbox = FindType("UICheckbox");
+            if (checkbox == null)
+                return;
+            MethodInfo handler = null;
+            foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                ParameterInfo[] ps = m.GetParameters();
+                if (!m.Name.StartsWith("OnCheck") || ps.Length != 1 || ps[0].ParameterType != typeof(bool))
+                    continue;
+                if (handler != null)
+                    return;
+                handler = m;
+            }
+            if (handler == null)
+                return;
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                Component box = checkbox.IsAssignableFrom(f.FieldType) ? f.GetValue(comp) as Component : null;
+                if (box == null || checkbox.GetField("eventReceiver").GetValue(box) != null)
+                    continue;
+                checkbox.GetField("eventReceiver").SetValue(box, comp.m_GameObject);
+                checkbox.GetField("functionName").SetValue(box, handler.Name);
             }
         }
 
