@@ -3,13 +3,14 @@
 // It holds no game logic: what the game does shows in what each action prints.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using UnityEngine;
 
 public static class Program
 {
-    private const string Actions = "click <path> | type <path> <text> | send <object> <method> <text> | frames <n> | show | open <UIFlag> [value] | quit";
+    private const string Actions = "click <path> | drag <path> <dx,dy>... | type <path> <text> | send <object> <method> <text> | frames <n> | show | open <UIFlag> [value] | quit";
 
     public static int Main()
     {
@@ -56,6 +57,29 @@ public static class Program
                 }
                 UICamera.Notify(go, "OnClick", null);
                 Console.WriteLine("click " + rest + ": OnClick sent");
+                break;
+            }
+            case "drag":
+            {
+                // A touch on the object, moved by each delta in turn, then let go: what NGUI's
+                // camera delivers (OnPress true, OnDrag per move, OnPress false).
+                string[] args = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                GameObject go = args.Length == 0 ? null : Find(args[0]);
+                if (go == null)
+                {
+                    Console.WriteLine("drag " + rest + ": no active object there");
+                    break;
+                }
+                UICamera.Notify(go, "OnPress", true);
+                for (int i = 1; i < args.Length; i++)
+                {
+                    string[] xy = args[i].Split(',');
+                    Vector2 delta = new Vector2(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
+                    UICamera.lastTouchPosition += delta;
+                    UICamera.Notify(go, "OnDrag", delta);
+                }
+                UICamera.Notify(go, "OnPress", false);
+                Console.WriteLine("drag " + args[0] + ": " + (args.Length - 1) + " moves sent");
                 break;
             }
             case "type":
