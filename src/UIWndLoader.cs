@@ -41,6 +41,7 @@ public static class UIWndLoader
     {
         { UIFlag.UI_Activity, new string[] { "ActivityUI_MallShare" } },
         { UIFlag.UI_World, new string[] { "PersonalBoard_Control" } },
+        { UIFlag.UI_LanternWorld, new string[] { "LanternSection", "LanternPictureList", "LanternPiece", "LanternStarDust", "LanternStarReward", "PersonalBoard_Control" } },
     };
 
     private static Dictionary<string, Type[]> s_Templates;
