@@ -32,6 +32,23 @@ public class MallSpecialData
         m_AuctionRule = msg.m_AuctionRule;
     }
 
+    /// <summary>
+    /// Leaving the special mall forgets its states; the next visit asks for them again.
+    /// </summary>
+    public static void ClearMallSpecialData()
+    {
+        m_GroupBuyingState = 0;
+        m_GroupBuyingCD = 0;
+        m_GroupBuyingTitle = string.Empty;
+
+        m_LimitedEditionState = 0;
+        m_LimitedEditionCD = 0;
+
+        m_AuctionState = 0;
+        m_AuctionCD = 0;
+        m_AuctionRule = string.Empty;
+    }
+
     public static void UpdateCDTime(float deltaTime)
     {
         m_GroupBuyingCD = CountDown(m_GroupBuyingCD, deltaTime);

@@ -35,7 +35,7 @@ public class MallSpecialUI_Entrance : MonoBehaviour
         gameObject.SetActive(false);
     }
 
-    private void OnClcikAuction()
+    private void OnClickAuction()
     {
         m_Control.ShowAuction();
         gameObject.SetActive(false);

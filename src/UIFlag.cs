@@ -38,6 +38,7 @@ public enum UIFlag
     UI_MailWriter,
     UI_Mall,
     UI_MallCart,
+    UI_MallSpecial,
     UI_MyDanceGroup,
     UI_MyWish,
     UI_OwnLogin,

@@ -25,6 +25,7 @@ public static class UIWndLoader
         { UIFlag.UI_Lobby, "LobbyUI_Ctrl" },
         { UIFlag.UI_Mall, "UIMallControl" },
         { UIFlag.UI_MallCart, "CartControl" },
+        { UIFlag.UI_MallSpecial, "MallSpecialUI_Control" },
         { UIFlag.UI_Quest, "Mission_Ctrl" },
         { UIFlag.UI_SecurityQuiz, "SecurityQuizUI_Ctrl" },
         { UIFlag.UI_Signin, "SigninUI_Control" },

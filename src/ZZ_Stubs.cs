@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // Temporary stand-ins for members other areas own (the mall area 10 and the divorce area 15),
-// written from the call sites of the info card and the personal board; this file is dropped when
-// the areas are joined.
+// written from the call sites of the info card, the personal board and the special mall; this file
+// is dropped when the areas are joined.
 
 public partial class NewGuideData
 {
@@ -37,6 +37,14 @@ public static class WorldSceneStubs
     public static void EnterBuilding(this WorldScene scene, UIFlag flag)
     {
         scene.StartCoroutine(scene.InBuilding(flag));
+    }
+
+    /// <summary>
+    /// Area 10: the player leaves the building; the world's window opens and the building's hides.
+    /// </summary>
+    public static void LeaveBuilding(this WorldScene scene, UIFlag flag)
+    {
+        UIMgr.ShowUISync(UIFlag.UI_World, null, flag);
     }
 }
 
@@ -118,9 +126,55 @@ public partial class MallGood
     public CItemInfo m_ItemInfo;
 }
 
-// Area 10 owns CItemInfo's members.
+// Area 10 owns CItemInfo's members, the recharge switches and MainLogic.RequestRecharge.
 public static class ZZ_Stubs
 {
+    private static bool s_RechargeOpen = false;
+    private static bool s_FirstRechargeOpen = false;
+
+    extension(CSysMgr mgr)
+    {
+        /// <summary>
+        /// Area 10: whether players can recharge (its setting file turns it on); off until then.
+        /// </summary>
+        public bool m_RechargeOpen
+        {
+            get { return s_RechargeOpen; }
+            set { s_RechargeOpen = value; }
+        }
+
+        /// <summary>
+        /// Area 10: whether the first-recharge reward is offered; off until then.
+        /// </summary>
+        public bool m_FirstRechargeOpen
+        {
+            get { return s_FirstRechargeOpen; }
+            set { s_FirstRechargeOpen = value; }
+        }
+    }
+
+    extension(FunctionSwitch)
+    {
+        /// <summary>
+        /// Area 10: the recharge function's switch; no setting names it until then, so it is off.
+        /// </summary>
+        public static FunctionSwitch Recharge
+        {
+            get { return (FunctionSwitch)100; }
+        }
+    }
+
+    extension(MainLogic)
+    {
+        /// <summary>
+        /// Area 10: opens the platform's payment (platform message 2), which answers nothing here.
+        /// </summary>
+        public static void RequestRecharge()
+        {
+            GlobalFunc.SendPlatformUnityMsg(2);
+        }
+    }
+
     extension(CItemInfo info)
     {
         /// <summary>
