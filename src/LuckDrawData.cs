@@ -30,6 +30,11 @@ public class LuckDrawData
 
     public static byte m_DrawErrorType = 0;
 
+    /// <summary>
+    /// The prizes drawn since the login, in the order drawn.
+    /// </summary>
+    public static List<RewardItem> m_DrawRecordList = new List<RewardItem>();
+
     public static void SetLuckDrawInfo(GameMsg_S2C_SyncLuckDrawRes msg)
     {
         m_LuckDrawVersion = msg.m_LuckDrawVersion;

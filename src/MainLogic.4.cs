@@ -1347,6 +1347,7 @@ public partial class MainLogic : NetMonoBehaviour
         GameMsg_S2C_DoLuckDrawSuc result = (GameMsg_S2C_DoLuckDrawSuc)msg;
         // The lucky draw window spins the wheel and shows the rewards itself.
         LuckDrawData.m_FreeChance = result.m_FreeChance;
+        LuckDrawData.m_DrawRecordList.AddRange(result.m_listRewardItems);
     }
 
     void OnGetLuckDrawRewardFail(GameMsgBase msg)

@@ -34,6 +34,7 @@ public enum UIFlag
     UI_LiveLobby,
     UI_LiveRoom,
     UI_Lobby,
+    UI_LuckDraw,
     UI_Mail,
     UI_MailWriter,
     UI_Mall,

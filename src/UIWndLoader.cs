@@ -23,6 +23,7 @@ public static class UIWndLoader
         { UIFlag.UI_Divorce, "DivorceUI_Control" },
         { UIFlag.UI_Infocard, "InfocardUI_Control" },
         { UIFlag.UI_Lobby, "LobbyUI_Ctrl" },
+        { UIFlag.UI_LuckDraw, "LuckDrawUI_Control" },
         { UIFlag.UI_Mall, "UIMallControl" },
         { UIFlag.UI_MallCart, "CartControl" },
         { UIFlag.UI_Quest, "Mission_Ctrl" },

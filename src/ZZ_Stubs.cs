@@ -100,6 +100,8 @@ public class CartControl : UIWnd
         ItemBag,
         Official,
         CART_TYPE_DIVORCE,
+        // The lucky draw offers its draw cards in this cart.
+        FashionCart,
     }
 
     public static void CallMallCart(CartType type, List<ushort> itemList)

@@ -85,6 +85,13 @@ public class UIImageButton : MonoBehaviour
 
     private bool m_Enabled = true;
 
+    // With no target set, the button shows its own sprite or its first child's.
+    void Awake()
+    {
+        if (target == null)
+            target = GetComponentInChildren<UISprite>();
+    }
+
     // A disabled button takes no clicks: its collider is switched off with it.
     public bool isEnabled
     {
