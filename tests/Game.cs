@@ -68,6 +68,24 @@ public static class Game
         });
     }
 
+    // The mall's goods list (4875): each id sold for 10 in currency 1, no sale, no tab.
+    public static void ReceiveGoods(params ushort[] ids)
+    {
+        Receive(4875, w =>
+        {
+            w.AddByte(0);
+            w.AddUShort((ushort)ids.Length);
+            foreach (ushort id in ids)
+            {
+                w.AddUShort(id);
+                w.AddByte(1);
+                w.AddUInt(10);
+                w.AddUInt(0);
+                w.AddUShort(0);
+            }
+        });
+    }
+
     // The role the server sends once the account has one: the main player, then the world.
     public static void EnterWorld(uint roleId, string name)
     {

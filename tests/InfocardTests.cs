@@ -181,19 +181,7 @@ public class InfocardTests
             UIMgr.ShowUISync(UIFlag.UI_Infocard);
             // The cart takes goods the mall sells: the items and the mall's goods list come first.
             Game.ReceiveItems((30001, "Cap", 0, 0, 0), (30002, "Cape", 0, 0, 0));
-            Game.Receive(4875, w =>
-            {
-                w.AddByte(0);
-                w.AddUShort(2);
-                foreach (ushort id in new ushort[] { 30001, 30002 })
-                {
-                    w.AddUShort(id);
-                    w.AddByte(1);
-                    w.AddUInt(10);
-                    w.AddUInt(0);
-                    w.AddUShort(0);
-                }
-            });
+            Game.ReceiveGoods(30001, 30002);
             Click(Card + "OnClickBuyAllBtn");
             Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
             Assert.Equal(new ushort[] { 30001, 30002 }, MallCartData.Data.Keys);

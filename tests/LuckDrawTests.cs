@@ -9,7 +9,6 @@ using Xunit;
 public class LuckDrawTests : IDisposable
 {
     const string Rules =
-        "on 257 send 1397 u16:51 u16:4 u16:5 str:Flower u16:30 str:\"Draw Card\" u16:31 str:\"Lucky Coin\" u16:40 str:\"Star Hat\"\n" +
         "on 20083 send 1386 i32:3 str:\"Spin the wheel!\" u16:1 u16:30 u32:1 u16:31 u16:31 u32:3725 u16:3" +
         " u8:0 u8:0 u8:4 u16:40 u16:1 i32:-1 u8:1 u8:1 u8:2 u8:2 u32:500 u8:2 u8:1 u8:0 u8:1 u32:10\n" +
         "on 20084 send 1393 u16:2 u8:0 u16:31 i32:5 u16:1 u16:40 u16:1 i32:-1 i32:0 u8:1 u16:31 i32:2 u16:0 i32:300\n";
@@ -34,6 +33,7 @@ public class LuckDrawTests : IDisposable
         m_Server = new ServerStandIn(Rules + rules);
         m_Server.Connect(new GameMsg_C2S_Login());
         Game.EnterWorld(10001, "Dancer");
+        Game.ReceiveItems((5, "Flower", 0, 0, 0), (30, "Draw Card", 0, 0, 0), (31, "Lucky Coin", 0, 0, 0), (40, "Star Hat", 0, 0, 0));
         UIMgr.ShowUISync(UIFlag.UI_LuckDraw);
         ServerStandIn.Until(() => { Scene.Frames(1); return Names("m_LuckDrawSpring").Count == 3; });
         m_Wnd = GameObject.Find("UIRoot/UI_LuckDraw").transform;
@@ -72,9 +72,10 @@ public class LuckDrawTests : IDisposable
         return text;
     }
 
+    // The reply starts the light, which blocks the draw until it stops on the prize.
     void WaitForReward()
     {
-        Assert.True(m_Wnd.Find("m_StartBlocking").gameObject.activeSelf);
+        ServerStandIn.Until(() => { Scene.Frames(1); return m_Wnd.Find("m_StartBlocking").gameObject.activeSelf; });
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Reward); });
         Assert.False(m_Wnd.Find("m_StartBlocking").gameObject.activeSelf);
     }
@@ -164,10 +165,11 @@ public class LuckDrawTests : IDisposable
     public void DrawingTenTimesNeedsTenDrawsOfCardsElseOffersThemInTheCart()
     {
         Open("on 20027 send 1388 u16:2 u8:0 u8:0 u8:4 u16:40 u16:1 i32:-1 u8:2 u8:1 u8:0 u8:1 u32:10 u16:0\n");
+        Game.ReceiveGoods(30);
         Click("OnClickStartBtnTen");
         Assert.Equal("You need more Draw Card to draw.", TakeBox("m_BtnYes"));
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
-        Assert.Equal((ushort)30, MallCartData.Data[^1]);
+        Assert.Contains((ushort)30, MallCartData.Data.Keys);
         Assert.Empty(m_Server.Received(20027));
 
         LuckDrawData.m_CardCount = 0;
