@@ -3,10 +3,11 @@ using QuestEditor.LogicScripts;
 using QuestEditor.LogicScripts.NsytWorld;
 
 /// <summary>
-/// A row of the quest table. In the table: the base info; the goals, a u16 count of (u8
-/// Quest_Complete_Type, then the goal's data); the amounts, a u16 count of (u8 Quest_Reward_Type,
-/// i32 value); the reward items as four lists (normal for boys, normal for girls, VIP for boys,
-/// VIP for girls); then a bool and, when it is set, the guide.
+/// A row of the quest table. In the table: the base info (u16 ID, u16 group, u8 round type, bool
+/// recharge, name, description); the goals, a u16 count of (u8 Quest_Complete_Type, then the
+/// goal's data); the amounts, a u16 count of (u8 Quest_Reward_Type, i32 value); the reward items
+/// as four lists (normal for boys, normal for girls, VIP for boys, VIP for girls); then a bool
+/// and, when it is set, the guide.
 /// </summary>
 public class CQuestDocNew : IStaticDataBase
 {

@@ -62,6 +62,12 @@ public enum QuestState
     Doing,        //完成
     UnAward,      //未回报
     HaveAward,    //已回报
+
+    // The mission window's names for the states it tells apart: an accepted quest under way, one
+    // whose goals are being done, and one whose reward can be claimed.
+    Quest_MissionAccept = UnRead,
+    Quest_MissionCanFinish = Doing,
+    Quest_MissionCanGet = UnAward,
 };
 
 ///////////////////////////////////////////////////////////////////////////////////////////
@@ -122,6 +128,11 @@ public enum Quest_Complete_Type // 任务完成类型
     /// MusicMax is 67, one past Model; music types are numbered from 50 by position.
     /// </summary>
     Music_Complete_MusicMax,	        //不作为真正类型
+
+    /// <summary>
+    /// One past every goal type, common and music: the mission window walks the types up to it.
+    /// </summary>
+    Quest_Complete_MAX,
 };
 
 public enum AsyscWaitCmd
@@ -199,4 +210,8 @@ public enum Quest_Reward_Type
     /// MAX is 17, one past the last VIP reward.
     /// </summary>
     Quest_Reward_MAX,
+
+    // The first plain and the first VIP amount: the mission window tells a VIP amount by them.
+    Gold = Quest_Reward_Exp,
+    Gold_Pay = Quest_VipReward_Exp,
 };

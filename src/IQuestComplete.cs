@@ -5,4 +5,9 @@ public interface IQuestComplete
 {
     Quest_Complete_Type CompleteType { get; }
     void Load(XQFileStream file);
+
+    /// <summary>
+    /// The goal as the mission window lists it, with the quest's progress where the goal counts.
+    /// </summary>
+    string GetCompleteString(QuestItem qItem);
 }

@@ -27,7 +27,15 @@ public partial class NewGuideData
     }
 
     /// <summary>
-    /// Follows the guide quest's state; the guide ends when its quest ends.
+    /// Set when the guide quest ends, with the step it led in m_TempGuideStep: the mission window,
+    /// where its reward is claimed, ends that step as it closes unless another quest has taken the
+    /// guide over meanwhile.
+    /// </summary>
+    public static bool m_GuideStepComplete = false;
+    public static NewGuideStep m_TempGuideStep = NewGuideStep.None;
+
+    /// <summary>
+    /// Follows the guide quest's state; the step is complete when its quest ends.
     /// </summary>
     public static void CheckNewGuideStep(ushort nQuestID, byte nQuestState)
     {
@@ -39,7 +47,8 @@ public partial class NewGuideData
         m_GuideQuestState = nQuestState;
         if (nQuestState == quest_state.QUEST_STATE_END)
         {
-            ClearNewGuideStep();
+            m_GuideStepComplete = true;
+            m_TempGuideStep = m_CurrentGuideStep;
         }
     }
 

@@ -1,5 +1,6 @@
 /// <summary>
-/// A quest's own data in the quest table. GroupID is an eQuestGroupType value.
+/// A quest's own data in the quest table. GroupID is an eQuestGroupType value. Name and
+/// Description are what the mission window shows for it.
 /// </summary>
 public class QuestBaseInfo
 {
@@ -12,11 +13,16 @@ public class QuestBaseInfo
     /// </summary>
     public bool Recharge { get; private set; }
 
+    public string Name { get; private set; }
+    public string Description { get; private set; }
+
     public void Load(XQFileStream file)
     {
         ID = file.ReadUShort();
         GroupID = file.ReadUShort();
         RoundType = (eQuestRoundType)file.ReadByte();
         Recharge = file.ReadBool();
+        Name = file.ReadString();
+        Description = file.ReadString();
     }
 }

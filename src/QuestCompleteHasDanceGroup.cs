@@ -13,5 +13,10 @@ namespace QuestEditor.LogicScripts.NsytWorld
         public void Load(XQFileStream file)
         {
         }
+
+        public string GetCompleteString(QuestItem qItem)
+        {
+            return SystemTips.GetTipsContent("Quest_Complete_HasDanceGroup");
+        }
     }
 }

@@ -16,5 +16,10 @@ namespace QuestEditor.LogicScripts.NsytWorld
         {
             ComponentID = file.ReadUShort();
         }
+
+        public string GetCompleteString(QuestItem qItem)
+        {
+            return SystemTips.GetTipsContent("Quest_Complete_OpenComponent", null, ComponentID.ToString());
+        }
     }
 }

@@ -23,5 +23,10 @@ namespace QuestEditor.LogicScripts.NsytWorld
                 ItemList.Add(file.ReadUShort());
             }
         }
+
+        public string GetCompleteString(QuestItem qItem)
+        {
+            return SystemTips.GetTipsContent("Quest_Complete_UseCloth", null, QuestCompleteUseItem.ItemNames(ItemList));
+        }
     }
 }

@@ -16,5 +16,13 @@ namespace QuestEditor.LogicScripts.NsytWorld
         {
             Function = (CompleteUseFunction)file.ReadUShort();
         }
+
+        /// <summary>
+        /// The function's own text is the tip named after it (Quest_UF_ChangeName, ...).
+        /// </summary>
+        public string GetCompleteString(QuestItem qItem)
+        {
+            return SystemTips.GetTipsContent("Quest_Complete_UseFunction", null, SystemTips.GetTipsContent("Quest_" + Function));
+        }
     }
 }

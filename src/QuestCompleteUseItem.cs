@@ -23,5 +23,24 @@ namespace QuestEditor.LogicScripts.NsytWorld
                 ItemList.Add(file.ReadUShort());
             }
         }
+
+        public string GetCompleteString(QuestItem qItem)
+        {
+            return SystemTips.GetTipsContent("Quest_Complete_UseItem", null, ItemNames(ItemList));
+        }
+
+        /// <summary>
+        /// The items' names from the item table, any one of which does; an item it lacks shows its ID.
+        /// </summary>
+        internal static string ItemNames(List<ushort> items)
+        {
+            List<string> names = new List<string>();
+            foreach (ushort itemType in items)
+            {
+                CItemInfo info = StaticData.ItemDataMgr.GetByID(itemType);
+                names.Add(info != null ? info.m_strName : itemType.ToString());
+            }
+            return string.Join(" / ", names);
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -42,6 +43,7 @@ public static class UIWndLoader
     };
 
     private static Dictionary<string, Type[]> s_Templates;
+    private static Dictionary<string, List<string[]>> s_Elements;
     private static Dictionary<string, AssetBundle> s_Textures = new Dictionary<string, AssetBundle>();
 
     /// <summary>
@@ -76,6 +78,131 @@ public static class UIWndLoader
                 }
             }
             return s_Templates;
+        }
+    }
+
+    /// <summary>
+    /// data/UIElements.txt: what the editor placed in a window beyond what its fields' placeholders
+    /// make, a line each, "Class.field word...". An array field gets an element a line, a child
+    /// named after the field; another component field's object gets what its line says. The words,
+    /// in order: click=Handler, a UIButtonMessage on the object sending Handler to the window; a
+    /// component type, added and wired; member=value, set on the last component added (a dotted
+    /// member reaches into its fields); template, the object stays inactive as a prefab's template.
+    /// </summary>
+    private static Dictionary<string, List<string[]>> Elements
+    {
+        get
+        {
+            if (s_Elements == null)
+            {
+                s_Elements = new Dictionary<string, List<string[]>>();
+                string path = Path.Combine(AppContext.BaseDirectory, "data", "UIElements.txt");
+                foreach (string line in File.ReadAllLines(path))
+                {
+                    string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length == 0 || parts[0].StartsWith("#"))
+                    {
+                        continue;
+                    }
+                    if (!s_Elements.ContainsKey(parts[0]))
+                    {
+                        s_Elements[parts[0]] = new List<string[]>();
+                    }
+                    s_Elements[parts[0]].Add(parts);
+                }
+            }
+            return s_Elements;
+        }
+    }
+
+    private static void PlaceElements(GameObject wnd)
+    {
+        foreach (MonoBehaviour owner in wnd.GetComponentsInChildren<MonoBehaviour>(true))
+        {
+            for (Type t = owner.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    List<string[]> lines;
+                    if (!Elements.TryGetValue(t.Name + "." + field.Name, out lines))
+                    {
+                        continue;
+                    }
+                    if (!field.FieldType.IsArray)
+                    {
+                        Place(((Component)field.GetValue(owner)).gameObject, lines[0], wnd);
+                        continue;
+                    }
+                    Type elementType = field.FieldType.GetElementType();
+                    Array elements = Array.CreateInstance(elementType, lines.Count);
+                    for (int i = 0; i < lines.Count; i++)
+                    {
+                        GameObject element = new GameObject(field.Name);
+                        element.transform.parent = owner.transform;
+                        Place(element, lines[i], wnd);
+                        elements.SetValue(element.GetComponent(elementType), i);
+                    }
+                    field.SetValue(owner, elements);
+                }
+            }
+        }
+    }
+
+    private static void Place(GameObject go, string[] words, GameObject wnd)
+    {
+        Component last = null;
+        for (int i = 1; i < words.Length; i++)
+        {
+            int split = words[i].IndexOf('=');
+            if (words[i] == "template")
+            {
+                go.SetActive(false);
+            }
+            else if (words[i].StartsWith("click="))
+            {
+                UIButtonMessage button = go.AddComponent<UIButtonMessage>();
+                button.target = wnd;
+                button.functionName = words[i].Substring(split + 1);
+            }
+            else if (split > 0)
+            {
+                SetMember(last, words[i].Substring(0, split), words[i].Substring(split + 1));
+            }
+            else
+            {
+                last = PrefabPlaceholder.Add(go, FindType(words[i]), Templates);
+            }
+        }
+    }
+
+    private static void SetMember(object target, string path, string value)
+    {
+        string[] names = path.Split('.');
+        BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        for (int i = 0; i < names.Length; i++)
+        {
+            Type type = target.GetType();
+            FieldInfo field = null;
+            for (Type t = type; field == null && t != null; t = t.BaseType)
+            {
+                field = t.GetField(names[i], flags | BindingFlags.DeclaredOnly);
+            }
+            PropertyInfo property = field == null ? type.GetProperty(names[i], flags) : null;
+            Type memberType = field != null ? field.FieldType : property.PropertyType;
+            if (i < names.Length - 1)
+            {
+                target = field != null ? field.GetValue(target) : property.GetValue(target);
+                continue;
+            }
+            object converted = memberType.IsEnum ? Enum.Parse(memberType, value) : Convert.ChangeType(value, memberType);
+            if (field != null)
+            {
+                field.SetValue(target, converted);
+            }
+            else
+            {
+                property.SetValue(target, converted);
+            }
         }
     }
 
@@ -124,6 +251,7 @@ public static class UIWndLoader
                 PrefabPlaceholder.Make(typeof(UIWndLoader).Assembly.GetType(part), Templates, go.transform).SetActive(true);
             }
         }
+        PlaceElements(go);
         return wnd;
     }
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // Temporary stand-ins for members other areas own (the mall area 10 and the divorce area 15),
-// written from the call sites of the info card and the personal board; this file is dropped when
-// the areas are joined.
+// written from the call sites of the info card, the personal board and the mission window; this
+// file is dropped when the areas are joined.
 
 public partial class NewGuideData
 {
@@ -110,6 +110,28 @@ public class CartControl : UIWnd
             MallCartData.Add(itemId);
         }
         UIMgr.ShowUISync(UIFlag.UI_MallCart, type);
+    }
+}
+
+/// <summary>
+/// Area 10: the atlases every window shares; their art is missing, so each is a bare atlas object.
+/// </summary>
+public static class CommonUI
+{
+    private static UIAtlas s_AtlasCommonUIPic;
+
+    public static UIAtlas AtlasCommonUIPic
+    {
+        get
+        {
+            if (s_AtlasCommonUIPic == null)
+            {
+                GameObject go = new GameObject("AtlasCommonUIPic");
+                Object.DontDestroyOnLoad(go);
+                s_AtlasCommonUIPic = go.AddComponent<UIAtlas>();
+            }
+            return s_AtlasCommonUIPic;
+        }
     }
 }
 

@@ -244,8 +244,8 @@ public class MainLogicTests : IDisposable
         Assert.False(title.Find("m_goDanceGroupArea").gameObject.activeSelf);
     }
 
-    // The quest table: a header of groups, then rows of (id, group, round, recharge, no goals,
-    // no amounts, four empty item lists, no guide).
+    // The quest table: a header of groups, then rows of (id, group, round, recharge, name,
+    // description, no goals, no amounts, four empty item lists, no guide).
     private static void QuestTable(NetWriteBuffer w, params ushort[] idAndGroup)
     {
         NetWriteBuffer t = new NetWriteBuffer();
@@ -259,6 +259,8 @@ public class MainLogicTests : IDisposable
             t.AddUShort(idAndGroup[i + 1]);
             t.AddByte(0);
             t.AddBool(false);
+            t.AddPerfixString("");
+            t.AddPerfixString("");
             for (int j = 0; j < 6; j++)
                 t.AddUShort(0);
             t.AddBool(false);

@@ -31,6 +31,13 @@ namespace UnityEngine
             return go;
         }
 
+        // A component for an object of a prefab being made that its fields did not make (one the
+        // editor placed), wired the same way.
+        public static Component Add(GameObject go, Type componentType, IDictionary<string, Type[]> templates)
+        {
+            return AddAndWire(go, componentType, componentType.Assembly, templates);
+        }
+
         // Adds the component (and what it requires) and wires each component that was added.
         private static Component AddAndWire(GameObject go, Type type, Assembly game, IDictionary<string, Type[]> templates)
         {
@@ -71,7 +78,8 @@ namespace UnityEngine
 
         // A method named like a click handler (OnClickStart, OnHelpClick, ...; not OnClick itself,
         // which the clicked object gets) taking nothing or the button gets a child named after it
-        // carrying NGUI's UIButtonMessage aimed at the component's object, as the editor wires one.
+        // carrying NGUI's UIButtonMessage aimed at the component's object, as the editor wires one;
+        // a property's accessor (IsClicked) is none.
         private static void AddButtons(Component comp, Type t)
         {
             Type message = FindType("UIButtonMessage");
@@ -80,7 +88,7 @@ namespace UnityEngine
             foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
                 ParameterInfo[] ps = m.GetParameters();
-                if (m.Name == "OnClick" || !m.Name.Contains("Click") || ps.Length > 1 || (ps.Length == 1 && ps[0].ParameterType != typeof(GameObject)))
+                if (m.Name == "OnClick" || m.IsSpecialName || !m.Name.Contains("Click") || ps.Length > 1 || (ps.Length == 1 && ps[0].ParameterType != typeof(GameObject)))
                     continue;
                 if (comp.m_GameObject.m_Transform.Find(m.Name) != null)
                     continue;

@@ -31,6 +31,7 @@ public class UICheckbox : MonoBehaviour
     public OnStateChange onStateChange;
 
     private bool m_Checked;
+    private bool m_Awake;
 
     public bool isChecked
     {
@@ -45,6 +46,7 @@ public class UICheckbox : MonoBehaviour
 
     void Awake()
     {
+        m_Awake = true;
         m_Checked = startsChecked;
         if (checkSprite != null)
             checkSprite.alpha = m_Checked ? 1f : 0f;
@@ -58,6 +60,9 @@ public class UICheckbox : MonoBehaviour
 
     private void Set(bool state)
     {
+        // Set before the checkbox has woken, it is the state the checkbox starts with.
+        if (!m_Awake)
+            startsChecked = state;
         if (m_Checked == state)
             return;
         if (state && radioButtonRoot != null)
