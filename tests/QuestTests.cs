@@ -3,7 +3,7 @@ using Xunit;
 
 // The quest window, QuestData's client-side goals and the dance group activity, through the
 // client and the server stand-in. The quest table: 101 "First steps" (main kind; two friends; 100
-// exp, 500 gold, VIP 100 gold, a Straw hat), 102 "Dress up" (main; wear the Straw hat; 50 exp),
+// exp, 500 gold, VIP 100 gold, a Straw hat; it leads the guide's welcome step), 102 "Dress up" (main; wear the Straw hat; 50 exp),
 // 103 "Join a group" (dance group kind; join one), 104 "Go out" (main; go to place 3).
 public class QuestTests : System.IDisposable
 {
@@ -79,7 +79,12 @@ public class QuestTests : System.IDisposable
                 t.AddInt(-1);
             }
         }
-        t.AddBool(false);
+        t.AddBool(id == 101);
+        if (id == 101)
+        {
+            t.AddByte((byte)NewGuideStep.GuideWelcome);
+            t.AddPerfixString("Claim it");
+        }
     }
 
     // The player's quests as (id, state) pairs; 101 has its two friends.
@@ -197,14 +202,16 @@ public class QuestTests : System.IDisposable
         Assert.Equal(new[] { "101", "102", "104" }, ListedQuests());
     }
 
-    // The claim goes out with the shown quest; its success shows the rewards and asks the list
-    // again, whose reply asks the states again and rebuilds the window without the quest.
+    // The guide points at the claim, which goes out with the shown quest; its success shows the
+    // rewards and asks the list again, whose reply asks the states again and rebuilds the window
+    // without the quest. Closing the window then ends the guide's step.
     [Fact]
     public void ClaimingARewardShowsItAndReloadsTheQuests()
     {
         using ServerStandIn server = Connect(States + "on 20042 send 1544 u16:101 u8:0\n" +
             "on 20040 send 1543 u16:1 u16:102 u8:0 str:\"\" u8:1 str:\"\" u16:0 i32:0 i32:0\n");
         Open(server);
+        Assert.NotNull(GameObject.Find(Wnd + "m_NewGuideRewardDock/GuideArrow"));
         Click(Find("OnClick_GetReward"));
         ServerStandIn.Until(() => { Scene.Frames(1); return server.Received(20041).Count == 2 && ListedQuests().Length == 1; });
         Assert.Equal(101, server.Received(20042)[0].GetUShort());
@@ -212,6 +219,12 @@ public class QuestTests : System.IDisposable
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_RewardWithVip));
         Assert.Null(QuestData.GetQuestByID(101));
         Assert.Equal("Dress up|Wear Straw hat.|Claim reward|EXP 50", Details());
+        Assert.Equal(NewGuideStep.GuideWelcome, NewGuideData.m_CurrentGuideStep);
+
+        Click(Find("OnClick_Close"));
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Quest));
+        Assert.Equal(NewGuideStep.None, NewGuideData.m_CurrentGuideStep);
+        Assert.Null(GameObject.Find("GuideArrow"));
     }
 
     [Fact]
