@@ -25,6 +25,10 @@ public static class AnimationLoader
     public const string DressBoy = "Dress_Boy";
     public const string DressGirl = "Dress_Girl";
     public const string DressBehind = "Dress_Behind";
+    public const string StandRoomBoy_A = "Stand_Room_Boy_A";
+    public const string StandRoomGirl_A = "Stand_Room_Girl_A";
+    public const string WalkBoy = "Walk_Boy";
+    public const string WalkGirl = "Walk_Girl";
 
     private static Dictionary<string, AnimationClip> s_SingleClips = new Dictionary<string, AnimationClip>();
     private static Dictionary<string, int> s_SingleRefCount = new Dictionary<string, int>();
@@ -75,6 +79,35 @@ public static class AnimationLoader
             clips[clipName] = clip;
         }
         s_SceneClips[SceneAni.World] = clips;
+        yield return null;
+    }
+
+    /// <summary>
+    /// The wedding room's clips (standing and walking) are loaded.
+    /// </summary>
+    public static bool WeddingAniExist
+    {
+        get { return s_SceneClips.ContainsKey(SceneAni.WeddingOut); }
+    }
+
+    /// <summary>
+    /// Loads the wedding room's clips; they stay until ClearWeddingOutSceneAnimation. Takes a
+    /// frame when they are not loaded yet.
+    /// </summary>
+    public static IEnumerator LoadWeddingOutAnimation()
+    {
+        if (WeddingAniExist)
+        {
+            yield break;
+        }
+        Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
+        foreach (string clipName in new string[] { StandRoomBoy_A, StandRoomGirl_A, WalkBoy, WalkGirl })
+        {
+            AnimationClip clip = new AnimationClip();
+            clip.name = clipName;
+            clips[clipName] = clip;
+        }
+        s_SceneClips[SceneAni.WeddingOut] = clips;
         yield return null;
     }
 

@@ -15,6 +15,11 @@ public class CSysMgr
     /// </summary>
     public int m_nUpdateLBSPosInterval = 0;
 
+    /// <summary>
+    /// The intimacy a couple needs to hold a wedding.
+    /// </summary>
+    public uint m_MinIntiForMarry = 0;
+
     private Dictionary<FunctionSwitch, bool> m_FunctionState = new Dictionary<FunctionSwitch, bool>();
 
     public CSysMgr()
@@ -25,6 +30,10 @@ public class CSysMgr
             if (kvp.Key == "UpdateLBSPosInterval")
             {
                 m_nUpdateLBSPosInterval = int.Parse(kvp.Value);
+            }
+            else if (kvp.Key == "MinIntiForMarry")
+            {
+                m_MinIntiForMarry = uint.Parse(kvp.Value);
             }
             else if (Enum.TryParse<FunctionSwitch>(kvp.Key, out function))
             {

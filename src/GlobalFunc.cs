@@ -127,8 +127,22 @@ public static class GlobalFunc
     }
 
     /// <summary>
-    /// Puts the object, and with bRecursive everything under it, on the layer.
+    /// Whether the text holds a Chinese character (the CJK unified ideographs).
     /// </summary>
+    public static bool HasChinese(string text)
+    {
+        foreach (char c in text)
+        {
+            if (c >= '\u4e00' && c <= '\u9fa5')
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Puts the object, and with bRecursive everything under it, on the layer.
     public static void SetLayer(GameObject go, GameLayer layer, bool bRecursive)
     {
         SetLayer(go, layer, bRecursive, GameLayer.NONE);

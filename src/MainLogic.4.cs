@@ -1053,6 +1053,11 @@ public partial class MainLogic : NetMonoBehaviour
         {
             yield return null;
         }
+        itor = AnimationLoader.LoadWeddingOutAnimation();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
 
         if (NewPlayer.MainPlayer != null)
         {

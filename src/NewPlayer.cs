@@ -121,6 +121,11 @@ public class NewPlayer : MonoBehaviour
 
     public bool BodyCreated { get; private set; }
 
+    public bool IsMainRole
+    {
+        get { return ReferenceEquals(MainPlayer, this); }
+    }
+
     /// <summary>
     /// A player for another role: a new object named after the role, carrying its title.
     /// </summary>
@@ -275,6 +280,12 @@ public class NewPlayer : MonoBehaviour
             case PlayerStyleType.World:
                 m_RoleStyle = gameObject.AddComponent<PlayerWorldStyle>();
                 break;
+            case PlayerStyleType.WeddingOut:
+                m_RoleStyle = gameObject.AddComponent<PlayerWeddingOutStyle>();
+                break;
+            case PlayerStyleType.WeddingIn:
+                m_RoleStyle = gameObject.AddComponent<PlayerWeddingInStyle>();
+                break;
         }
     }
 
@@ -299,7 +310,8 @@ public class NewPlayer : MonoBehaviour
 
     /// <summary>
     /// A camera that shows the whole player to a window, in the screen rectangle between the two
-    /// corners as uiCamera sees them; the player goes to the UI player layer.
+    /// corners as uiCamera sees them; the player goes to the UI player layer. A model with no style
+    /// yet is shown in its world style.
     /// </summary>
     public void CreateUIRoleCamera(Vector3 posTL, Vector3 posBR, Camera uiCamera)
     {
@@ -309,6 +321,10 @@ public class NewPlayer : MonoBehaviour
         }
         PlaceCamera(m_UIRoleCamera, posTL, posBR, uiCamera);
         GlobalFunc.SetLayer(gameObject, GameLayer.Player_UI, true);
+        if (m_CurrentStyle == PlayerStyleType.None)
+        {
+            CurrentStyle = PlayerStyleType.World;
+        }
     }
 
     /// <summary>

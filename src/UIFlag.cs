@@ -55,6 +55,7 @@ public enum UIFlag
     UI_Studio_Create,
     UI_VIP,
     UI_WeddingBlessCard,
+    UI_WeddingHall,
     UI_WeddingRoom,
     UI_World,
 }

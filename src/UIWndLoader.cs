@@ -31,6 +31,7 @@ public static class UIWndLoader
         { UIFlag.UI_RankingDetail, "UIRankingDetailControl" },
         { UIFlag.UI_Studio_Create, "StudioUI_CreateCtrl" },
         { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
+        { UIFlag.UI_WeddingHall, "WeddingHallUI_Control" },
     };
 
     /// <summary>

@@ -37,6 +37,16 @@ public class WeddingHallUI_RankingList : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The grid built by the hall's first show starts showing its first page; the row options
+    /// wait for a row's click.
+    /// </summary>
+    void Start()
+    {
+        m_OptionList.gameObject.SetActive(false);
+        ShowList();
+    }
+
     public void ReinitList(int nPage)
     {
         // Set before building, so WeddingHallUI_Control refreshes from then on instead of

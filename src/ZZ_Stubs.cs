@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // Temporary stand-ins for members other areas own (the mall area 10 and the divorce area 15),
-// written from the call sites of the info card and the personal board; this file is dropped when
-// the areas are joined.
+// written from the call sites of the info card, the personal board, the wedding hall and the bless
+// card; this file is dropped when the areas are joined.
 
 public partial class NewGuideData
 {
@@ -37,6 +37,39 @@ public static class WorldSceneStubs
     public static void EnterBuilding(this WorldScene scene, UIFlag flag)
     {
         scene.StartCoroutine(scene.InBuilding(flag));
+    }
+
+    /// <summary>
+    /// Area 10: the world window comes back in place of the building's.
+    /// </summary>
+    public static void LeaveBuilding(this WorldScene scene, UIFlag flag)
+    {
+        UIMgr.ShowUISync(UIFlag.UI_World, null, flag);
+    }
+}
+
+/// <summary>
+/// Area 10: the camera button a window puts at a dock; one at a time.
+/// </summary>
+public class PhotoCaptureControl : MonoBehaviour
+{
+    private static GameObject s_Capture;
+
+    public static void AttachPhotoCapture(Transform dock, bool bHideSelf, Callback startCallback, Callback endCallback)
+    {
+        DettachPhotoCapture();
+        s_Capture = new GameObject("PhotoCaptureControl");
+        s_Capture.transform.parent = dock;
+        s_Capture.AddComponent<PhotoCaptureControl>();
+    }
+
+    public static void DettachPhotoCapture()
+    {
+        if (s_Capture != null)
+        {
+            Destroy(s_Capture);
+            s_Capture = null;
+        }
     }
 }
 
@@ -100,6 +133,7 @@ public class CartControl : UIWnd
         ItemBag,
         Official,
         CART_TYPE_DIVORCE,
+        PreciousStore,
     }
 
     public static void CallMallCart(CartType type, List<ushort> itemList)

@@ -49,7 +49,7 @@ public static class Program
                 Console.WriteLine("recv code=" + code + " length=" + (frame.Length - 2) + " body=" + BitConverter.ToString(frame[2..]));
                 foreach (Rule rule in rules)
                 {
-                    if (rule.On != code)
+                    if (rule.On != code || !rule.Matches(frame.AsSpan(2)))
                         continue;
                     byte[] body = rule.Body.ToArray();
                     byte[] reply = new byte[6 + body.Length];
@@ -87,13 +87,20 @@ public static class Program
 }
 
 // One line of the rules file: `on <code> send <code> <type>:<value> ...`, with the types u8,
-// bool, i16, u16, i32, u32, f32 and str (a quoted string, \" for a quote). Lines starting with #
-// are comments.
+// bool, i16, u16, i32, u32, f32 and str (a quoted string, \" for a quote). Values between the
+// received code and `send` are what the received body must start with (`on 20039 u32:7 send ...`
+// answers the request for role 7 only). Lines starting with # are comments.
 public class Rule
 {
     public ushort On;
     public ushort Send;
+    public NetWriteBuffer Match = new NetWriteBuffer();
     public NetWriteBuffer Body = new NetWriteBuffer();
+
+    public bool Matches(ReadOnlySpan<byte> body)
+    {
+        return body.StartsWith(Match.ToArray());
+    }
 
     public static List<Rule> Load(string path)
     {
@@ -120,11 +127,15 @@ public class Rule
     public static Rule Parse(string text)
     {
         List<string> tokens = Tokenize(text);
-        if (tokens.Count < 4 || tokens[0] != "on" || tokens[2] != "send")
-            throw new FormatException("expected: on <code> send <code> <values>");
-        Rule rule = new Rule { On = ushort.Parse(tokens[1]), Send = ushort.Parse(tokens[3]) };
-        for (int i = 4; i < tokens.Count; i++)
+        int send = tokens.IndexOf("send");
+        if (send < 2 || send + 1 >= tokens.Count || tokens[0] != "on")
+            throw new FormatException("expected: on <code> [<values>] send <code> <values>");
+        Rule rule = new Rule { On = ushort.Parse(tokens[1]), Send = ushort.Parse(tokens[send + 1]) };
+        for (int i = 2; i < tokens.Count; i++)
         {
+            if (i >= send && i <= send + 1)
+                continue;
+            NetWriteBuffer target = i < send ? rule.Match : rule.Body;
             int colon = tokens[i].IndexOf(':');
             if (colon < 0)
                 throw new FormatException("value without a type: " + tokens[i]);
@@ -133,14 +144,14 @@ public class Rule
             CultureInfo inv = CultureInfo.InvariantCulture;
             switch (type)
             {
-                case "u8": rule.Body.AddByte(byte.Parse(value, inv)); break;
-                case "bool": rule.Body.AddBool(bool.Parse(value)); break;
-                case "i16": rule.Body.AddShort(short.Parse(value, inv)); break;
-                case "u16": rule.Body.AddUShort(ushort.Parse(value, inv)); break;
-                case "i32": rule.Body.AddInt(int.Parse(value, inv)); break;
-                case "u32": rule.Body.AddUInt(uint.Parse(value, inv)); break;
-                case "f32": rule.Body.AddFloat(float.Parse(value, inv)); break;
-                case "str": rule.Body.AddPerfixString(value); break;
+                case "u8": target.AddByte(byte.Parse(value, inv)); break;
+                case "bool": target.AddBool(bool.Parse(value)); break;
+                case "i16": target.AddShort(short.Parse(value, inv)); break;
+                case "u16": target.AddUShort(ushort.Parse(value, inv)); break;
+                case "i32": target.AddInt(int.Parse(value, inv)); break;
+                case "u32": target.AddUInt(uint.Parse(value, inv)); break;
+                case "f32": target.AddFloat(float.Parse(value, inv)); break;
+                case "str": target.AddPerfixString(value); break;
                 default: throw new FormatException("unknown type " + type);
             }
         }

@@ -57,10 +57,12 @@ namespace UnityEngine
             }
         }
 
+        // Under a name other than its own the engine adds a copy of the clip, which the animation
+        // owns: destroying the copy (GetClip, then Destroy) leaves the clip that was added.
         public void AddClip(AnimationClip clip, string newName)
         {
             if (clip != null)
-                m_States[newName] = new AnimationState { clip = clip };
+                m_States[newName] = new AnimationState { clip = clip.name == newName ? clip : new AnimationClip { name = clip.name, length = clip.length } };
         }
 
         public AnimationClip GetClip(string name)
@@ -169,11 +171,18 @@ namespace UnityEngine
 
     public class CapsuleCollider : Collider
     {
+        public Vector3 center = Vector3.zero;
+        public float radius = 0.5f;
+        public float height = 2f;
+        public int direction = 1;
     }
 
+    [Flags]
     public enum RigidbodyConstraints
     {
         None = 0,
+        FreezeRotationX = 16,
+        FreezeRotationZ = 64,
         FreezeRotation = 112,
     }
 

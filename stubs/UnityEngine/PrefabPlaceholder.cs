@@ -104,8 +104,8 @@ namespace UnityEngine
         private static GameObject MakeTemplate(GameObject parent, string key, Assembly game, IDictionary<string, Type[]> templates)
         {
             GameObject child = NewChild(parent, key.Substring(key.IndexOf('.') + 1));
-            Type[] types;
-            if (templates != null && templates.TryGetValue(key, out types))
+            Type[] types = FindTemplate(parent, key, templates);
+            if (types != null)
             {
                 child.m_ActiveSelf = false;
                 child.m_Prefab = true;
@@ -113,6 +113,24 @@ namespace UnityEngine
                     AddAndWire(child, type, game, templates);
             }
             return child;
+        }
+
+        // "Class.field", or first "Owner.ownerField.field" where the holder is the object wired to
+        // a field of its parent's Owner: a class whose template differs between the objects that
+        // hold it (a grid whose cells are pages of one list or of another).
+        private static Type[] FindTemplate(GameObject holder, string key, IDictionary<string, Type[]> templates)
+        {
+            Type[] types;
+            if (templates == null)
+                return null;
+            Transform owner = holder.m_Transform.m_Parent;
+            if (owner != null)
+            {
+                foreach (Component c in owner.m_GameObject.m_Components)
+                    if (templates.TryGetValue(c.GetType().Name + "." + holder.name + key.Substring(key.IndexOf('.')), out types))
+                        return types;
+            }
+            return templates.TryGetValue(key, out types) ? types : null;
         }
 
         // The same object (other than the field's own component) or an ancestor carrying the type.
