@@ -26,6 +26,11 @@ public class CSysMgr
     /// </summary>
     public PlayerMoveType m_DefPlayerMoveType = PlayerMoveType.Walk;
 
+    /// <summary>
+    /// The intimacy a couple needs to hold a wedding.
+    /// </summary>
+    public uint m_MinIntiForMarry = 0;
+
     private Dictionary<FunctionSwitch, bool> m_FunctionState = new Dictionary<FunctionSwitch, bool>();
 
     public CSysMgr()
@@ -44,6 +49,10 @@ public class CSysMgr
             else if (kvp.Key == "FirstRechargeOpen")
             {
                 m_FirstRechargeOpen = kvp.Value != "0";
+            }
+            else if (kvp.Key == "MinIntiForMarry")
+            {
+                m_MinIntiForMarry = uint.Parse(kvp.Value);
             }
             else if (Enum.TryParse<FunctionSwitch>(kvp.Key, out function))
             {

@@ -171,11 +171,18 @@ namespace UnityEngine
 
     public class CapsuleCollider : Collider
     {
+        public Vector3 center = Vector3.zero;
+        public float radius = 0.5f;
+        public float height = 2f;
+        public int direction = 1;
     }
 
+    [Flags]
     public enum RigidbodyConstraints
     {
         None = 0,
+        FreezeRotationX = 16,
+        FreezeRotationZ = 64,
         FreezeRotation = 112,
     }
 
