@@ -11,6 +11,7 @@ public class AllActivityData
 
     public static ItemRewardActivityInfo m_ItemRewardActivity = new ItemRewardActivityInfo();
     public static CMallShareActivityInfo m_MallShareActivitiInfo = new CMallShareActivityInfo();
+    public static CStudioShareActivityInfo m_StudioShareActivitiInfo = new CStudioShareActivityInfo();
 
     public static uint m_nChargeTotal = 0;
     public static List<byte> m_ChargeRewardGot = new List<byte>();
@@ -47,6 +48,7 @@ public class AllActivityData
     {
         m_ItemRewardActivity = msg.m_ItemRewardActivity;
         m_MallShareActivitiInfo = msg.m_MallShareActivity;
+        m_StudioShareActivitiInfo = msg.m_StudioShareActivity;
         m_nChargeTotal = msg.m_nChargeTotal;
         m_ChargeRewardGot = msg.m_ChargeRewardGot;
         m_nSpendTotal = msg.m_nSpendTotal;

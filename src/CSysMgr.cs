@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// System settings: the function switches and the position report interval come from
-/// data/SysConfig.txt; the loading advertisement comes from the server.
+/// System settings: the function switches, the position report interval, the social share's text
+/// and the studio activity's time come from data/SysConfig.txt; the loading advertisement comes
+/// from the server.
 /// </summary>
 public class CSysMgr
 {
@@ -14,6 +15,16 @@ public class CSysMgr
     /// Seconds between two position reports while the LBS function is on.
     /// </summary>
     public int m_nUpdateLBSPosInterval = 0;
+
+    /// <summary>
+    /// The text shared with a photo when no share activity gives one.
+    /// </summary>
+    public string m_strSocialShareText = string.Empty;
+
+    /// <summary>
+    /// The studio share page's studio button takes the player to the studio only while this is 0.
+    /// </summary>
+    public int m_StudioActivityTime = 0;
 
     private Dictionary<FunctionSwitch, bool> m_FunctionState = new Dictionary<FunctionSwitch, bool>();
 
@@ -25,6 +36,14 @@ public class CSysMgr
             if (kvp.Key == "UpdateLBSPosInterval")
             {
                 m_nUpdateLBSPosInterval = int.Parse(kvp.Value);
+            }
+            else if (kvp.Key == "SocialShareText")
+            {
+                m_strSocialShareText = kvp.Value;
+            }
+            else if (kvp.Key == "StudioActivityTime")
+            {
+                m_StudioActivityTime = int.Parse(kvp.Value);
             }
             else if (Enum.TryParse<FunctionSwitch>(kvp.Key, out function))
             {

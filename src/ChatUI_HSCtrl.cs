@@ -12,6 +12,8 @@ public class ChatUI_HSCtrl : MonoBehaviour
 
     public ChatUI_SmallChatRecord smallChatRecord;
 
+    public ChatUI_HornChatRecord hornChatRecord;
+
     void OnEnable()
     {
         m_Singletion = this;

@@ -6,4 +6,5 @@ public enum EActivityType
 {
     AT_ITEMEXCHANGE = 1,
     AT_MALLSHARE = 2,
+    AT_STUDIOSHARE = 3,
 }

@@ -253,7 +253,8 @@ internal enum StudioPlayerChangeStateError
 public enum StudioPlayerState
 {
     Free,
-    Ready
+    Ready,
+    Prepare
 }
 
 
@@ -269,7 +270,8 @@ public enum StudioState
     None,
     Free,
     Ready,
-    End
+    End,
+    Begin
 }
 
 public enum StudioType

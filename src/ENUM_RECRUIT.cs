@@ -10,6 +10,6 @@ public enum RecruitRewardFlag
 
 public enum RecruitRewardType
 {
-    Acclumulate,    //累计类型
+    Accumulate,    //累计类型
     Cycle           //每天类型
 }

@@ -15,13 +15,21 @@ public class FriendInfo
     public byte m_bRelationType = 0;
 
     /// <summary>
-    /// Also takes FriendMsgOnlineInfo, which carries the same fields.
+    /// As FriendMsgOnlineInfo tells it: 0 while online and free to be invited.
     /// </summary>
+    public byte m_State = 0;
+
     public void SetFriendMsgInfo(FriendMsgInfo info)
     {
         m_nRoleID = info.m_nRoleID;
         m_strRoleName = info.m_strName;
         m_bIsVIP = info.m_bIsVIP;
         m_nVIPLevel = info.m_nVIPLevel;
+    }
+
+    public void SetFriendMsgInfo(FriendMsgOnlineInfo info)
+    {
+        SetFriendMsgInfo((FriendMsgInfo)info);
+        m_State = info.m_State;
     }
 }

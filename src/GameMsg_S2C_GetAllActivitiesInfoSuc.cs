@@ -5,6 +5,7 @@ public class GameMsg_S2C_GetAllActivitiesInfoSuc : GameMsgBase
 {
     public ItemRewardActivityInfo m_ItemRewardActivity = new ItemRewardActivityInfo();
     public CMallShareActivityInfo m_MallShareActivity = new CMallShareActivityInfo();
+    public CStudioShareActivityInfo m_StudioShareActivity = new CStudioShareActivityInfo();
     public uint m_nChargeTotal = 0;
     public List<byte> m_ChargeRewardGot = new List<byte>();
     public uint m_nSpendTotal = 0;
@@ -23,6 +24,7 @@ public class GameMsg_S2C_GetAllActivitiesInfoSuc : GameMsgBase
     {
         m_ItemRewardActivity.doDecode(DataIn);
         m_MallShareActivity.doDecode(DataIn);
+        m_StudioShareActivity.doDecode(DataIn);
         m_nChargeTotal = DataIn.GetUInt();
         m_ChargeRewardGot.Clear();
         UInt16 nChargeSize = DataIn.GetUShort();

@@ -224,4 +224,24 @@ public static class GlobalFunc
         }
     }
     #endregion
+
+    /// <summary>
+    /// Another player's info from the server (a person info result): the player is made from it,
+    /// wearing its cloth, in place of the one there was for the role.
+    /// </summary>
+    public static void GetOtherPlayerInfo(GameMsgBase msg)
+    {
+        PersonInfo info = ((GameMsg_S2C_GetPersonInfoResult)msg).personInfo;
+        NewPlayer old = NewPlayer.GetPlayer(info.m_nRoleId);
+        if (old != null && old != NewPlayer.MainPlayer)
+        {
+            old.DestroyPlayer();
+        }
+        BriefAttr brief = new BriefAttr();
+        brief.m_nRoleID = info.m_nRoleId;
+        brief.m_strRoleName = info.m_roleName;
+        brief.m_bIsBoy = info.m_cSex == (byte)Sex_Type.Male;
+        brief.m_nSkinColor = info.m_cSkin;
+        NewPlayer.CreateLogic(brief, true, info.m_ItemPacket, info.m_GenePacket);
+    }
 }

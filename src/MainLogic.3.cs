@@ -1041,6 +1041,7 @@ public partial class MainLogic : NetMonoBehaviour
         attr.CompleteDanceAni = msg.m_bCompleteDanceAni;
         attr.FunUnLockID = msg.m_nFunUnLockID;
         attr.TransformID = msg.m_nTransformID;
+        attr.CurLineName = ThirdData.m_ServerName;
 
         NewPlayer.CreateMainPlayer(attr);
     }

@@ -1310,6 +1310,7 @@ public partial class MainLogic : NetMonoBehaviour
     {
         GameMsg_S2C_GetInvitationInviterInfoSuc result = (GameMsg_S2C_GetInvitationInviterInfoSuc)msg;
         AllActivityData.SetInvitationInfo(result);
+        RecruitData.SerializeInviterInfo(result);
     }
 
     void OnGetInvitationInfoFail(GameMsgBase msg)
@@ -1322,6 +1323,7 @@ public partial class MainLogic : NetMonoBehaviour
     {
         GameMsg_S2C_GetInvitationInviterRewardSuc result = (GameMsg_S2C_GetInvitationInviterRewardSuc)msg;
         AllActivityData.GetInvitationRewardSuc(result.m_nLevel);
+        RecruitData.GetRewardSuc(result.m_nLevel);
     }
 
     void OnGetInvitationRewardFail(GameMsgBase msg)

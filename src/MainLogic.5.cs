@@ -1241,7 +1241,7 @@ public partial class MainLogic : NetMonoBehaviour
             NewPlayer.MainPlayer.CurrentStyle = PlayerStyleType.Studio;
         }
 
-        itor = UIMgr.ShowUIAsync(UIFlag.UI_Studio, null);
+        itor = UIMgr.ShowUIAsync(UIFlag.UI_Studio_Interior, null);
         while (itor.MoveNext())
         {
             yield return null;

@@ -1,3 +1,4 @@
+internal enum ChangeStudioActionError{Success,NotInPhotoRoom,NotHost,RoomNotStarted,NotSuchAction,RoomNotSupport,NotEnoughtItemCount,InvidData,Unknown}
 internal enum ChangeStudioBGError{Success,NotInPhotoRoom,NotHost,RoomStarted,NotSuchBG,RoomNotSupport,NotEnoughtItemCount,InvidData,Unknown}
 internal enum ChangeStudioStateError{Success,NotInPhotoRoom,NotHost,NotAllPlayerReady,RoomStateNotExist,NotChange,InvalidData,}
 public enum ChatChannel{None,Private,Current,Global,World,DanceGroup,System,Admin,Max}

@@ -60,6 +60,11 @@ public class PlayerAttr
     /// </summary>
     public int TransformID { get; set; }
 
+    /// <summary>
+    /// The name of the server line the role plays on, the server chosen at the login.
+    /// </summary>
+    public string CurLineName { get; set; } = string.Empty;
+
     private static Dictionary<string, string> s_LevelExp;
 
     /// <summary>

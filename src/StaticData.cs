@@ -17,6 +17,7 @@ public class StaticData
     public static CCoupleAnimationMgr CoupleAnimationMgr = new CCoupleAnimationMgr();
     public static CAchieveInfoMgr AchieveInfoMgr = new CAchieveInfoMgr();
     public static CTransformAniMgr TransformAniMgr = new CTransformAniMgr();
+    public static CStudioInfoMgr StudioInfoMgr = new CStudioInfoMgr();
 
     /// <summary>
     /// Replaces rows with a table's rows: a u16 count, then each row as its Load reads it. A row

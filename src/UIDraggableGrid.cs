@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// A list built from data: one cell, cloned from m_CellPrefab, per data item, going down from
-/// the offset. A new cell gets "OnCellCreate" with the attached data and "OnCellAdd"; a cell gets
+/// the offset, laid out in the grid's next frame after the data changes (the owner has started by
+/// then). A new cell gets "OnCellCreate" with the attached data and "OnCellAdd"; a cell gets
 /// "OnCellShow" with its data item whenever it is shown. Cells are kept for reuse when the data
 /// is cleared.
 /// </summary>
@@ -18,6 +19,7 @@ public class UIDraggableGrid : MonoBehaviour
     private List<object> m_AttachData = new List<object>();
     private List<object> m_Datas = new List<object>();
     private List<GameObject> m_Cells = new List<GameObject>();
+    private bool m_bDirty = false;
 
     public void InitOffset(Vector3 offset)
     {
@@ -35,11 +37,11 @@ public class UIDraggableGrid : MonoBehaviour
     public void AddData(object data)
     {
         m_Datas.Add(data);
-        ShowCell(m_Datas.Count - 1);
+        m_bDirty = true;
     }
 
     /// <summary>
-    /// The cells stay as they are until RefreshGrid.
+    /// The cells stay as they are until the grid is laid out again.
     /// </summary>
     public void ClearData()
     {
@@ -47,10 +49,20 @@ public class UIDraggableGrid : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows a cell for each data item and hides the rest.
+    /// Shows a cell for each data item and hides the rest, in the next frame.
     /// </summary>
     public void RefreshGrid()
     {
+        m_bDirty = true;
+    }
+
+    void Update()
+    {
+        if (!m_bDirty)
+        {
+            return;
+        }
+        m_bDirty = false;
         for (int i = 0; i < m_Datas.Count; i++)
         {
             ShowCell(i);

@@ -30,6 +30,9 @@ public static class UIWndLoader
         { UIFlag.UI_Signin, "SigninUI_Control" },
         { UIFlag.UI_RankingDetail, "UIRankingDetailControl" },
         { UIFlag.UI_Studio_Create, "StudioUI_CreateCtrl" },
+        { UIFlag.UI_Studio_Interior, "StudioUI_InteriorCtrl" },
+        { UIFlag.UI_ActivityCenter, "ActivityCenterUI_Control" },
+        { UIFlag.UI_Recruit, "RecruitUI_Control" },
         { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
     };
 
@@ -42,6 +45,7 @@ public static class UIWndLoader
     };
 
     private static Dictionary<string, Type[]> s_Templates;
+    private static List<string[]> s_Values;
     private static Dictionary<string, AssetBundle> s_Textures = new Dictionary<string, AssetBundle>();
 
     /// <summary>
@@ -80,6 +84,90 @@ public static class UIWndLoader
     }
 
     /// <summary>
+    /// data/UIValues.txt: values the editor gave serialized fields, which a placeholder cannot
+    /// know, one a line: "Class.field.member value" sets a member of what a field of the class
+    /// holds; "Class.field[] Component member=value ..." adds to an array field a part carrying the
+    /// component, with those members set.
+    /// </summary>
+    private static List<string[]> Values
+    {
+        get
+        {
+            if (s_Values == null)
+            {
+                s_Values = new List<string[]>();
+                string path = Path.Combine(AppContext.BaseDirectory, "data", "UIValues.txt");
+                foreach (string line in File.ReadAllLines(path))
+                {
+                    string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length >= 2 && !line.StartsWith("#"))
+                    {
+                        s_Values.Add(parts);
+                    }
+                }
+            }
+            return s_Values;
+        }
+    }
+
+    private static void SetValues(GameObject go)
+    {
+        foreach (string[] line in Values)
+        {
+            string[] path = line[0].Split('.');
+            Type type = FindType(path[0]);
+            foreach (Component comp in go.GetComponentsInChildren<Component>(true))
+            {
+                if (!type.IsInstanceOfType(comp))
+                {
+                    continue;
+                }
+                if (path[1].EndsWith("[]"))
+                {
+                    System.Reflection.FieldInfo field = FindField(comp.GetType(), path[1].Substring(0, path[1].Length - 2));
+                    Array items = (Array)field.GetValue(comp);
+                    Array grown = Array.CreateInstance(items.GetType().GetElementType(), items.Length + 1);
+                    items.CopyTo(grown, 0);
+                    GameObject part = PrefabPlaceholder.Make(FindType(line[1]), Templates, comp.transform);
+                    Component item = part.GetComponent(FindType(line[1]));
+                    for (int i = 2; i < line.Length; i++)
+                    {
+                        string[] member = line[i].Split('=');
+                        SetMember(item, member[0], member[1]);
+                    }
+                    part.SetActive(true);
+                    grown.SetValue(item, items.Length);
+                    field.SetValue(comp, grown);
+                }
+                else
+                {
+                    SetMember(FindField(comp.GetType(), path[1]).GetValue(comp), path[2], line[1]);
+                }
+            }
+        }
+    }
+
+    private static void SetMember(object target, string name, string value)
+    {
+        System.Reflection.FieldInfo field = FindField(target.GetType(), name);
+        Type type = field.FieldType;
+        field.SetValue(target, type.IsEnum ? Enum.Parse(type, value) : Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture));
+    }
+
+    private static System.Reflection.FieldInfo FindField(Type type, string name)
+    {
+        for (Type t = type; t != null; t = t.BaseType)
+        {
+            System.Reflection.FieldInfo field = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+            if (field != null)
+            {
+                return field;
+            }
+        }
+        throw new InvalidDataException("UIValues.txt: " + type.Name + " has no field " + name);
+    }
+
+    /// <summary>
     /// In the game or the assemblies it uses (the plug-ins), loaded or not yet.
     /// </summary>
     private static Type FindType(string name)
@@ -112,7 +200,7 @@ public static class UIWndLoader
         {
             type = typeof(UIWndLoader).Assembly.GetType(className);
         }
-        GameObject go = LoadPrefab(type ?? typeof(UIWnd));
+        GameObject go = PrefabPlaceholder.Make(type ?? typeof(UIWnd), Templates);
         go.name = flag.ToString();
         UIWnd wnd = go.GetComponent<UIWnd>();
         wnd.UIID = flag;
@@ -124,6 +212,7 @@ public static class UIWndLoader
                 PrefabPlaceholder.Make(typeof(UIWndLoader).Assembly.GetType(part), Templates, go.transform).SetActive(true);
             }
         }
+        SetValues(go);
         return wnd;
     }
 
@@ -132,7 +221,9 @@ public static class UIWndLoader
     /// </summary>
     public static GameObject LoadPrefab(Type componentType)
     {
-        return PrefabPlaceholder.Make(componentType, Templates);
+        GameObject go = PrefabPlaceholder.Make(componentType, Templates);
+        SetValues(go);
+        return go;
     }
 
     public static IEnumerator LoadTexture(string name)

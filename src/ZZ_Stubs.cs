@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // Temporary stand-ins for members other areas own (the mall area 10 and the divorce area 15),
-// written from the call sites of the info card and the personal board; this file is dropped when
-// the areas are joined.
+// written from the call sites of the info card, the personal board and the studio; this file is
+// dropped when the areas are joined.
 
 public partial class NewGuideData
 {
@@ -37,6 +37,74 @@ public static class WorldSceneStubs
     public static void EnterBuilding(this WorldScene scene, UIFlag flag)
     {
         scene.StartCoroutine(scene.InBuilding(flag));
+    }
+
+    /// <summary>
+    /// The world's window opens and the building's hides.
+    /// </summary>
+    public static void LeaveBuilding(this WorldScene scene, UIFlag flag)
+    {
+        UIMgr.ShowUISync(UIFlag.UI_World, null, flag);
+    }
+}
+
+/// <summary>
+/// Area 10: the camera button a window puts at a dock. A click runs the start callback, lets a
+/// frame be drawn (the photo), runs the end and button callbacks and hands the photo to the
+/// platform's share with the text of its share flag.
+/// </summary>
+public class PhotoCaptureControl : MonoBehaviour
+{
+    private static PhotoCaptureControl s_Capture = null;
+
+    private Callback m_StartCallback = null;
+    private Callback m_EndCallback = null;
+    private Callback<object> m_ButtonCallback = null;
+    private object m_ButtonData = null;
+    private ShareUIFlag m_ShareFlag = ShareUIFlag.None;
+
+    public static void AttachPhotoCapture(Transform dock, bool bHideSelf, Callback startCallback, Callback endCallback,
+        Callback<object> buttonCallback, object buttonData, ShareUIFlag shareFlag)
+    {
+        DettachPhotoCapture();
+        GameObject go = UIWndLoader.LoadPrefab(typeof(PhotoCaptureControl));
+        go.transform.parent = dock;
+        go.SetActive(true);
+        s_Capture = go.GetComponent<PhotoCaptureControl>();
+        s_Capture.m_StartCallback = startCallback;
+        s_Capture.m_EndCallback = endCallback;
+        s_Capture.m_ButtonCallback = buttonCallback;
+        s_Capture.m_ButtonData = buttonData;
+        s_Capture.m_ShareFlag = shareFlag;
+    }
+
+    public static void DettachPhotoCapture()
+    {
+        if (s_Capture != null)
+        {
+            GameObject capture = s_Capture.gameObject;
+            s_Capture = null;
+            capture.transform.parent = null;
+            Destroy(capture);
+        }
+    }
+
+    void OnClickCapture()
+    {
+        StartCoroutine(Capture());
+    }
+
+    private IEnumerator Capture()
+    {
+        m_StartCallback();
+        yield return null;
+        m_EndCallback();
+        if (m_ButtonCallback != null)
+        {
+            m_ButtonCallback(m_ButtonData);
+        }
+        string strContent = ShareContentFactory.GetShareContent(m_ShareFlag).GetContent();
+        MainLogic.SharePhoto(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PhotoCapture.png"), strContent, ((int)SharePlatform.Qzone).ToString(), ((int)m_ShareFlag).ToString());
     }
 }
 
@@ -100,6 +168,7 @@ public class CartControl : UIWnd
         ItemBag,
         Official,
         CART_TYPE_DIVORCE,
+        Studio,
     }
 
     public static void CallMallCart(CartType type, List<ushort> itemList)
@@ -137,6 +206,15 @@ public static class ZZ_Stubs
         public bool IsCloth()
         {
             return false;
+        }
+
+        /// <summary>
+        /// Area 10: the cloth's position (an ItemCloth_Type number) from the item table; none
+        /// (-1) until then.
+        /// </summary>
+        public int GetClothPos()
+        {
+            return -1;
         }
     }
 }

@@ -75,6 +75,11 @@ namespace UnityEngine
             m_GameObject.SendMessage(methodName, options);
         }
 
+        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
+        {
+            m_GameObject.SendMessageUpwards(methodName, value, options);
+        }
+
         internal virtual Component CloneComponent()
         {
             return (Component)MemberwiseClone();

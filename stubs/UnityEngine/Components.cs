@@ -57,10 +57,12 @@ namespace UnityEngine
             }
         }
 
+        // The animation keeps its own copy of the clip: its callers destroy the clip they get back
+        // and release the loaded one apart.
         public void AddClip(AnimationClip clip, string newName)
         {
             if (clip != null)
-                m_States[newName] = new AnimationState { clip = clip };
+                m_States[newName] = new AnimationState { clip = new AnimationClip { name = clip.name, length = clip.length } };
         }
 
         public AnimationClip GetClip(string name)

@@ -222,6 +222,16 @@ namespace UnityEngine
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
+        // The object first, then each ancestor in turn.
+        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
+        {
+            bool received = false;
+            for (Transform t = m_Transform; t != null; t = t.m_Parent)
+                received |= t.m_GameObject.Deliver(methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
+        }
+
         public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
