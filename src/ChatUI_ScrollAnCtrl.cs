@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The chat's scrolling notice, which a window hides while a photo is taken. No window of this
-/// build carries it, so the first use makes it.
+/// The scrolling announcement over every scene, made the first time it is asked for; windows hide
+/// it while a photo is taken.
 /// </summary>
 public class ChatUI_ScrollAnCtrl : MonoBehaviour
 {
@@ -14,7 +14,10 @@ public class ChatUI_ScrollAnCtrl : MonoBehaviour
         {
             if (s_Instance == null)
             {
-                s_Instance = new GameObject("ChatUI_ScrollAnCtrl").AddComponent<ChatUI_ScrollAnCtrl>();
+                GameObject go = UIWndLoader.LoadPrefab(typeof(ChatUI_ScrollAnCtrl));
+                DontDestroyOnLoad(go);
+                go.SetActive(true);
+                s_Instance = go.GetComponent<ChatUI_ScrollAnCtrl>();
             }
             return s_Instance;
         }
