@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Reflection;
 using NetMsg;
 using UnityEngine;
 
@@ -25,6 +27,11 @@ public static class Game
         UIMgr.DestoryAllUI();
         foreach (GameObject go in EngineLoop.RootObjects())
             UnityEngine.Object.DestroyImmediate(go);
+        // The item table came from the server.
+        StaticData.ItemDataMgr = new CItemDataMgr();
+        // The loaded atlases were among those objects: a fresh run loads them anew.
+        foreach (string loaded in new[] { "s_Atlases", "s_RefCount" })
+            ((IDictionary)typeof(UIAtlasLoader).GetField(loaded, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
     }
 
     public static T Receive<T>(GameMsgCode code, Action<NetWriteBuffer> body) where T : GameMsgBase

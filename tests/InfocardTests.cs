@@ -156,8 +156,10 @@ public class InfocardTests
             Assert.Equal(2, GameObject.Find(Card + "m_EquiptList/m_Grid").transform.childCount);
 
             Click(Card + "OnClickAchieveBtn");
-            Scene.Frames(3);
             UISimpleGrid achieves = GameObject.Find(Card + "m_AchieveControl/m_AchieveList/m_AchieveGrid").GetComponent<UISimpleGrid>();
+            // The achievements come in a reply of their own, which may follow the card's by frames.
+            ServerStandIn.Until(() => { Scene.Frames(1); return achieves.GridItems.Count > 0; });
+            Scene.Frames(3);
             Assert.Equal(2, achieves.GridItems.Count);
             Assert.Equal("achieve_friend_1", achieves.GridItems[1].transform.Find("m_AchieveIcon").GetComponent<UISprite>().spriteName);
             Click(Card + "OnClickWishBtn");

@@ -72,7 +72,8 @@ public class LuckDrawTests : IDisposable
         return text;
     }
 
-    // The reply starts the light, which blocks the draw until it stops on the prize.
+    // The reply starts the light, which blocks the draw until it stops on the prize: no frame may
+    // run between the request and this, or the light could stop unseen.
     void WaitForReward()
     {
         ServerStandIn.Until(() => { Scene.Frames(1); return m_Wnd.Find("m_StartBlocking").gameObject.activeSelf; });
@@ -144,7 +145,7 @@ public class LuckDrawTests : IDisposable
     {
         Open(Gold);
         Click("OnClickStartBtn");
-        ServerStandIn.Until(() => { Scene.Frames(1); return m_Server.Received(20027).Count > 0; });
+        ServerStandIn.Until(() => m_Server.Received(20027).Count > 0);
         NetReadBuffer sent = m_Server.Received(20027)[0];
         Assert.Equal((3, (short)1), (sent.GetInt(), sent.GetShort()));
         WaitForReward();
@@ -174,7 +175,7 @@ public class LuckDrawTests : IDisposable
 
         LuckDrawData.m_CardCount = 0;
         Click("OnClickStartBtnTen");
-        ServerStandIn.Until(() => { Scene.Frames(1); return m_Server.Received(20027).Count > 0; });
+        ServerStandIn.Until(() => m_Server.Received(20027).Count > 0);
         NetReadBuffer sent = m_Server.Received(20027)[0];
         Assert.Equal((3, (short)10), (sent.GetInt(), sent.GetShort()));
         WaitForReward();

@@ -8,13 +8,15 @@ public class MallTests : System.IDisposable
 {
     public void Dispose()
     {
+        Game.Receive(6747, w => { w.AddByte(1); w.AddBool(false); });
         Game.Stop();
+        AllActivityData.m_MallShareActivitiInfo = new CMallShareActivityInfo();
     }
 
     // Items 101 (a top), 102 (trousers), 103 (hair) and 104 (a prop). Goods 101 (hot top) and 103
     // (hair on sale, 40 for 30) cost M coins, 102 (400) gold and 104 bound M coins. The role has 100 of
     // each; Bob (role 9) is a friend.
-    private const string Rules = "on 257 send 2324 u16:1 u32:9 str:Bob u8:0 u8:0 bool:false u16:0\n"
+    private const string Rules = "on 257 send 2324 u16:1 u32:9 str:Bob u8:0 u8:0 bool:false u16:0 u8:0\n"
         + "on 20052 send 4875 u8:0 u16:4 u16:101 u8:1 u32:50 u32:0 u16:2 u8:5 u8:0 u16:102 u8:2 u32:400 u32:0 u16:1 u8:6"
         + " u16:103 u8:1 u32:40 u32:30 u16:2 u8:4 u8:1 u16:104 u8:3 u32:20 u32:0 u16:1 u8:8\n";
 
@@ -295,6 +297,8 @@ public class MallTests : System.IDisposable
             w.AddUShort(2);
             foreach (string s in new[] { "Wear 1 piece", "10 M-coins", "", "A badge" })
                 w.AddPerfixString(s);
+            w.AddUShort(0);
+            w.AddByte(0);
             w.AddUInt(0);
             w.AddUShort(0);
             w.AddUInt(0);

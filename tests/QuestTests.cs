@@ -21,12 +21,7 @@ public class QuestTests : System.IDisposable
         Game.Start();
         server.Connect(new GameMsg_C2S_Login());
         Game.EnterWorld(7, "Ann");
-        Game.Receive<GameMsg_S2C_SynExtendItemBinData>(GameMsgCode.SynExtendItemBinData, w => Bytes(w, t =>
-        {
-            t.AddUShort(1);
-            t.AddUShort(5001);
-            t.AddPerfixString("Straw hat");
-        }));
+        Game.ReceiveItems((5001, "Straw hat", 0, 0, 0));
         Game.Receive<GameMsg_S2C_SendQuestNewStaticBinData>(GameMsgCode.SendQuestNewStaticBinData, w => Bytes(w, t =>
         {
             t.AddUShort(0);
@@ -211,7 +206,7 @@ public class QuestTests : System.IDisposable
         using ServerStandIn server = Connect(States + "on 20042 send 1544 u16:101 u8:0\n" +
             "on 20040 send 1543 u16:1 u16:102 u8:0 str:\"\" u8:1 str:\"\" u16:0 i32:0 i32:0\n");
         Open(server);
-        Assert.NotNull(GameObject.Find(Wnd + "m_NewGuideRewardDock/GuideArrow"));
+        Assert.NotNull(GameObject.Find(Wnd + "m_NewGuideRewardDock/GuideArrowControl"));
         Click(Find("OnClick_GetReward"));
         ServerStandIn.Until(() => { Scene.Frames(1); return server.Received(20041).Count == 2 && ListedQuests().Length == 1; });
         Assert.Equal(101, server.Received(20042)[0].GetUShort());
@@ -224,7 +219,7 @@ public class QuestTests : System.IDisposable
         Click(Find("OnClick_Close"));
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Quest));
         Assert.Equal(NewGuideStep.None, NewGuideData.m_CurrentGuideStep);
-        Assert.Null(GameObject.Find("GuideArrow"));
+        Assert.Null(GameObject.Find("GuideArrowControl"));
     }
 
     [Fact]

@@ -44,20 +44,7 @@ public class StudioTests : IDisposable
             w.AddUShort(0);
             w.AddByte(0);
         });
-        // The item table names the studio's tokens: its byte count, the rows, each a type and name.
-        NetWriteBuffer table = new NetWriteBuffer();
-        table.AddUShort(3);
-        foreach ((ushort type, string name) in new (ushort, string)[] { (31020, "Studio card"), (31021, "Renewal token"), (31022, "Action token") })
-        {
-            table.AddUShort(type);
-            table.AddPerfixString(name);
-        }
-        Game.Receive(1397, w =>
-        {
-            w.AddUShort((ushort)table.ToArray().Length);
-            foreach (byte b in table.ToArray())
-                w.AddByte(b);
-        });
+        Game.ReceiveItems((31020, "Studio card", 0, 0, 0), (31021, "Renewal token", 0, 0, 0), (31022, "Action token", 0, 0, 0));
     }
 
     public void Dispose()
