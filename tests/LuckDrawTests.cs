@@ -85,6 +85,8 @@ public class LuckDrawTests : IDisposable
     public void OpeningSyncsTheDrawAndShowsItsPrizesCostAndCountdown()
     {
         Open("");
+        // The server's log of what it got may come after its reply.
+        ServerStandIn.Until(() => m_Server.Received(20083).Count > 0);
         Assert.Single(m_Server.Received(20083));
         Assert.Equal(new[] { "Star Hat 1", "Gold 500", "M-coins 10" }, Names("m_LuckDrawSpring"));
         List<GameObject> slots = m_Wnd.Find("m_LuckDrawSpring/m_ItemGrid").GetComponent<UISimpleGrid>().GridItems;
