@@ -52,9 +52,7 @@ public static class UIWndLoader
     };
 
     private static Dictionary<string, Type[]> s_Templates;
-    private static Dictionary<string, string> s_CheckboxEvents;
     private static Dictionary<string, List<string[]>> s_Elements;
-    private static List<string[]> s_Values;
     private static Dictionary<string, AssetBundle> s_Textures = new Dictionary<string, AssetBundle>();
 
     /// <summary>
@@ -93,12 +91,15 @@ public static class UIWndLoader
     }
 
     /// <summary>
-    /// data/UIElements.txt: what the editor placed in a window beyond what its fields' placeholders
-    /// make, a line each, "Class.field word...". An array field gets an element a line, a child
-    /// named after the field; another component field's object gets what its line says. The words,
-    /// in order: click=Handler, a UIButtonMessage on the object sending Handler to the window; a
-    /// component type, added and wired; member=value, set on the last component added (a dotted
-    /// member reaches into its fields); template, the object stays inactive as a prefab's template.
+    /// data/UIElements.txt: what the editor placed in a window or a prefab beyond what its fields'
+    /// placeholders make, and the values it gave them, a line each, "Class.field word...". An array
+    /// field gets an element a line, a child named after the field; another component field's
+    /// object gets what its line says. The words, in order: click=Handler, a UIButtonMessage on the
+    /// object sending Handler to the window; check=Handler, the checkbox (the last component) sends
+    /// Handler to the window when it changes; a component type, added and wired; member=value, set
+    /// on the last component added, else on the field's own component (a dotted member reaches into
+    /// its fields; name=Name names the object); template, the object stays inactive as a prefab's
+    /// template.
     /// </summary>
     private static Dictionary<string, List<string[]>> Elements
     {
@@ -141,7 +142,8 @@ public static class UIWndLoader
                     }
                     if (!field.FieldType.IsArray)
                     {
-                        Place(((Component)field.GetValue(owner)).gameObject, lines[0], wnd);
+                        Component own = (Component)field.GetValue(owner);
+                        Place(own.gameObject, own, lines[0], wnd);
                         continue;
                     }
                     Type elementType = field.FieldType.GetElementType();
@@ -150,7 +152,7 @@ public static class UIWndLoader
                     {
                         GameObject element = new GameObject(field.Name);
                         element.transform.parent = owner.transform;
-                        Place(element, lines[i], wnd);
+                        Place(element, null, lines[i], wnd);
                         elements.SetValue(element.GetComponent(elementType), i);
                     }
                     field.SetValue(owner, elements);
@@ -159,9 +161,8 @@ public static class UIWndLoader
         }
     }
 
-    private static void Place(GameObject go, string[] words, GameObject wnd)
+    private static void Place(GameObject go, Component last, string[] words, GameObject wnd)
     {
-        Component last = null;
         for (int i = 1; i < words.Length; i++)
         {
             int split = words[i].IndexOf('=');
@@ -174,6 +175,12 @@ public static class UIWndLoader
                 UIButtonMessage button = go.AddComponent<UIButtonMessage>();
                 button.target = wnd;
                 button.functionName = words[i].Substring(split + 1);
+            }
+            else if (words[i].StartsWith("check="))
+            {
+                UICheckbox checkbox = (UICheckbox)last;
+                checkbox.eventReceiver = wnd;
+                checkbox.functionName = words[i].Substring(split + 1);
             }
             else if (split > 0)
             {
@@ -218,109 +225,8 @@ public static class UIWndLoader
     }
 
     /// <summary>
-    /// data/UIValues.txt: values the editor gave serialized fields, which a placeholder cannot
-    /// know, one a line: "Class.field.member value" sets a member of what a field of the class
-    /// holds; "Class.field[] Component member=value ..." adds to an array field a part carrying the
-    /// component, with those members set.
-    /// </summary>
-    private static List<string[]> Values
-    {
-        get
-        {
-            if (s_Values == null)
-            {
-                s_Values = new List<string[]>();
-                string path = Path.Combine(AppContext.BaseDirectory, "data", "UIValues.txt");
-                foreach (string line in File.ReadAllLines(path))
-                {
-                    string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                    if (parts.Length >= 2 && !line.StartsWith("#"))
-                    {
-                        s_Values.Add(parts);
-                    }
-                }
-            }
-            return s_Values;
-        }
-    }
-
-    private static void SetValues(GameObject go)
-    {
-        foreach (string[] line in Values)
-        {
-            string[] path = line[0].Split('.');
-            Type type = FindType(path[0]);
-            foreach (Component comp in go.GetComponentsInChildren<Component>(true))
-            {
-                if (!type.IsInstanceOfType(comp))
-                {
-                    continue;
-                }
-                if (path[1].EndsWith("[]"))
-                {
-                    System.Reflection.FieldInfo field = FindField(comp.GetType(), path[1].Substring(0, path[1].Length - 2));
-                    Array items = (Array)field.GetValue(comp);
-                    Array grown = Array.CreateInstance(items.GetType().GetElementType(), items.Length + 1);
-                    items.CopyTo(grown, 0);
-                    GameObject part = PrefabPlaceholder.Make(FindType(line[1]), Templates, comp.transform);
-                    Component item = part.GetComponent(FindType(line[1]));
-                    for (int i = 2; i < line.Length; i++)
-                    {
-                        string[] member = line[i].Split('=');
-                        SetMember(item, member[0], member[1]);
-                    }
-                    part.SetActive(true);
-                    grown.SetValue(item, items.Length);
-                    field.SetValue(comp, grown);
-                }
-                else
-                {
-                    SetMember(FindField(comp.GetType(), path[1]).GetValue(comp), path[2], line[1]);
-                }
-            }
-        }
-    }
-
-    private static System.Reflection.FieldInfo FindField(Type type, string name)
-    {
-        for (Type t = type; t != null; t = t.BaseType)
-        {
-            System.Reflection.FieldInfo field = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
-            if (field != null)
-            {
-                return field;
-            }
-        }
-        throw new InvalidDataException("UIValues.txt: " + type.Name + " has no field " + name);
-    }
-
-    /// <summary>
     /// In the game or the assemblies it uses (the plug-ins), loaded or not yet.
     /// </summary>
-    /// data/UIEvents.txt: one line per checkbox the editor points at a handler, "Class.field
-    /// Handler": the checkbox sends the handler's message to its owner's object when it changes.
-    /// </summary>
-    private static Dictionary<string, string> CheckboxEvents
-    {
-        get
-        {
-            if (s_CheckboxEvents == null)
-            {
-                s_CheckboxEvents = new Dictionary<string, string>();
-                string path = Path.Combine(AppContext.BaseDirectory, "data", "UIEvents.txt");
-                foreach (string line in File.ReadAllLines(path))
-                {
-                    string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                    if (parts.Length == 2)
-                    {
-                        s_CheckboxEvents[parts[0]] = parts[1];
-                    }
-                }
-            }
-            return s_CheckboxEvents;
-        }
-    }
-
     private static Type FindType(string name)
     {
         System.Reflection.Assembly game = typeof(UIWndLoader).Assembly;
@@ -363,27 +269,8 @@ public static class UIWndLoader
                 PrefabPlaceholder.Make(typeof(UIWndLoader).Assembly.GetType(part), Templates, go.transform).SetActive(true);
             }
         }
-        WireCheckboxes(go);
         PlaceElements(go);
-        SetValues(go);
         return wnd;
-    }
-
-    private static void WireCheckboxes(GameObject go)
-    {
-        foreach (MonoBehaviour owner in go.GetComponentsInChildren<MonoBehaviour>(true))
-        {
-            foreach (System.Reflection.FieldInfo field in owner.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
-            {
-                string handler;
-                UICheckbox checkbox = field.GetValue(owner) as UICheckbox;
-                if (checkbox != null && CheckboxEvents.TryGetValue(owner.GetType().Name + "." + field.Name, out handler))
-                {
-                    checkbox.eventReceiver = owner.gameObject;
-                    checkbox.functionName = handler;
-                }
-            }
-        }
     }
 
     /// <summary>
@@ -392,7 +279,7 @@ public static class UIWndLoader
     public static GameObject LoadPrefab(Type componentType)
     {
         GameObject go = PrefabPlaceholder.Make(componentType, Templates);
-        SetValues(go);
+        PlaceElements(go);
         return go;
     }
 
