@@ -1,118 +1,44 @@
-using System.Collections;
 using System.Collections.Generic;
-using UnityEngine;
 
 /// <summary>
-/// Limited-edition section: its pages, keyword search, balances and buying with a confirmation.
+/// Limited-edition section: buying with a confirmation.
 /// </summary>
-public class MallSpecialUI_LimitedEdition : MonoBehaviour
+public class MallSpecialUI_LimitedEdition : MallSpecialUI_Section
 {
-    [SerializeField]
-    private MallSpecialUI_Control m_Control;
-    [SerializeField]
-    private MallSpecialUI_Search m_Search;
-    [SerializeField]
-    private MallSpecialUI_ItemList m_ItemList;
-    [SerializeField]
-    private UILabel m_Page;
-    [SerializeField]
-    private UIImageButton m_SearchBtn;
-    [SerializeField]
-    private UIImageButton m_CancelSearchBtn;
-    [SerializeField]
-    private UILabel m_MCount;
-    [SerializeField]
-    private UILabel m_BMCount;
-    [SerializeField]
-    private UILabel m_GoldCount;
-    [SerializeField]
-    private int m_PerPageCount = 6;
-
-    private int m_CurPage = 0;
-    private int m_TotlePage = 1;
-    private bool m_IsSearching = false;
-    private string m_SearchKeywords = string.Empty;
-
-    public void InitLimitedEdition()
+    protected override MallSpecialSearchType SearchType
     {
-        SetMoney();
-        m_Search.gameObject.SetActive(false);
-        SetSearching(false, string.Empty);
-        m_CurPage = 0;
-        RequestLimitedEditionCurPage();
-    }
-
-    public void SetMoney()
-    {
-        if (NewPlayer.MainPlayer != null)
+        get
         {
-            m_MCount.text = NewPlayer.MainPlayer.RoleAttr.Pt.ToString();
-            m_BMCount.text = NewPlayer.MainPlayer.RoleAttr.PtBind.ToString();
-            m_GoldCount.text = NewPlayer.MainPlayer.RoleAttr.Money.ToString();
+            return MallSpecialSearchType.LimitedEdition;
         }
     }
 
-    /// <summary>
-    /// Inside a search, the search's page.
-    /// </summary>
-    public void RequestLimitedEditionCurPage()
+    public void InitLimitedEdition()
     {
-        m_Control.RequestLimitedEditionPage(m_IsSearching, m_SearchKeywords, m_CurPage, m_PerPageCount);
+        InitSection();
     }
 
-    public void RequestSearchItem(string keywords)
+    public void RequestLimitedEditionCurPage()
     {
-        m_Control.RequestLimitedEditionPage(true, keywords, 0, m_PerPageCount);
+        RequestCurPage();
     }
 
     public void ShowLimitedEditionPage(ushort page, ushort totle, List<GroupBuyingItem> itemList)
     {
-        SetSearching(false, string.Empty);
-        StartCoroutine(ShowPage(page, totle, itemList));
+        ShowSectionPage(page, totle, itemList);
     }
 
-    /// <summary>
-    /// An empty result keeps the page shown and only says so.
-    /// </summary>
     public void ShowLimitedEditionSearchPage(string keywords, ushort page, ushort totle, List<GroupBuyingItem> itemList)
     {
-        if (itemList.Count > 0)
-        {
-            m_Search.gameObject.SetActive(false);
-            SetSearching(true, keywords);
-            StartCoroutine(ShowPage(page, totle, itemList));
-        }
-        else
-        {
-            TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent("SpecialMall_SearchNull"));
-        }
+        ShowSectionSearchPage(keywords, page, totle, itemList);
     }
 
-    private void SetSearching(bool searching, string keywords)
+    protected override void RequestPage(bool issearch, string keywords, int page, int count)
     {
-        m_IsSearching = searching;
-        m_SearchKeywords = keywords;
-        m_SearchBtn.gameObject.SetActive(!searching);
-        m_CancelSearchBtn.gameObject.SetActive(searching);
+        m_Control.RequestLimitedEditionPage(issearch, keywords, page, count);
     }
 
-    private IEnumerator ShowPage(ushort page, ushort totle, List<GroupBuyingItem> itemList)
-    {
-        m_CurPage = page;
-        m_TotlePage = (totle + m_PerPageCount - 1) / m_PerPageCount;
-        if (m_TotlePage == 0)
-        {
-            m_TotlePage = 1;
-        }
-        m_Page.text = SystemTips.GetTipsContent("Lobby_Page", string.Empty, (page + 1).ToString(), m_TotlePage.ToString());
-        IEnumerator itor = m_ItemList.InitItems(itemList, OnBuyItem);
-        while (itor.MoveNext())
-        {
-            yield return null;
-        }
-    }
-
-    private void OnBuyItem(GroupBuyingItem info)
+    protected override void OnChooseItem(GroupBuyingItem info)
     {
         string itemName = GlobalFunc.GetItemNameAndCount(info.m_Item.m_nItemID, info.m_Item.m_nCount, info.m_Item.m_nMatune);
         string tips = SystemTips.GetTipsContent("SpecialMall_ConfirmBuy", string.Empty, info.m_Price.ToString(), MallSpecialUI_Item.GetPayName(info.m_PayType), itemName);
@@ -123,37 +49,5 @@ public class MallSpecialUI_LimitedEdition : MonoBehaviour
     {
         GroupBuyingItem info = (GroupBuyingItem)ob;
         m_Control.RequestLimitedEditionBuyItem(info.m_ItemIndex, info.m_Item.m_nItemID);
-    }
-
-    private void OnClickCloseBtn()
-    {
-        m_Control.ShowEntrance();
-    }
-
-    private void OnClickSearchBtn()
-    {
-        m_Search.gameObject.SetActive(true);
-        m_Search.InitSearch(MallSpecialSearchType.LimitedEdition);
-    }
-
-    private void OnClickCancelSearchBtn()
-    {
-        m_Control.RequestLimitedEditionPage(false, string.Empty, 0, m_PerPageCount);
-    }
-
-    private void OnClickPrevBtn()
-    {
-        if (m_CurPage > 0)
-        {
-            m_Control.RequestLimitedEditionPage(m_IsSearching, m_SearchKeywords, m_CurPage - 1, m_PerPageCount);
-        }
-    }
-
-    private void OnClickNextBtn()
-    {
-        if (m_CurPage + 1 < m_TotlePage)
-        {
-            m_Control.RequestLimitedEditionPage(m_IsSearching, m_SearchKeywords, m_CurPage + 1, m_PerPageCount);
-        }
     }
 }
