@@ -1,29 +1,14 @@
 using System.Collections;
 using System.Collections.Generic;
-using UnityEngine;
 
 /// <summary>
 /// The items the card's player wears, one item view each, laid out by the grid.
 /// </summary>
-public class InfocardUI_EquiptList : MonoBehaviour
+public class InfocardUI_EquiptList : InfocardUI_WishList
 {
-    [SerializeField]
-    private InfocardUI_Control m_Control;
-    [SerializeField]
-    private UISimpleGrid m_Grid;
-    [SerializeField]
-    private GameObject m_Preb;
-
     public IEnumerator InitEquiptItemList(List<ushort> itemList)
     {
-        m_Grid.DestoryItems();
-        foreach (ushort itemID in itemList)
-        {
-            GameObject obj = (GameObject)Instantiate(m_Preb);
-            m_Grid.AddItemToGrid(obj);
-            obj.GetComponent<InfocardUI_EquiptItem>().SetItem(itemID, m_Control);
-        }
-        yield break;
+        return InitWishItemList(itemList);
     }
 
     /// <summary>

@@ -1,15 +1,16 @@
 using UnityEngine;
 
 /// <summary>
-/// One item the card's player wishes for: its name and a button to send it to him.
+/// One item the card's player wishes for: its name and a button to send it to him; the items he
+/// wears add buttons of their own.
 /// </summary>
 public class InfocardUI_WishItem : MonoBehaviour
 {
     [SerializeField]
     private UILabel m_ItemName;
 
-    private ushort m_ItemID;
-    private InfocardUI_Control m_Control;
+    protected ushort m_ItemID;
+    protected InfocardUI_Control m_Control;
 
     public void SetItem(ushort itemID, InfocardUI_Control control)
     {

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The items the card's player wishes for, one item view each, laid out by the grid.
+/// The items the card's player wishes for, one item view each, laid out by the grid; the items he
+/// wears are listed alike, each view a clone of the list's own template.
 /// </summary>
 public class InfocardUI_WishList : MonoBehaviour
 {
