@@ -3,13 +3,13 @@ using System.Collections.Generic;
 namespace QuestEditor.LogicScripts.NsytWorld
 {
     /// <summary>
-    /// Using one of the items ItemList names.
+    /// Using one of the items ItemList names (the use-cloth goal reads its list alike).
     /// </summary>
     public class QuestCompleteUseItem : IQuestComplete
     {
         public List<ushort> ItemList = new List<ushort>();
 
-        public Quest_Complete_Type CompleteType
+        public virtual Quest_Complete_Type CompleteType
         {
             get { return Quest_Complete_Type.Quest_Complete_UseItem; }
         }
@@ -24,7 +24,7 @@ namespace QuestEditor.LogicScripts.NsytWorld
             }
         }
 
-        public string GetCompleteString(QuestItem qItem)
+        public virtual string GetCompleteString(QuestItem qItem)
         {
             return SystemTips.GetTipsContent("Quest_Complete_UseItem", null, ItemNames(ItemList));
         }
