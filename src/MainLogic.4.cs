@@ -991,23 +991,12 @@ public partial class MainLogic : NetMonoBehaviour
     /// </summary>
     public static IEnumerator SwitchToWeddingInRoom(byte weddingType)
     {
-        IEnumerator itor = SwitchingControl.ShowSwitching();
+        IEnumerator itor = LoadWeddingScene("WeddingIn_" + weddingType);
         while (itor.MoveNext())
         {
             yield return null;
         }
-        UIMgr.DestoryAllUI();
-        AnimationLoader.ClearGuideSceneAnimation();
-        AnimationLoader.ClearRoomSceneAnimation();
-        AnimationLoader.ClearStageSceneAnimation();
-        AnimationLoader.ClearStudioSceneAnimation();
         AnimationLoader.ClearWeddingOutSceneAnimation();
-
-        itor = SceneLoader.LoadStageScene("WeddingIn_" + weddingType);
-        while (itor.MoveNext())
-        {
-            yield return null;
-        }
 
         // The room's players are kept across the scene change; they take the wedding look.
         if (NewPlayer.MainPlayer != null)
@@ -1037,18 +1026,7 @@ public partial class MainLogic : NetMonoBehaviour
     /// </summary>
     public static IEnumerator SwitchToWeddingOutRoom(byte weddingType)
     {
-        IEnumerator itor = SwitchingControl.ShowSwitching();
-        while (itor.MoveNext())
-        {
-            yield return null;
-        }
-        UIMgr.DestoryAllUI();
-        AnimationLoader.ClearGuideSceneAnimation();
-        AnimationLoader.ClearRoomSceneAnimation();
-        AnimationLoader.ClearStageSceneAnimation();
-        AnimationLoader.ClearStudioSceneAnimation();
-
-        itor = SceneLoader.LoadStageScene("WeddingOut_" + weddingType);
+        IEnumerator itor = LoadWeddingScene("WeddingOut_" + weddingType);
         while (itor.MoveNext())
         {
             yield return null;
@@ -1080,6 +1058,26 @@ public partial class MainLogic : NetMonoBehaviour
         }
 
         SwitchingControl.HideSwitching();
+    }
+
+    private static IEnumerator LoadWeddingScene(string sceneName)
+    {
+        IEnumerator itor = SwitchingControl.ShowSwitching();
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
+        UIMgr.DestoryAllUI();
+        AnimationLoader.ClearGuideSceneAnimation();
+        AnimationLoader.ClearRoomSceneAnimation();
+        AnimationLoader.ClearStageSceneAnimation();
+        AnimationLoader.ClearStudioSceneAnimation();
+
+        itor = SceneLoader.LoadStageScene(sceneName);
+        while (itor.MoveNext())
+        {
+            yield return null;
+        }
     }
 
     //别人的婚礼身份变了
