@@ -66,7 +66,7 @@ public class DivorceTests : IDisposable
 
         refuse = OpenCoupleRequest(6, "Other");
         UICamera.Notify(refuse.transform.Find("OnClickRefuseOkBtn").gameObject, "OnClick", null);
-        NetReadBuffer first = Sent(20059, 2)[0], second = Sent(20059, 2)[1];
+        NetReadBuffer first = m_Server.Received(20059, 2)[0], second = m_Server.Received(20059, 2)[1];
         Assert.Equal(5u, first.GetUInt());
         Assert.Equal("We do not know each other well enough.", first.GetPerfixString());
         Assert.Equal(6u, second.GetUInt());
@@ -101,7 +101,7 @@ public class DivorceTests : IDisposable
         Press(Scene.Part<DivorceUI_Fingerprint>(wnd, "m_Fingerprint"));
         Assert.Equal(SystemTips.GetTipsContent("Divorce_RequestDivorce_2"), BoxText());
         Click("TipsBoxControl/m_BtnYes");
-        Assert.Equal(Ex, Sent(20065, 1)[0].GetUInt());
+        Assert.Equal(Ex, m_Server.Received(20065, 1)[0].GetUInt());
         ServerStandIn.Until(() => { Scene.Frames(1); return wnd.transform.Find("m_ActionInfo").gameObject.activeSelf; });
         Assert.False(wnd.transform.Find("m_Fingerprint").gameObject.activeSelf);
         Assert.Equal((int)DivorceControl.DivorceState.State_InProgress, DivorceData.m_DivorceState);
@@ -131,7 +131,7 @@ public class DivorceTests : IDisposable
         Press(mine);
         Assert.Equal(SystemTips.GetTipsContent("Divorce_AgreeDivorce"), BoxText());
         Click("TipsBoxControl/m_BtnYes");
-        Sent(20014, 1);
+        m_Server.Received(20014, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return detail.transform.Find("m_Completed").gameObject.activeSelf; });
         Assert.True(detail.transform.Find("m_MaleFingerSp").gameObject.activeSelf);
         Assert.False(Scene.Part<UIImageButton>(detail, "m_DestroyBtn").isEnabled);
@@ -148,7 +148,7 @@ public class DivorceTests : IDisposable
         Click("UIRoot/UI_Divorce/OnClickRemarryBtn");
         Assert.Equal("Take the divorce back and stay married? The remarry rate is 50%.", BoxText());
         Click("TipsBoxControl/m_BtnYes");
-        Sent(20062, 1);
+        m_Server.Received(20062, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return DivorceData.m_DivorceState == (int)DivorceControl.DivorceState.State_None; });
         Assert.False(DivorceData.m_MaleHasSign || DivorceData.m_FemaleHasSign);
 
@@ -173,7 +173,7 @@ public class DivorceTests : IDisposable
         input.text = "Take care";
         Click("UIRoot/UI_Divorce/OnClickSendChatBtn");
         Assert.Equal("", input.text);
-        Assert.Equal("Take care", Sent(20026, 1)[0].GetPerfixString());
+        Assert.Equal("Take care", m_Server.Received(20026, 1)[0].GetPerfixString());
         ServerStandIn.Until(() => { Scene.Frames(1); return ChatLines(detail).Length == 2; });
         Assert.Equal(new[] { "Dancer: Take care", "Partner asked for a divorce." }, ChatLines(detail));
     }
@@ -185,7 +185,7 @@ public class DivorceTests : IDisposable
         ExAsks();
         DivorceUI_Control wnd = OpenDivorce(false);
         Click("UIRoot/UI_Divorce/OnClickGiftBtn");
-        Assert.Equal(Ex, Sent(20064, 1)[0].GetUInt());
+        Assert.Equal(Ex, m_Server.Received(20064, 1)[0].GetUInt());
         Transform gift = wnd.transform.Find("m_GiftInfo");
         ServerStandIn.Until(() => { Scene.Frames(1); return gift.gameObject.activeSelf; });
         Assert.False(gift.Find("m_NoWish").gameObject.activeSelf);
@@ -193,11 +193,11 @@ public class DivorceTests : IDisposable
         Assert.Equal("31018", wish.Find("m_ItemName").GetComponent<UILabel>().text);
 
         UICamera.Notify(wish.gameObject, "OnClick", null);
-        Sent(20055, 1);
+        m_Server.Received(20055, 1);
         Transform send = wnd.transform.Find("m_GiftSend");
         ServerStandIn.Until(() => { Scene.Frames(1); return send.gameObject.activeSelf; });
         Click("UIRoot/UI_Divorce/m_GiftSend/OnClickSendGiftBtn");
-        NetReadBuffer body = Sent(20087, 1)[0];
+        NetReadBuffer body = m_Server.Received(20087, 1)[0];
         Assert.Equal(Ex, body.GetUInt());
         Assert.Equal(31018, body.GetUShort());
         ServerStandIn.Until(() => { Scene.Frames(1); return !send.gameObject.activeSelf; });
@@ -242,7 +242,7 @@ public class DivorceTests : IDisposable
     {
         OpenDivorce(false);
         Click("UIRoot/UI_Divorce/OnClickPlayBtn");
-        Sent(20066, 1);
+        m_Server.Received(20066, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_DivorceAnimation); });
         DivorceScene scene = CSceneBehaviour.Current.GetComponent<DivorceScene>();
         Assert.Equal("Divorce", scene.name);
@@ -342,11 +342,5 @@ public class DivorceTests : IDisposable
     private static void Click(string path)
     {
         UICamera.Notify(GameObject.Find(path), "OnClick", null);
-    }
-
-    private System.Collections.Generic.List<NetReadBuffer> Sent(ushort code, int count)
-    {
-        ServerStandIn.Until(() => { Scene.Frames(1); return m_Server.Received(code).Count >= count; });
-        return m_Server.Received(code);
     }
 }

@@ -88,12 +88,6 @@ public class MallSpecialTests : IDisposable
         return text;
     }
 
-    private List<NetReadBuffer> Sent(ushort code, int count)
-    {
-        Until(() => m_Server.Received(code).Count >= count);
-        return m_Server.Received(code);
-    }
-
     // The n-th item's part (the clones share one name).
     private static Transform Item(string list, int n, string part)
     {
@@ -154,7 +148,7 @@ public class MallSpecialTests : IDisposable
     [Fact]
     public void TheEntranceShowsTheStatesAndBackLeavesTheBuilding()
     {
-        Assert.Single(Sent(20075, 1));
+        Assert.Single(m_Server.Received(20075, 1));
         Assert.Equal("On sale", Label("m_Entrance/m_GroupBuyingState"));
         Assert.Equal("On sale", Label("m_Entrance/m_LimitedEditionState"));
         Assert.Equal("Highest bid wins.", Label("m_RuleContent"));
@@ -181,12 +175,12 @@ public class MallSpecialTests : IDisposable
 
         ClickItem(GbList, 1);
         Assert.Equal("Buy 101*1 for 30 M-coins?", TakeBox("m_BtnYes"));
-        NetReadBuffer buy = Sent(20067, 1)[0];
+        NetReadBuffer buy = m_Server.Received(20067, 1)[0];
         Assert.Equal(1, buy.GetUShort());
         Assert.Equal(101, buy.GetUShort());
         Assert.Equal("You bought 101*1.", TakeBox("m_BtnOK"));
         Until(() => Label("m_GroupBuying/m_MCount") == "70");
-        Assert.Equal(2, Sent(20068, 2).Count);
+        Assert.Equal(2, m_Server.Received(20068, 2).Count);
     }
 
     // Gold short is paid from bound M-coins once agreed; M-coins short can only be recharged, here
@@ -198,7 +192,7 @@ public class MallSpecialTests : IDisposable
         ClickItem(GbList, 2);
         Click("TipsBoxControl/m_BtnYes");
         Assert.Equal("Not enough gold: you will pay 50 bound M-coins 100 gold . Go on?", TakeBox("m_BtnYes"));
-        Assert.Equal(2, Sent(20067, 1)[0].GetUShort());
+        Assert.Equal(2, m_Server.Received(20067, 1)[0].GetUShort());
         TakeBox("m_BtnOK");
 
         ClickItem(GbList, 3);
@@ -215,7 +209,7 @@ public class MallSpecialTests : IDisposable
         MallSpecialData.m_GroupBuyingCD = 0;
         Click(click);
         Until(() => MallSpecialData.m_GroupBuyingCD > 0);
-        return Sent(20068, n)[n - 1];
+        return m_Server.Received(20068, n)[n - 1];
     }
 
     private static int Page(NetReadBuffer request)
@@ -249,7 +243,7 @@ public class MallSpecialTests : IDisposable
         Assert.Equal("500", ItemLabel(GbList, 3, "m_Price"));
 
         Click("m_GroupBuying/OnClickCancelSearchBtn");
-        Assert.False(Sent(20068, 4)[3].GetBool());
+        Assert.False(m_Server.Received(20068, 4)[3].GetBool());
     }
 
     [Fact]
@@ -276,11 +270,11 @@ public class MallSpecialTests : IDisposable
 
         ClickItem(list, 1);
         Assert.Equal("Buy 102*1 for 20 bound M-coins?", TakeBox("m_BtnYes"));
-        NetReadBuffer buy = Sent(20071, 1)[0];
+        NetReadBuffer buy = m_Server.Received(20071, 1)[0];
         Assert.Equal(1, buy.GetUShort());
         Assert.Equal(102, buy.GetUShort());
         Assert.Equal("You bought 102*1.", TakeBox("m_BtnOK"));
-        Assert.Equal(2, Sent(20072, 2).Count);
+        Assert.Equal(2, m_Server.Received(20072, 2).Count);
 
         Game.Receive<GameMsg_S2C_RequestLimitedEditionBuyItemRes>(GameMsgCode.ResLimitedEditionBuyItem, w =>
         {
@@ -305,13 +299,13 @@ public class MallSpecialTests : IDisposable
         Type("m_Auction/m_BidInput", "150");
         ClickItem(list, 1);
         Assert.Equal("Bid 150 gold for 104*1?", TakeBox("m_BtnYes"));
-        NetReadBuffer bid = Sent(20060, 1)[0];
+        NetReadBuffer bid = m_Server.Received(20060, 1)[0];
         Assert.Equal(1, bid.GetUShort());
         Assert.Equal(104, bid.GetUShort());
         Assert.Equal(150u, bid.GetUInt());
         Assert.Equal("Your bid on 104*1 is the highest now.", TakeBox("m_BtnOK"));
         // The bid's result and the outbid notice each reload the page.
-        Assert.Equal(3, Sent(20061, 3).Count);
+        Assert.Equal(3, m_Server.Received(20061, 3).Count);
         Assert.Equal("Someone bid more than you on 104*1.", MsgBoxData.m_MsgList[MsgBoxData.m_MsgList.Count - 1].m_TipInfo.tips);
     }
 

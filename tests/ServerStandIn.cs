@@ -45,13 +45,20 @@ public sealed class ServerStandIn : IDisposable
         return bodies;
     }
 
+    // The bodies received with the code once there are count of them; frames run meanwhile.
+    public List<NetReadBuffer> Received(ushort code, int count)
+    {
+        Until(() => { Scene.Frames(1); return Received(code).Count >= count; });
+        return Received(code);
+    }
+
     // Points the client at the stand-in and sends the login message, which opens the connection.
     public void Connect(GameMsgBase login)
     {
         ServerSetting.ServerIP = "127.0.0.1";
         ServerSetting.ServerPort = Port;
         MainLogic.SendMsg(login);
-        Until(() => { Scene.Frames(1); return Received(login.getMsgType()).Count > 0; });
+        Received(login.getMsgType(), 1);
     }
 
     public void Kill()

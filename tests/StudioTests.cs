@@ -67,11 +67,11 @@ public class StudioTests : IDisposable
         Assert.False(Marked(items[0]) || Marked(items[2]) || Marked(items[3]));
 
         Click(items[1], "OnBtnClickEvent");
-        Assert.Equal(2, Sent(20085, 1)[0].GetByte());
+        Assert.Equal(2, m_Server.Received(20085, 1)[0].GetByte());
         Game.Receive(7212, w => w.AddByte(1));
         Assert.False(Marked(items[1]));
         Click(items[0], "OnBtnClickEvent");
-        Assert.Equal(1, Sent(20024, 1)[0].GetByte());
+        Assert.Equal(1, m_Server.Received(20024, 1)[0].GetByte());
 
         Click("UIRoot/UI_Studio_Create/OnBackBtnClickEvent");
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_World));
@@ -115,7 +115,7 @@ public class StudioTests : IDisposable
         Assert.Equal("Lily", lily.GetComponent<UILabel>().text);
         Click(lily);
         Click(Interior + "m_InviteCtrl/OnClickInvite");
-        NetReadBuffer invite = Sent(20045, 1)[0];
+        NetReadBuffer invite = m_Server.Received(20045, 1)[0];
         Assert.Equal(new object[] { (ushort)1, Lily, (byte)InviteeType.Studio }, new object[] { invite.GetUShort(), invite.GetUInt(), invite.GetByte() });
         ServerStandIn.Until(() => { Scene.Frames(1); return Players().Length == 2; });
         Assert.Equal("Your invitation has been sent.", TakeBox("m_BtnOK"));
@@ -123,7 +123,7 @@ public class StudioTests : IDisposable
         Assert.Equal(new[] { "Dancer: Host", "Lily: Not ready" }, Players());
 
         Click(GameObject.Find(Interior + "m_PlayerList").transform.GetChild(2).Find("OnClickKick").gameObject);
-        Assert.Equal(Lily, Sent(20081, 1)[0].GetUInt());
+        Assert.Equal(Lily, m_Server.Received(20081, 1)[0].GetUInt());
         ServerStandIn.Until(() => { Scene.Frames(1); return Players().Length == 1; });
     }
 
@@ -133,9 +133,9 @@ public class StudioTests : IDisposable
     {
         Enter(StudioType.Multiple, true);
         Click(Interior + "OnChangeCurtainClickEvent");
-        Assert.Equal(1, Sent(20015, 1)[0].GetByte());
+        Assert.Equal(1, m_Server.Received(20015, 1)[0].GetByte());
         Click(Interior + "OnBeginClickEvent");
-        Assert.Equal((byte)StudioState.Ready, Sent(20080, 1)[0].GetByte());
+        Assert.Equal((byte)StudioState.Ready, m_Server.Received(20080, 1)[0].GetByte());
         ServerStandIn.Until(() => { Scene.Frames(1); return Text("m_BeginLabel") == "Cancel"; });
         Assert.True(StudioData.m_StudioBegin);
         Assert.Equal(1, StudioData.m_CurtainIndex);
@@ -146,18 +146,18 @@ public class StudioTests : IDisposable
         Assert.Equal("You have no Action token. Buy some?", TakeBox("m_BtnNo"));
         Game.Receive(7201, w => w.AddByte(1));
         Click(grid.GetChild(1).Find("OnActionClickEvent").gameObject);
-        Assert.Equal(1, Sent(20017, 1)[0].GetByte());
+        Assert.Equal(1, m_Server.Received(20017, 1)[0].GetByte());
         Assert.Equal(1, StudioData.m_GroupActionID);
 
         Click(Interior + "OnClickRenew");
-        Sent(20082, 1);
+        m_Server.Received(20082, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return GameObject.Find("TipsBoxControl") != null; });
         Assert.Equal("Your studio has been renewed.", TakeBox("m_BtnOK"));
         Assert.True(StudioData.m_StudioTimeRemain > 7000);
 
         Click(Interior + "OnBackClickEvent");
         Assert.Equal("Leave the studio?", TakeBox("m_BtnYes"));
-        Sent(20058, 1);
+        m_Server.Received(20058, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Studio_Create); });
         Assert.Equal(0u, StudioData.m_StudioId);
     }
@@ -168,7 +168,7 @@ public class StudioTests : IDisposable
         Enter(StudioType.Multiple, false);
         Assert.Equal("Ready", Text("m_BeginLabel"));
         Click(Interior + "OnBeginClickEvent");
-        Assert.Equal((byte)StudioPlayerState.Prepare, Sent(20079, 1)[0].GetByte());
+        Assert.Equal((byte)StudioPlayerState.Prepare, m_Server.Received(20079, 1)[0].GetByte());
         ServerStandIn.Until(() => { Scene.Frames(1); return Text("m_BeginLabel") == "Cancel"; });
     }
 
@@ -184,7 +184,7 @@ public class StudioTests : IDisposable
         Scene.Frames(1);
         Assert.NotNull(GameObject.Find(Interior + "m_PreviewUI"));
         MainLogic.ShareSuc("2&");
-        NetReadBuffer share = Sent(20013, 1)[0];
+        NetReadBuffer share = m_Server.Received(20013, 1)[0];
         Assert.Equal(new object[] { (byte)2, (byte)StudioType.Multiple, 1 }, new object[] { share.GetByte(), share.GetByte(), share.GetInt() });
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_RewardWithVip); });
 
@@ -203,7 +203,7 @@ public class StudioTests : IDisposable
         UIMgr.ShowUISync(UIFlag.UI_Studio_Interior);
         Click(Interior + "OnCloseSutdioClickEvent");
         Assert.Equal("Close the studio for everyone?", TakeBox("m_BtnYes"));
-        Sent(20022, 1);
+        m_Server.Received(20022, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Studio_Create) && GameObject.Find("TipsBoxControl") != null; });
         Assert.Equal("The host has closed the studio.", TakeBox("m_BtnOK"));
     }
@@ -419,7 +419,7 @@ public class StudioTests : IDisposable
     {
         UIMgr.ShowUISync(UIFlag.UI_Studio_Create);
         StudioUI_CreateItem[] items = GameObject.Find("UIRoot/UI_Studio_Create").GetComponentsInChildren<StudioUI_CreateItem>();
-        Sent(20038, 1);
+        m_Server.Received(20038, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return !Marked(items[0]); });
         return items;
     }
@@ -461,11 +461,5 @@ public class StudioTests : IDisposable
     private static void Click(GameObject go)
     {
         UICamera.Notify(go, "OnClick", null);
-    }
-
-    private List<NetReadBuffer> Sent(ushort code, int count)
-    {
-        ServerStandIn.Until(() => { Scene.Frames(1); return m_Server.Received(code).Count >= count; });
-        return m_Server.Received(code);
     }
 }

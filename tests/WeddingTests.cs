@@ -52,7 +52,7 @@ public class WeddingTests : IDisposable
         WeddingHallUI_Control hall = OpenHall();
         Assert.True(Scene.Part<UIImageButton>(hall, "m_CreateRoom").isEnabled);
         Assert.False(hall.transform.Find("m_ReviewWedding").gameObject.activeSelf);
-        Assert.Equal(0, Sent(20031, 1)[0].GetUShort());
+        Assert.Equal(0, m_Server.Received(20031, 1)[0].GetUShort());
         Assert.Equal(new[] { "001", "Alan", "Bella", "300" }, Labels(RankRow(hall, 0), "m_RankId", "m_GroomName", "m_BrideName", "m_BlessingValue"));
         Assert.Equal(new[] { "002", "Carl", "Dora", "120" }, Labels(RankRow(hall, 1), "m_RankId", "m_GroomName", "m_BrideName", "m_BlessingValue"));
         Assert.Equal("1/1", Scene.Part<UILabel>(hall, "m_PageLabel").text);
@@ -61,7 +61,7 @@ public class WeddingTests : IDisposable
         Transform record = Row(hall.transform.Find("m_WeddingStatusList"), 1);
         Assert.Equal(new[] { "Carl", "Dora", "120" }, Labels(record, "m_GroomName", "m_BrideName", "m_BlessingValue"));
         UICamera.Notify(record.gameObject, "OnClick", null);
-        Assert.Equal(22u, Sent(20033, 1)[0].GetUInt());
+        Assert.Equal(22u, m_Server.Received(20033, 1)[0].GetUInt());
 
         Click("UIRoot/UI_WeddingHall/OnClickBackBtn");
         ServerStandIn.Until(() => { Scene.Frames(1); return !UIMgr.IsUIShowing(UIFlag.UI_WeddingHall); });
@@ -82,14 +82,14 @@ public class WeddingTests : IDisposable
         UICamera.Notify(RankRow(hall, 0).Find("OnClickShowOption").gameObject, "OnClick", null);
         Click("UIRoot/UI_WeddingHall/m_RankingList/m_OptionList/OnScanClickEvent");
         Assert.False(options.activeSelf);
-        Assert.Equal(21u, Sent(20033, 1)[0].GetUInt());
+        Assert.Equal(21u, m_Server.Received(20033, 1)[0].GetUInt());
         // Ready once both models play a couple clip.
         ServerStandIn.Until(() => { Scene.Frames(1); return CoupleClip("Alan") != null && CoupleClip("Bella") != null; });
         Assert.Equal(CoupleClip("Alan").Replace("_Boy", ""), CoupleClip("Bella").Replace("_Girl", ""));
         WeddingBlessCard_Control card = GameObject.Find("UIRoot/UI_WeddingBlessCard").GetComponent<WeddingBlessCard_Control>();
         Assert.Equal(new[] { "Alan", "Bella", "2024-01-01", "2024-02-01", "300", "1", "999", "Forever" },
             Labels(card.transform, "m_groomName", "m_brideName", "m_coupleData", "m_marriageData", "m_blessValue", "m_rankValue", "m_intimacyValue", "m_loveDeclaration"));
-        Assert.Equal(new uint[] { 10011, 10012 }, Sent(20039, 2).ConvertAll(b => b.GetUInt()));
+        Assert.Equal(new uint[] { 10011, 10012 }, m_Server.Received(20039, 2).ConvertAll(b => b.GetUInt()));
         NewPlayer groom = GameObject.Find("Alan").GetComponent<NewPlayer>();
         Assert.Same(groom, Scene.Part<PlayerScrutinizeControl>(card, "m_ScrutinizeControl").TargetPlayer);
         Assert.IsType<PlayerWorldStyle>(groom.RoleStyle);
@@ -109,13 +109,13 @@ public class WeddingTests : IDisposable
     {
         WeddingHallUI_Control hall = OpenHall();
         Click("UIRoot/UI_WeddingHall/OnClickEnterHallBtn");
-        Sent(21412, 1);
+        m_Server.Received(21412, 1);
         Transform rooms = hall.transform.Find("m_WeddingUI/m_RoomList");
         ServerStandIn.Until(() => { Scene.Frames(1); return rooms.childCount == 2; });
         Assert.Equal(new[] { "Locked", "Carl", "Dora" }, Labels(rooms.GetChild(1), "m_RoomName", "m_GroomName", "m_BrideName"));
         Assert.False(rooms.GetChild(0).Find("m_LockSprite").gameObject.activeSelf);
         UICamera.Notify(rooms.GetChild(0).gameObject, "OnClick", null);
-        NetReadBuffer open = Sent(21413, 1)[0];
+        NetReadBuffer open = m_Server.Received(21413, 1)[0];
         Assert.Equal(301u, open.GetUInt());
         Assert.Equal("", open.GetPerfixString());
 
@@ -131,7 +131,7 @@ public class WeddingTests : IDisposable
         Scene.Part<UIInput>(password.transform, "m_InputPwd").text = "";
         Click("UIRoot/UI_WeddingHall/m_WeddingUI/m_PasswordUI/OnClickConfirmBtn");
         Assert.False(password.activeSelf);
-        Assert.Equal(302u, Sent(21413, 2)[1].GetUInt());
+        Assert.Equal(302u, m_Server.Received(21413, 2)[1].GetUInt());
         ServerStandIn.Until(() => { Scene.Frames(1); return GameObject.Find("TipsBoxControl/m_LabelContent") != null; });
         Assert.Equal("Wrong password.", BoxText());
     }
@@ -189,7 +189,7 @@ public class WeddingTests : IDisposable
         Click("UIRoot/UI_WeddingHall/OnClickReviewBtn");
         Assert.True(hall.transform.Find("m_RoomCreateUI").gameObject.activeSelf);
         Click("UIRoot/UI_WeddingHall/OnClickShowMyBlessCard");
-        Assert.Equal(9u, Sent(20033, 1)[0].GetUInt());
+        Assert.Equal(9u, m_Server.Received(20033, 1)[0].GetUInt());
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_WeddingBlessCard); });
         Transform card = GameObject.Find("UIRoot/UI_WeddingBlessCard").transform;
         Assert.Equal(new[] { "Dancer", "Partner", "Not ranked" }, Labels(card, "m_groomName", "m_brideName", "m_rankValue"));
@@ -260,7 +260,7 @@ public class WeddingTests : IDisposable
         Scene.Part<UIInput>(create.transform, "m_InputName").text = "Our day";
         Scene.Part<UIInput>(create.transform, "m_InputPwd").text = "1314";
         Click("UIRoot/UI_WeddingHall/m_RoomCreateUI/OnClickConfirmBtn");
-        NetReadBuffer body = Sent(21411, 1)[0];
+        NetReadBuffer body = m_Server.Received(21411, 1)[0];
         Assert.Equal("Our day", body.GetPerfixString());
         Assert.Equal("1314", body.GetPerfixString());
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_WeddingRoom) && NewPlayer.MainPlayer.RoleStyle != null; });
@@ -302,11 +302,5 @@ public class WeddingTests : IDisposable
     private static void Click(string path)
     {
         UICamera.Notify(GameObject.Find(path), "OnClick", null);
-    }
-
-    private List<NetReadBuffer> Sent(ushort code, int count)
-    {
-        ServerStandIn.Until(() => { Scene.Frames(1); return m_Server.Received(code).Count >= count; });
-        return m_Server.Received(code);
     }
 }
