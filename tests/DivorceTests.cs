@@ -3,6 +3,7 @@ using System.Reflection;
 using HutongGames.PlayMaker;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 // Couples and divorce: the refuse dialog, the couple reminder, the divorce window and the divorce
 // animation. The player (1, a boy) is married to Partner (2, a girl).
@@ -337,10 +338,5 @@ public class DivorceTests : IDisposable
     private static string BoxText()
     {
         return GameObject.Find("TipsBoxControl/m_LabelContent").GetComponent<UILabel>().text;
-    }
-
-    private static void Click(string path)
-    {
-        UICamera.Notify(GameObject.Find(path), "OnClick", null);
     }
 }

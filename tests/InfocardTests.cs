@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 // The personal board in the world window, the info card, the player's world style and the
 // ranking detail, driven through the client and the server stand-in.
@@ -27,11 +28,6 @@ public class InfocardTests
         GameObject go = GameObject.Find(path);
         Assert.True(go != null, path);
         UICamera.Notify(go, "OnClick", null);
-    }
-
-    private static string Label(string path)
-    {
-        return GameObject.Find(path).GetComponent<UILabel>().text;
     }
 
     private static string Tip()

@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// Makes a scene part the way the engine stand-in makes any prefab, and runs frames.
+// Makes a scene part the way the engine stand-in makes any prefab, runs frames, clicks an object
+// and reads a label.
 public static class Scene
 {
     public static T Make<T>() where T : Component
@@ -19,5 +20,15 @@ public static class Scene
     {
         for (int i = 0; i < count; i++)
             EngineLoop.Step();
+    }
+
+    public static void Click(string path)
+    {
+        UICamera.Notify(GameObject.Find(path), "OnClick", null);
+    }
+
+    public static string Label(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
     }
 }

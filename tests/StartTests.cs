@@ -1,21 +1,12 @@
 using System.IO;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 // The start: the first scene's object brings up the login window; the server list, a platform
 // login across the network, and the login result through the role step to the world.
 public class StartTests
 {
-    private static void Click(string path)
-    {
-        UICamera.Notify(GameObject.Find(path), "OnClick", null);
-    }
-
-    private static string Label(string path)
-    {
-        return GameObject.Find(path).GetComponent<UILabel>().text;
-    }
-
     // The login button leads to the platform's login (DownJoy in data/Platform.txt), whose
     // callbacks arrive at UI_ThirdLogin.
     private static void StartLogin()

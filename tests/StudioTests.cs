@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 // The studio (its create window and its interior), the share texts, the studio share page of the
 // activity center and the recruit rewards. The player is Dancer (1, level 10); Lily (2) is a friend.
@@ -432,11 +433,6 @@ public class StudioTests : IDisposable
     private static string Text(string child)
     {
         return Label(Interior + child);
-    }
-
-    private static string Label(string path)
-    {
-        return GameObject.Find(path).GetComponent<UILabel>().text;
     }
 
     // The tips box's text, after which the button closes it.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 // The wedding hall, its rooms and the bless card. The player (1, a boy) has Partner (2) for a
 // couple, pair 9.
@@ -297,10 +298,5 @@ public class WeddingTests : IDisposable
     private static string BoxText()
     {
         return GameObject.Find("TipsBoxControl/m_LabelContent").GetComponent<UILabel>().text;
-    }
-
-    private static void Click(string path)
-    {
-        UICamera.Notify(GameObject.Find(path), "OnClick", null);
     }
 }
