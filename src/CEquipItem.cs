@@ -6,17 +6,11 @@ public class CEquipItem : CItemBase
     public ItemCloth_Type ClothPos;
 
     /// <summary>
-    /// An item type the item table does not hold yet still gets a row with that type.
+    /// Its type, then its position.
     /// </summary>
-    public void doDecode(NetReadBuffer DataIn)
+    public override void doDecode(NetReadBuffer DataIn)
     {
-        ushort nType = DataIn.GetUShort();
+        SetType(DataIn.GetUShort());
         ClothPos = (ItemCloth_Type)DataIn.GetByte();
-        ItemInfo = StaticData.ItemDataMgr.GetByID(nType);
-        if (ItemInfo == null)
-        {
-            ItemInfo = new CItemInfo();
-            ItemInfo.m_nType = nType;
-        }
     }
 }

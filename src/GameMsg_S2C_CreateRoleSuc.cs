@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 public class GameMsg_S2C_CreateRoleSuc : GameMsgBase
 {
@@ -18,6 +19,7 @@ public class GameMsg_S2C_CreateRoleSuc : GameMsgBase
     public bool m_bCompleteDanceAni = false;
     public ushort m_nFunUnLockID = 0;
     public int m_nTransformID = 0;
+    public List<CItemBase> m_RoleItems = new List<CItemBase>();
 
     public GameMsg_S2C_CreateRoleSuc() : base((UInt16)GameMsgCode.CreateRoleSuc)
     {
@@ -46,6 +48,7 @@ public class GameMsg_S2C_CreateRoleSuc : GameMsgBase
         m_bCompleteDanceAni = DataIn.GetBool();
         m_nFunUnLockID = DataIn.GetUShort();
         m_nTransformID = DataIn.GetInt();
+        m_RoleItems = PlayerItem.DecodePacket<CItemBase>(DataIn);
         return true;
     }
 }

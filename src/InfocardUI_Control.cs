@@ -255,6 +255,9 @@ public class InfocardUI_Control : UIWnd
 			attr.m_strRoleName = m_PlayerInfo.m_strName;
 			attr.m_bIsBoy = m_PlayerInfo.m_nSex == 1 ? true : false;
             attr.m_nSkinColor = m_PlayerInfo.m_bSkin;
+            attr.m_bIsVIP = m_PlayerInfo.m_bVip == 1;
+            attr.m_nVIPLevel = m_PlayerInfo.m_nVipLev;
+            attr.m_strDanceGroupName = m_PlayerInfo.m_strDanceGroupName;
 			m_ModelPlayer = NewPlayer.CreateLogic(attr, true, m_PlayerInfo.m_ItemPacket, m_PlayerInfo.m_GenePacket);
 			IEnumerator itor = m_ModelPlayer.CreatePhysics(false, PhysicsType.Player);
 			while (itor.MoveNext())

@@ -1043,7 +1043,8 @@ public partial class MainLogic : NetMonoBehaviour
         attr.TransformID = msg.m_nTransformID;
         attr.CurLineName = ThirdData.m_ServerName;
 
-        NewPlayer.CreateMainPlayer(attr);
+        NewPlayer.CreateMainPlayer(attr, msg.m_RoleItems);
+        VIPData.Instance.SetVIPInfo(msg.m_bIsVIP, msg.m_nVIPLevel);
     }
 
     /// <summary>

@@ -63,6 +63,7 @@ public partial class MainLogic : NetMonoBehaviour
     {
         if(s_MainLogic.m_NetConn != null && s_MainLogic.m_NetConn.IsConnected)
         {
+            s_MainLogic.m_NetConn.Close();
             s_MainLogic.m_NetConn = new ServerConnect();
             s_MainLogic.m_NetConn.InitServerConnect();
         }

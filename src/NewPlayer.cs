@@ -117,7 +117,18 @@ public class NewPlayer : MonoBehaviour
     /// </summary>
     public PlayerMoveType PlayerMoveType { get; set; } = PlayerMoveType.Walk;
 
-    public bool IsToShow { get; set; }
+    /// <summary>
+    /// Whether the player is seen: its body and its title show or hide with it.
+    /// </summary>
+    public bool IsToShow
+    {
+        get { return m_RoleBody.activeSelf; }
+        set
+        {
+            m_RoleBody.SetActive(value);
+            m_RoleTitle.gameObject.SetActive(value);
+        }
+    }
 
     public bool BodyCreated { get; private set; }
 
@@ -127,7 +138,8 @@ public class NewPlayer : MonoBehaviour
     }
 
     /// <summary>
-    /// A player for another role: a new object named after the role, carrying its title.
+    /// A player for another role: a new object named after the role, carrying its title. Players
+    /// are kept across scenes until they are destroyed.
     /// </summary>
     public static NewPlayer CreateLogic(PlayerAttr attr, bool bShow)
     {
@@ -142,6 +154,7 @@ public class NewPlayer : MonoBehaviour
     public static NewPlayer CreateLogic(BriefAttr brief, bool bShow, List<CEquipItem> itemPacket, Dictionary<ushort, uint> genePacket, bool bShowTitle = true)
     {
         NewPlayer player = Create(ToPlayerAttr(brief), bShow, false, itemPacket, genePacket);
+        player.m_RoleTitle.SetDanceGroup(brief.m_strDanceGroupName, (byte)DanceGroupMemberPosition.DanceGroupMemberPosition_None);
         player.m_RoleTitle.gameObject.SetActive(bShowTitle);
         return player;
     }
@@ -163,21 +176,22 @@ public class NewPlayer : MonoBehaviour
         attr.RoleName = brief.m_strRoleName;
         attr.IsBoy = brief.m_bIsBoy;
         attr.SkinColor = brief.m_nSkinColor;
+        attr.IsVIP = brief.m_bIsVIP;
+        attr.VIPLevel = brief.m_nVIPLevel;
         return attr;
     }
 
     /// <summary>
-    /// The local player for the role, kept across scenes; it replaces the one there was. It is
-    /// shown once a scene takes it in.
+    /// The local player for the role, holding the items of its bag; it replaces the one there was. It is shown once a scene takes it in.
     /// </summary>
-    public static NewPlayer CreateMainPlayer(PlayerAttr attr)
+    public static NewPlayer CreateMainPlayer(PlayerAttr attr, List<CItemBase> bag)
     {
         if (MainPlayer != null)
         {
             MainPlayer.DestroyPlayer();
         }
         NewPlayer player = Create(attr, false, true);
-        DontDestroyOnLoad(player.gameObject);
+        player.m_RoleItem = new PlayerItem(null, bag);
         MainPlayer = player;
         return player;
     }
@@ -192,15 +206,17 @@ public class NewPlayer : MonoBehaviour
         GameObject go = UIWndLoader.LoadPrefab(typeof(NewPlayer));
         go.name = attr.RoleName;
         go.SetActive(true);
+        DontDestroyOnLoad(go);
 
         NewPlayer player = go.GetComponent<NewPlayer>();
         player.m_RoleAttr = attr;
-        player.IsToShow = bShow;
         player.m_RoleItem = new PlayerItem(itemPacket);
         player.m_RoleGene = new PlayerGene(genePacket);
         player.CreateBody();
+        player.IsToShow = bShow;
         player.m_RoleTitle.SetPlayerName(attr.RoleName, bMain);
         player.m_RoleTitle.SetVIPIcon(attr.IsVIP, attr.VIPLevel);
+        player.m_RoleTitle.RemoveDanceGroup();
         s_Players.Add(player);
         return player;
     }

@@ -15,7 +15,7 @@ public class PersonInfo
         m_roleName = DataIn.GetPerfixString();
         m_cSex = DataIn.GetByte();
         m_cSkin = DataIn.GetByte();
-        m_ItemPacket = PlayerItem.DecodePacket(DataIn);
+        m_ItemPacket = PlayerItem.DecodePacket<CEquipItem>(DataIn);
         m_GenePacket = PlayerGene.DecodePacket(DataIn);
     }
 }

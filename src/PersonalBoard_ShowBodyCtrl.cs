@@ -29,6 +29,10 @@ public class PersonalBoard_ShowBodyCtrl : MonoBehaviour
         {
             NewPlayer.MainPlayer.CreateUIRoleCamera(m_ShowRectTL.position, m_ShowRectBR.position, m_ShowCamera);
         }
+        else if (NewPlayer.MainPlayer != null)
+        {
+            NewPlayer.MainPlayer.DestroyUIRoleCamera();
+        }
         SetPlayerScrutinizeControl(m_bShowing);
     }
 

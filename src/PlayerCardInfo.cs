@@ -51,7 +51,7 @@ public class PlayerCardInfo
         m_nSmallRoleId = DataIn.GetUInt();
         m_ListEquip = DecodeItemTypes(DataIn);
         m_ListDesire = DecodeItemTypes(DataIn);
-        m_ItemPacket = PlayerItem.DecodePacket(DataIn);
+        m_ItemPacket = PlayerItem.DecodePacket<CEquipItem>(DataIn);
         m_GenePacket = PlayerGene.DecodePacket(DataIn);
     }
 

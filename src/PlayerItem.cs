@@ -9,8 +9,15 @@ public class PlayerItem
     private List<CItemBase> m_Items = new List<CItemBase>();
     private Dictionary<ItemCloth_Type, CEquipItem> m_Equips = new Dictionary<ItemCloth_Type, CEquipItem>();
 
-    public PlayerItem(List<CEquipItem> itemPacket)
+    /// <summary>
+    /// The main player's come with the role: the items in his bag.
+    /// </summary>
+    public PlayerItem(List<CEquipItem> itemPacket, List<CItemBase> bag = null)
     {
+        if (bag != null)
+        {
+            m_Items.AddRange(bag);
+        }
         if (itemPacket != null)
         {
             foreach (CEquipItem item in itemPacket)
@@ -22,15 +29,15 @@ public class PlayerItem
     }
 
     /// <summary>
-    /// The item packet: a u16 count, then each cloth worn.
+    /// An item packet: a u16 count, then each item (a cloth worn, an item of the bag).
     /// </summary>
-    public static List<CEquipItem> DecodePacket(NetReadBuffer DataIn)
+    public static List<T> DecodePacket<T>(NetReadBuffer DataIn) where T : CItemBase, new()
     {
-        List<CEquipItem> items = new List<CEquipItem>();
+        List<T> items = new List<T>();
         ushort nCount = DataIn.GetUShort();
         for (int i = 0; i < nCount; i++)
         {
-            CEquipItem item = new CEquipItem();
+            T item = new T();
             item.doDecode(DataIn);
             items.Add(item);
         }

@@ -17,17 +17,14 @@ public static class SceneLoader
     };
 
     /// <summary>
-    /// The previous scene goes and the new one becomes CSceneBehaviour.Current; the players, the
-    /// windows and the rest of the game's objects stay. Scenes are art, which is missing here: the
-    /// scene is a blank root object named sceneName carrying its CSceneBehaviour and its part, if
-    /// any. Takes a frame, by whose end the previous scene is destroyed.
+    /// The previous scene goes with every root object that nothing keeps with DontDestroyOnLoad,
+    /// and the new one becomes CSceneBehaviour.Current; the players, the windows and the rest of
+    /// the objects the game keeps stay. Scenes are art, which is missing here: the scene is a blank
+    /// root object named sceneName carrying its CSceneBehaviour and its part, if any. Takes a frame.
     /// </summary>
     public static IEnumerator LoadStageScene(string sceneName)
     {
-        if (CSceneBehaviour.Current != null)
-        {
-            Object.Destroy(CSceneBehaviour.Current.gameObject);
-        }
+        Application.LoadLevel(sceneName);
 
         System.Type partType;
         GameObject sceneRoot = (s_SceneParts.TryGetValue(sceneName, out partType) ? UIWndLoader.LoadPrefab(partType) : new GameObject());

@@ -172,7 +172,7 @@ public class ServerConnect
         return null;
     }
 
-    private void Close()
+    public void Close()
     {
         m_bConnected = false;
         if (m_Client != null)

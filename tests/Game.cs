@@ -93,8 +93,9 @@ public static class Game
         });
     }
 
-    // The role the server sends once the account has one: the main player, then the world.
-    public static void EnterWorld(uint roleId, string name)
+    // The role the server sends once the account has one, with the items of its bag: the main
+    // player, then the world.
+    public static void EnterWorld(uint roleId, string name, params (ushort type, uint count)[] bag)
     {
         Receive<GameMsg_S2C_CreateRoleSuc>(GameMsgCode.CreateRoleSuc, w =>
         {
@@ -112,6 +113,12 @@ public static class Game
             w.AddBool(true);
             w.AddUShort(0);
             w.AddInt(0);
+            w.AddUShort((ushort)bag.Length);
+            foreach ((ushort type, uint count) in bag)
+            {
+                w.AddUShort(type);
+                w.AddUInt(count);
+            }
         });
         // The first entry also loads the client's resources, which takes longer.
         for (int i = 0; i < 300 && !(UIMgr.IsUIShowing(UIFlag.UI_World) && NewPlayer.MainPlayer.RoleStyle != null); i++)

@@ -93,8 +93,8 @@ public class InfocardTests
         }
     }
 
-    // Each button opens its window, closing the panel but for the buffs; without a couple the
-    // couple button opens the reminder.
+    // Each button opens its window, closing the panel and the player's view but for the buffs;
+    // without a couple the couple button opens the reminder.
     [Fact]
     public void BoardButtonsOpenTheirWindows()
     {
@@ -112,9 +112,11 @@ public class InfocardTests
             {
                 Click(Board + "OnBoardClick");
                 Assert.True(GameObject.Find(Board + "m_Blocking") != null, button.Key);
+                Assert.NotNull(NewPlayer.MainPlayer.UIRoleCamera);
                 Click(Info + button.Key);
                 Scene.Frames(2);
                 Assert.True(UIMgr.IsUIShowing(button.Value), button.Key);
+                Assert.Null(NewPlayer.MainPlayer.UIRoleCamera);
                 UIMgr.HideUI(button.Value);
                 UIMgr.ShowUISync(UIFlag.UI_World);
             }
@@ -132,8 +134,9 @@ public class InfocardTests
         }
     }
 
-    // The card opens with the server's answer: name, sex, VIP badge, items, achievements and wishes;
-    // friend, black list, chat, mail and buy all reach the server or their windows.
+    // The card opens with the server's answer: name, sex, VIP badge, items, achievements and wishes,
+    // and his model's title with his VIP and dance group; friend, black list, chat, mail and buy
+    // all reach the server or their windows. The closed card starts no model for a person's info.
     [Fact]
     public void CardShowsThePlayerAndActsOnHim()
     {
@@ -150,6 +153,10 @@ public class InfocardTests
             Assert.True(GameObject.Find(Card + "m_VIPEffect").activeSelf);
             Assert.Equal("Hi all", Label(Card + "m_InfomationControl/m_Signature"));
             Assert.Equal(2, GameObject.Find(Card + "m_EquiptList/m_Grid").transform.childCount);
+            Transform title = NewPlayer.GetPlayer(9).RoleTitle.transform;
+            Assert.Equal("VIP_3", title.Find("m_spriteVIP").GetComponent<UISprite>().spriteName);
+            Assert.Equal("Stars", title.Find("m_DanceGroup").GetComponent<UILabel>().text);
+            Assert.True(title.Find("m_goDanceGroupArea").gameObject.activeSelf);
 
             Click(Card + "OnClickAchieveBtn");
             UISimpleGrid achieves = GameObject.Find(Card + "m_AchieveControl/m_AchieveList/m_AchieveGrid").GetComponent<UISimpleGrid>();
@@ -186,6 +193,9 @@ public class InfocardTests
 
             Click(Card + "OnClickCloseBtn");
             Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Infocard));
+            Game.Receive(5448, w => { w.AddUInt(12); w.AddPerfixString("Eve"); w.AddByte(2); w.AddByte(0); w.AddUShort(0); w.AddUShort(0); });
+            Scene.Frames(2);
+            Assert.Null(NewPlayer.GetPlayer(12));
         }
         finally
         {

@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // The lucky draw against the server stand-in. The wheel holds a Star Hat (orange), 500 gold (blue)
-// and 10 M-coins (plain); a draw takes one Draw Card (the player holds none) and the first is
-// free; the exchange sells a Star Hat for 5 Lucky Coins and 300 gold for 2.
+// and 10 M-coins (plain); a draw takes one Draw Card (the role's bag holds 3, and 7 Lucky Coins)
+// and the first is free; the exchange sells a Star Hat for 5 Lucky Coins and 300 gold for 2.
 public class LuckDrawTests : IDisposable
 {
     const string Rules =
@@ -32,7 +32,7 @@ public class LuckDrawTests : IDisposable
         Game.Start();
         m_Server = new ServerStandIn(Rules + rules);
         m_Server.Connect(new GameMsg_C2S_Login());
-        Game.EnterWorld(10001, "Dancer");
+        Game.EnterWorld(10001, "Dancer", (31, 7), (30, 3));
         Game.ReceiveItems((5, "Flower", 0, 0, 0), (30, "Draw Card", 0, 0, 0), (31, "Lucky Coin", 0, 0, 0), (40, "Star Hat", 0, 0, 0));
         UIMgr.ShowUISync(UIFlag.UI_LuckDraw);
         ServerStandIn.Until(() => { Scene.Frames(1); return Names("m_LuckDrawSpring").Count == 3; });
@@ -92,7 +92,7 @@ public class LuckDrawTests : IDisposable
         List<GameObject> slots = m_Wnd.Find("m_LuckDrawSpring/m_ItemGrid").GetComponent<UISimpleGrid>().GridItems;
         Assert.Equal(new[] { "zp_or", "zp_blue", "zp_putong" }, slots.ConvertAll(s => s.GetComponent<UISprite>().spriteName));
         Assert.Equal("Free draw", Text(m_Wnd, "m_LabelOnce"));
-        Assert.Equal("0", Text(m_Wnd, "m_CoinCount"));
+        Assert.Equal("7", Text(m_Wnd, "m_CoinCount"));
         Assert.StartsWith("Prizes reset in 01:02:0", Text(m_Wnd, "m_LabelResetTime"));
         Assert.True(m_Wnd.Find("m_StartBtn").GetComponent<UIImageButton>().isEnabled);
         Assert.False(m_Wnd.Find("m_LabelTips").gameObject.activeSelf);
@@ -210,7 +210,7 @@ public class LuckDrawTests : IDisposable
         Click("OnClickExchangeBtn");
         ServerStandIn.Until(() => { Scene.Frames(1); return Names("m_LuckDrawExchange/m_ExchangeList").Count == 2; });
         Assert.Equal(new[] { "Star Hat 1", "Gold 300" }, Names("m_LuckDrawExchange/m_ExchangeList"));
-        Assert.Equal("Lucky Coin: 0", Text(m_Wnd, "m_LuckDrawExchange/m_CoinCount"));
+        Assert.Equal("Lucky Coin: 7", Text(m_Wnd, "m_LuckDrawExchange/m_CoinCount"));
         GameObject row = m_Wnd.Find("m_LuckDrawExchange/m_ExchangeList/m_ItemGrid").GetComponent<UISimpleGrid>().GridItems[1];
         Assert.Equal("2 Lucky Coin", Text(row.transform, "m_LabelCost"));
 

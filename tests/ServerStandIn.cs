@@ -52,6 +52,13 @@ public sealed class ServerStandIn : IDisposable
         return Received(code);
     }
 
+    // How many lines of its log read line, e.g. "client disconnected".
+    public int Logged(string line)
+    {
+        lock (m_Log)
+            return m_Log.FindAll(l => l == line).Count;
+    }
+
     // Points the client at the stand-in and sends the login message, which opens the connection.
     public void Connect(GameMsgBase login)
     {

@@ -119,7 +119,29 @@ public class StartTests
         }
     }
 
-    // A failed login shows the server's error and gives the login button back.
+    // The role from the server enters the world: the world scene's load drops the login window,
+    // and the role's VIP reaches the title and the board.
+    [Fact]
+    public void TheRoleEntersTheWorldWithItsVIPAndWithoutTheLoginWindow()
+    {
+        using (ServerStandIn server = new ServerStandIn("on 257 send 258 i32:0 str:\"\"\non 257 send 1282 str:1001_1 u32:10001 str:Dancer " +
+            "u8:2 u16:10 bool:true u16:4 u32:0 u32:0 u32:0 u32:0 bool:false bool:true bool:true u16:0 i32:0 u16:0"))
+        {
+            Game.Start();
+            ServerSetting.ServerPort = server.Port;
+            StartLogin();
+            GameObject.Find("UI_ThirdLogin").SendMessage("OnMessageDownjoy", "p1001&token-abc&Dancer&555");
+            ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_World) && NewPlayer.MainPlayer.RoleStyle != null; });
+            Scene.Frames(1);
+            Assert.Null(GameObject.Find("LoginUI"));
+            Assert.NotNull(GameObject.Find("UIRoot/UI_World/PersonalBoard_Control/m_VIPEffect"));
+            Assert.Equal("VIP_4", NewPlayer.MainPlayer.RoleTitle.transform.Find("m_spriteVIP").GetComponent<UISprite>().spriteName);
+            Game.Stop();
+        }
+    }
+
+    // A failed login shows the server's error and gives the login button back; the retry goes
+    // out on a new connection, and the first is closed.
     [Fact]
     public void AFailedLoginShowsTheErrorAndTheLoginButtonAgain()
     {
@@ -135,6 +157,11 @@ public class StartTests
             Assert.Equal("Bad token", Label("TipsBoxControl/m_LabelContent"));
             Assert.NotNull(GameObject.Find("LoginUI/m_ClickTips"));
             Assert.False(UIMgr.IsUIShowing(UIFlag.UI_CreateRole));
+
+            Click("TipsBoxControl/m_BtnOK");
+            Click("LoginUI/OnClickStart");
+            server.Received(257, 2);
+            ServerStandIn.Until(() => server.Logged("client disconnected") == 1);
             Game.Stop();
         }
     }

@@ -75,10 +75,21 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
+            if (!CanStartCoroutine())
+                return null;
             Coroutine c = new Coroutine(this, routine, null);
             m_Coroutines.Add(c);
             c.Advance();
             return c;
+        }
+
+        // As the engine does, a coroutine starts only on an object active in the hierarchy.
+        private bool CanStartCoroutine()
+        {
+            if (gameObject.activeInHierarchy)
+                return true;
+            Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
+            return false;
         }
 
         public Coroutine StartCoroutine(string methodName)
@@ -88,6 +99,8 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(string methodName, object value)
         {
+            if (!CanStartCoroutine())
+                return null;
             MethodInfo m = FindMethod(GetType(), methodName);
             IEnumerator routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new object[] { value });
             Coroutine c = new Coroutine(this, routine, methodName);
