@@ -24,6 +24,7 @@ public static class UIWndLoader
         { UIFlag.UI_Couple_Remind, "PersonalBoard_CoupleRemind" },
         { UIFlag.UI_Divorce, "DivorceUI_Control" },
         { UIFlag.UI_Infocard, "InfocardUI_Control" },
+        { UIFlag.UI_LanternWorld, "LanternWorldUI_Control" },
         { UIFlag.UI_Lobby, "LobbyUI_Ctrl" },
         { UIFlag.UI_LuckDraw, "LuckDrawUI_Control" },
         { UIFlag.UI_Mall, "UIMallControl" },
@@ -48,7 +49,6 @@ public static class UIWndLoader
     {
         { UIFlag.UI_Activity, new string[] { "ActivityUI_MallShare" } },
         { UIFlag.UI_World, new string[] { "PersonalBoard_Control" } },
-        { UIFlag.UI_LanternWorld, new string[] { "LanternSection", "LanternPictureList", "LanternPiece", "LanternStarDust", "LanternStarReward", "PersonalBoard_Control" } },
     };
 
     private static Dictionary<string, Type[]> s_Templates;

@@ -5,8 +5,7 @@ using Xunit;
 
 // The lantern world against the server stand-in: the player (Dancer, with 100 gold and 100
 // M-coins) enters it through the lantern base info, which switches to the lantern map and opens
-// UI_LanternWorld carrying its parts. The first commit holds no class of that window, so the
-// tests make the calls it would make on its parts (InitSectionList, InitPieceList, ...).
+// UI_LanternWorld; the window sets its parts going, its buttons open the panels.
 public class LanternTests : IDisposable
 {
     private readonly ServerStandIn m_Server;
@@ -22,6 +21,8 @@ public class LanternTests : IDisposable
             "on 20074 send 8208 i32:2 i32:30 u16:0\n");
         m_Server.Connect(new GameMsg_C2S_Login());
         Game.EnterWorld(1, "Dancer");
+        // As the world's entrance (not in the code) chooses the main plot.
+        LanternData.m_IsChooseMainPlot = true;
         // The main plot: zones 1 to 5 open (2 has a story), 6 locked; two pictures.
         Game.Receive<GameMsg_S2C_RequestMainStageListRes>(GameMsgCode.ResMainStageInfo, w =>
         {
@@ -54,8 +55,8 @@ public class LanternTests : IDisposable
             Piece(w, 3, "Gold", 5, 1, 500);
         });
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_LanternWorld); });
-        Scene.Frames(1);
         m_Wnd = GameObject.Find("UIRoot/UI_LanternWorld");
+        Until(() => Clones(Sections).Count > 0);
     }
 
     // The lantern's data go with the window, as a fresh run of the program starts without them.
@@ -166,7 +167,7 @@ public class LanternTests : IDisposable
         return text;
     }
 
-    const string Sections = "LanternSection/m_SectionList/m_SimpleGrid";
+    const string Sections = "m_LanternSection/m_SectionList/m_SimpleGrid";
 
     List<string> SectionTitles()
     {
@@ -176,54 +177,45 @@ public class LanternTests : IDisposable
         return titles;
     }
 
-    void OpenSections(bool mainPlot)
-    {
-        LanternData.m_IsChooseMainPlot = mainPlot;
-        Part<LanternSection>("LanternSection").InitSectionList(mainPlot, Part<LanternPictureList>("LanternPictureList"));
-        Until(() => Clones(Sections).Count > 0);
-    }
-
     // Half a page first, then whole pages; the mark goes to the best zone's page. The pictures
     // show on the first page, one at a time with a dot each.
     [Fact]
     public void SectionsPageAndGoToTheMark()
     {
-        OpenSections(true);
         Assert.Equal(new[] { "Spring", "Summer", "Autumn", "Winter" }, SectionTitles());
-        Assert.False(Shown("LanternSection/m_BtnPageUp"));
-        Assert.True(Shown("LanternSection/m_BtnPageDown"));
-        Assert.True(Shown("LanternSection/m_BtnMark"));
-        Assert.Equal("pic_a", Part<UISprite>("LanternPictureList/m_SpritePicture").spriteName);
-        List<Transform> spots = Clones("LanternPictureList/m_SpotList/m_SimpleGrid");
+        Assert.False(Shown("m_LanternSection/m_BtnPageUp"));
+        Assert.True(Shown("m_LanternSection/m_BtnPageDown"));
+        Assert.True(Shown("m_LanternSection/m_BtnMark"));
+        Assert.Equal("pic_a", Part<UISprite>("m_PictureList/m_SpritePicture").spriteName);
+        List<Transform> spots = Clones("m_PictureList/m_SpotList/m_SimpleGrid");
         Assert.Equal(2, spots.Count);
         Assert.True(spots[1].GetComponent<LanternPictureSpotItem>().PicSpotRadio.isChecked);
-        Click("LanternPictureList/OnClickPicture");
-        Assert.Equal("pic_b", Part<UISprite>("LanternPictureList/m_SpritePicture").spriteName);
+        Click("m_PictureList/OnClickPicture");
+        Assert.Equal("pic_b", Part<UISprite>("m_PictureList/m_SpritePicture").spriteName);
         Assert.True(spots[0].GetComponent<LanternPictureSpotItem>().PicSpotRadio.isChecked);
 
-        Click("LanternSection/OnClickPageDownBtn");
-        Assert.True(Shown("LanternSection/m_GoBlocking"));
-        Until(() => !Shown("LanternSection/m_GoBlocking") && SectionTitles().Count == 2);
+        Click("m_LanternSection/OnClickPageDownBtn");
+        Assert.True(Shown("m_LanternSection/m_GoBlocking"));
+        Until(() => !Shown("m_LanternSection/m_GoBlocking") && SectionTitles().Count == 2);
         Assert.Equal(new[] { "Dawn", "Dusk" }, SectionTitles());
-        Assert.False(Shown("LanternSection/m_BtnPageDown"));
-        Assert.False(Shown("LanternPictureList"));
+        Assert.False(Shown("m_LanternSection/m_BtnPageDown"));
+        Assert.False(Shown("m_PictureList"));
         Assert.Equal(Color.gray, Clones(Sections)[1].Find("m_LabelSectionTitle").GetComponent<UILabel>().color);
         Assert.False(Clones(Sections)[1].Find("m_BtnSection").GetComponent<UIImageButton>().isEnabled);
 
-        Click("LanternSection/OnClickPageUpBtn");
+        Click("m_LanternSection/OnClickPageUpBtn");
         Until(() => SectionTitles().Count == 4);
-        Assert.True(Shown("LanternPictureList"));
-        Click("LanternSection/OnClickMarkBtn");
+        Assert.True(Shown("m_PictureList"));
+        Click("m_LanternSection/OnClickMarkBtn");
         Until(() => SectionTitles().Count == 2);
         Assert.Equal("Dawn", SectionTitles()[0]);
-        Assert.False(Shown("LanternSection/m_GoBlocking"));
+        Assert.False(Shown("m_LanternSection/m_GoBlocking"));
     }
 
     // A zone with a story asks for the story, one without for its stages; each waits for the reply.
     [Fact]
     public void ASectionAsksForItsStoryOrItsZone()
     {
-        OpenSections(true);
         Click(Clones(Sections)[1].Find("OnClickSectionItem"));
         Assert.NotNull(GameObject.Find("MsgWaitControl"));
         Until(() => UIMgr.IsUIShowing(UIFlag.UI_LanternStory) && m_Server.Received(20070).Count > 0);
@@ -253,13 +245,16 @@ public class LanternTests : IDisposable
             Zone(w, 2, "Parade", false, false, 1, 5400);
             Zone(w, 3, "Fireworks", true, false, 2, 0);
         });
-        OpenSections(false);
+        // The themed stages chosen, the window is shown again.
+        LanternData.m_IsChooseMainPlot = false;
+        UIMgr.ShowUISync(UIFlag.UI_LanternWorld);
+        Until(() => SectionTitles()[0] == "Fair");
         List<Transform> items = Clones(Sections);
         Assert.Equal("lamp_bt", items[0].Find("m_SpriteSectionState").GetComponent<UISprite>().spriteName);
         Assert.Equal("Open: 1h left", items[1].Find("m_LabelSectionState").GetComponent<UILabel>().text);
         Assert.False(items[1].Find("m_SpriteSectionState").gameObject.activeSelf);
         Assert.Equal("lamp_bt1", items[2].Find("m_SpriteSectionState").GetComponent<UISprite>().spriteName);
-        Assert.False(Shown("LanternSection/m_BtnMark"));
+        Assert.False(Shown("m_LanternSection/m_BtnMark"));
 
         Click(items[1].Find("OnClickSectionItem"));
         Assert.Equal("This section is not open yet.", TakeBox("m_BtnOK"));
@@ -272,53 +267,50 @@ public class LanternTests : IDisposable
     [Fact]
     public void PiecesExchangeForTheirReward()
     {
-        StartCoroutineOf("LanternPiece", Part<LanternPiece>("LanternPiece").InitPieceList());
-        Until(() => Text("LanternPiece/m_LabelPieceName") == "Red" && Part<UIImageButton>("LanternPiece/m_BtnExchange").isEnabled);
-        Assert.Equal(3, Clones("LanternPiece/m_PieceList/m_SimpleGrid").Count);
-        Assert.Equal("5/5", Text("LanternPiece/m_LabelPieceCount"));
-        Assert.Equal("100/100", Text("LanternPiece/m_LabelMoneyCount"));
-        Assert.Equal("Gold", Text("LanternPiece/m_MoneyItem/m_LabelName"));
-        Assert.Equal("red", Part<UISprite>("LanternPiece/m_SpritePieceIcon").spriteName);
+        Assert.False(Shown("m_LanternPiece"));
+        Click("OnClickPieceBtn");
+        Until(() => Text("m_LanternPiece/m_LabelPieceName") == "Red" && Part<UIImageButton>("m_LanternPiece/m_BtnExchange").isEnabled);
+        Assert.Equal(3, Clones("m_LanternPiece/m_PieceList/m_SimpleGrid").Count);
+        Assert.Equal("5/5", Text("m_LanternPiece/m_LabelPieceCount"));
+        Assert.Equal("100/100", Text("m_LanternPiece/m_LabelMoneyCount"));
+        Assert.Equal("Gold", Text("m_LanternPiece/m_MoneyItem/m_LabelName"));
+        Assert.Equal("red", Part<UISprite>("m_LanternPiece/m_SpritePieceIcon").spriteName);
 
-        Click("LanternPiece/OnClickExchangeBtn");
+        Click("m_LanternPiece/OnClickExchangeBtn");
         Assert.Equal("Exchange 5 Red pieces and 100 Gold for 9107*1?", TakeBox("m_BtnYes"));
         Until(() => LanternData.GetPieceInfoByIndex(1).m_PieceCount == 0 && m_Server.Received(20030).Count > 0);
         Assert.Equal(1u, m_Server.Received(20030)[0].GetUInt());
-        Part<LanternPiece>("LanternPiece").RefreshPieceList();
-        Until(() => Text("LanternPiece/m_LabelPieceCount") == "0/5 (not enough)");
-        Assert.False(Part<UIImageButton>("LanternPiece/m_BtnExchange").isEnabled);
+        Until(() => Text("m_LanternPiece/m_LabelPieceCount") == "0/5 (not enough)");
+        Assert.False(Part<UIImageButton>("m_LanternPiece/m_BtnExchange").isEnabled);
     }
 
     // Too few pieces, or too little money, only say so.
     [Fact]
     public void TooFewPiecesOrTooLittleMoneySendNothing()
     {
-        StartCoroutineOf("LanternPiece", Part<LanternPiece>("LanternPiece").InitPieceList());
-        Until(() => Text("LanternPiece/m_LabelPieceName") == "Red");
-        List<Transform> pieces = Clones("LanternPiece/m_PieceList/m_SimpleGrid");
+        Click("OnClickPieceBtn");
+        Until(() => Text("m_LanternPiece/m_LabelPieceName") == "Red");
+        List<Transform> pieces = Clones("m_LanternPiece/m_PieceList/m_SimpleGrid");
         Click(pieces[1].Find("m_CheckBox"));
-        Until(() => Text("LanternPiece/m_LabelPieceName") == "Blue");
-        Assert.Equal("2/5 (not enough)", Text("LanternPiece/m_LabelPieceCount"));
-        Assert.False(Part<UIImageButton>("LanternPiece/m_BtnExchange").isEnabled);
-        Click("LanternPiece/OnClickExchangeBtn");
+        Until(() => Text("m_LanternPiece/m_LabelPieceName") == "Blue");
+        Assert.Equal("2/5 (not enough)", Text("m_LanternPiece/m_LabelPieceCount"));
+        Assert.False(Part<UIImageButton>("m_LanternPiece/m_BtnExchange").isEnabled);
+        Click("m_LanternPiece/OnClickExchangeBtn");
         Assert.Equal("You need more Blue pieces.", TakeBox("m_BtnOK"));
 
         Click(pieces[2].Find("m_CheckBox"));
-        Until(() => Text("LanternPiece/m_LabelPieceName") == "Gold");
-        Assert.Equal("100/500 (not enough)", Text("LanternPiece/m_LabelMoneyCount"));
-        Click("LanternPiece/OnClickExchangeBtn");
+        Until(() => Text("m_LanternPiece/m_LabelPieceName") == "Gold");
+        Assert.Equal("100/500 (not enough)", Text("m_LanternPiece/m_LabelMoneyCount"));
+        Click("m_LanternPiece/OnClickExchangeBtn");
         Assert.Equal("You need more M-coins.", TakeBox("m_BtnOK"));
         Scene.Frames(5);
         Assert.Empty(m_Server.Received(20030));
     }
 
-    void StartCoroutineOf(string part, System.Collections.IEnumerator routine)
+    void Rub(int times)
     {
-        Part<MonoBehaviour>(part).StartCoroutine(routine);
-    }
-
-    void Rub(LanternStarDust dust, int times)
-    {
+        Click("OnClickStarDustBtn");
+        LanternStarDust dust = Part<LanternStarDust>("m_StarDust");
         UICamera.Notify(dust.gameObject, "OnPress", true);
         for (int i = 0; i < times; i++)
             UICamera.Notify(dust.gameObject, "OnDrag", new Vector2(i % 2 == 0 ? 5f : -5f, 0f));
@@ -329,13 +321,10 @@ public class LanternTests : IDisposable
     [Fact]
     public void RubbingTheLanternGetsStarDust()
     {
-        LanternStarDust dust = Part<LanternStarDust>("LanternStarDust");
-        dust.SetRubGuide();
-        Assert.True(Shown("LanternStarDust/m_GoRubGuide"));
-        Rub(dust, 8);
+        Rub(8);
         Until(() => LanternData.m_StarDustCount == 2 && m_Server.Received(20074).Count > 0);
         Assert.Single(m_Server.Received(20074));
-        Assert.False(Shown("LanternStarDust/m_GoRubGuide"));
+        Assert.False(Shown("m_StarDust/m_GoRubGuide"));
         Assert.False(LanternData.m_StarDustGuide);
         MsgBoxData.MsgInfo reward = MsgBoxData.m_MsgList.Find(m => m.m_Flag == UIFlag.UI_Reward);
         Assert.Equal(RewardWndType.LanternStarDustReward, ((RewardWndParam)reward.m_Data).m_type);
@@ -345,31 +334,37 @@ public class LanternTests : IDisposable
     [Fact]
     public void ARubTooShortSendsNothing()
     {
-        LanternStarDust dust = Part<LanternStarDust>("LanternStarDust");
-        Rub(dust, 5);
-        Assert.True(Shown("LanternStarDust/m_GoRubGuide"));
-        Assert.False(Shown("LanternStarDust/m_GoRubHand"));
+        Rub(5);
+        Assert.True(Shown("m_StarDust/m_GoRubGuide"));
+        Assert.False(Shown("m_StarDust/m_GoRubHand"));
         Scene.Frames(5);
         Assert.Empty(m_Server.Received(20074));
     }
 
-    // The boxes by stars; a box not taken shows what it needs, and its detail opens the reward
-    // window with what it gives; a taken box has no detail.
+    // The boxes by stars, opened at the first not taken: box 20 needs 20 stars and its detail opens
+    // the reward window. Box 30 taken (8205) is marked, and the detail renewed; a taken box has none.
     [Fact]
     public void StarRewardBoxesShowTheirDetail()
     {
-        List<Transform> boxes = Clones("LanternStarReward/m_RewardList/m_SimpleGrid");
+        Click("OnClickStarRewardBtn");
+        List<Transform> boxes = Clones("m_StarReward/m_RewardList/m_SimpleGrid");
         Assert.Equal(new[] { "10", "20", "30" }, boxes.ConvertAll(b => b.Find("m_LabelStarDemanded").GetComponent<UILabel>().text));
         Assert.True(boxes[0].Find("m_GoGained").gameObject.activeSelf);
-        Assert.False(boxes[1].Find("m_GoGained").gameObject.activeSelf);
+        Assert.False(boxes[2].Find("m_GoGained").gameObject.activeSelf);
 
-        Click(boxes[1]);
-        Assert.Equal("Needs 20 stars.", Text("LanternStarReward/m_LabelRewardTips"));
-        Click("LanternStarReward/OnClickDetialBtn");
+        Game.Receive<GameMsg_S2C_GetStarRewardSuc>(GameMsgCode.ResGetStarRewardSuc, w =>
+        {
+            w.AddByte(3);
+            w.AddInt(0);
+            w.AddUShort(0);
+        });
+        Assert.True(boxes[2].Find("m_GoGained").gameObject.activeSelf);
+        Assert.Equal("Needs 20 stars.", Text("m_StarReward/m_LabelRewardTips"));
+        Click("m_StarReward/OnClickDetialBtn");
         Until(() => UIMgr.IsUIShowing(UIFlag.UI_Reward));
 
         Click(boxes[0]);
-        Assert.Equal("You took this reward.", Text("LanternStarReward/m_LabelRewardTips"));
-        Assert.False(Shown("LanternStarReward/m_BtnRewardDetial"));
+        Assert.Equal("You took this reward.", Text("m_StarReward/m_LabelRewardTips"));
+        Assert.False(Shown("m_StarReward/m_BtnRewardDetial"));
     }
 }
