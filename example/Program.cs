@@ -10,7 +10,7 @@ using UnityEngine;
 
 public static class Program
 {
-    private const string Actions = "click <path> | drag <path> <dx,dy>... | type <path> <text> | send <object> <method> <text> | frames <n> | show | open <UIFlag> [value] | quit";
+    private const string Actions = "click <path> | drag <path> <dx,dy>... | type <path> <text> | send <object> <method> <text> | frames <n> | show | open <UIFlag> [value] | msgbox [index] | quit";
 
     public static int Main()
     {
@@ -130,16 +130,43 @@ public static class Program
                     Console.WriteLine("open " + args[0] + ": no such UIFlag");
                     break;
                 }
-                // The value an entrance hands the window, if any: true/false, a number or text.
+                // The value an entrance hands the window, if any: true/false, a whole number, a
+                // RankingParam written "type|title|column title|...", or text.
                 object exData = null;
                 if (args.Length > 1)
                 {
                     bool b;
-                    long n;
-                    exData = bool.TryParse(args[1], out b) ? b : long.TryParse(args[1], out n) ? (object)n : args[1];
+                    int n;
+                    string[] ranking = args[1].Split('|');
+                    if (ranking.Length > 1)
+                        exData = new RankingParam { m_nTypeId = byte.Parse(ranking[0]), m_strTitle = ranking[1], m_ColTitleNames = new List<string>(ranking[2..]) };
+                    else
+                        exData = bool.TryParse(args[1], out b) ? b : int.TryParse(args[1], out n) ? (object)n : args[1];
                 }
                 UIMgr.ShowUISync(flag, exData);
                 Console.WriteLine("open " + flag + (exData == null ? "" : " " + exData) + ": shown");
+                break;
+            }
+            case "msgbox":
+            {
+                // The message box's list window, which belongs to the world's own window: without
+                // an index it lists the queued messages, with one it opens that message.
+                List<MsgBoxData.MsgInfo> list = MsgBoxData.m_MsgList;
+                if (rest.Length == 0)
+                {
+                    for (int i = 0; i < list.Count; i++)
+                        Console.WriteLine("msgbox " + i + ": " + (list[i].m_TipInfo != null ? "notice" : list[i].m_Flag.ToString()) + " \"" + list[i].m_Title + "\"");
+                    Console.WriteLine("msgbox: " + list.Count + " queued");
+                    break;
+                }
+                int index = int.Parse(rest);
+                if (index < 0 || index >= list.Count)
+                {
+                    Console.WriteLine("msgbox " + rest + ": no such message");
+                    break;
+                }
+                MsgBoxData.OpenMsg(list[index]);
+                Console.WriteLine("msgbox " + index + ": opened");
                 break;
             }
             case "quit":
