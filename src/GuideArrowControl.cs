@@ -9,10 +9,8 @@ public partial class GuideArrowControl : MonoBehaviour
 
     private GuideArrowDir m_Dir = GuideArrowDir.L2R;
 
-    // The screen rectangle a blocking arrow leaves clear; the rest of the screen is dimmed.
+    // A blocking arrow dims the screen around what it points at while it is up.
     private bool m_bBlocking = false;
-    private Vector3 m_BlockingTL = Vector3.zero;
-    private Vector3 m_BlockingBR = Vector3.zero;
 
     void Awake()
     {
@@ -39,14 +37,15 @@ public partial class GuideArrowControl : MonoBehaviour
     }
 
     /// <summary>
-    /// A blocking arrow: the screen outside blockingTL-blockingBR (screen points) is dimmed.
+    /// A blocking arrow: the screen outside blockingTL-blockingBR (screen points) is dimmed, and
+    /// the guide is blocking until the arrow is detached.
     /// </summary>
     public static void AttachGuideArrow(Transform dock, GuideArrowDir dir, Vector3 blockingTL, Vector3 blockingBR)
     {
         AttachGuideArrow(dock, dir);
         s_Arrow.m_bBlocking = true;
-        s_Arrow.m_BlockingTL = blockingTL;
-        s_Arrow.m_BlockingBR = blockingBR;
+        NewGuideData.m_GuideBlocking = true;
+        GuideBlockControl.ShowBlock(blockingTL, blockingBR);
     }
 
     /// <summary>
@@ -57,6 +56,11 @@ public partial class GuideArrowControl : MonoBehaviour
         if (s_Arrow != null)
         {
             GameObject arrow = s_Arrow.gameObject;
+            if (s_Arrow.m_bBlocking)
+            {
+                GuideBlockControl.HideBlock();
+                NewGuideData.m_GuideBlocking = false;
+            }
             s_Arrow = null;
             arrow.transform.parent = null;
             Destroy(arrow);

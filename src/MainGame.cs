@@ -87,8 +87,8 @@ public class MainGame : MonoBehaviour
     }
 
     /// <summary>
-    /// The overlays every scene shares, kept for the whole game: the loading overlay and the stage
-    /// loading panel, each hidden until shown. Takes a frame when they are made.
+    /// The overlays every scene shares, kept for the whole game: the loading overlay, the stage
+    /// loading panel and the guide's block, each hidden until shown. Takes a frame when they are made.
     /// </summary>
     public static IEnumerator LoadCommonUI()
     {
@@ -97,6 +97,7 @@ public class MainGame : MonoBehaviour
             s_CommonUI = UIWndLoader.LoadPrefab(typeof(LoadingControl));
             s_CommonUI.SetActive(true);
             UIWndLoader.LoadPrefab(typeof(Loading_StageCtrl)).SetActive(true);
+            UIWndLoader.LoadPrefab(typeof(GuideBlockControl)).SetActive(true);
             yield return null;
         }
 

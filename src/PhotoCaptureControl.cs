@@ -6,7 +6,8 @@ using UnityEngine;
 /// The camera button a window puts at a dock: a click takes a photo between the window's start
 /// and end callbacks and hands it to the platform's share with the text of its share flag. The
 /// platform answers through MainLogic's share success ("flag&amp;ExData"). One button is attached at
-/// a time. The photo itself is drawing: none is written here, only its path is handed on.
+/// a time; a window that hides detaches only its own, not the one of the window shown in its place.
+/// The photo itself is drawing: none is written here, only its path is handed on.
 /// </summary>
 public class PhotoCaptureControl : MonoBehaviour
 {
@@ -64,7 +65,7 @@ public class PhotoCaptureControl : MonoBehaviour
 
     public static void DettachPhotoCapture()
     {
-        if (s_Capture != null)
+        if (s_Capture != null && (UIMgr.HidingWnd == null || s_Capture.transform.IsChildOf(UIMgr.HidingWnd.transform)))
         {
             GameObject capture = s_Capture.gameObject;
             s_Capture = null;

@@ -12,6 +12,11 @@ public class UIMgr : MonoBehaviour
     private static UIMgr s_Instance;
     private static Dictionary<UIFlag, UIWnd> s_Wnds = new Dictionary<UIFlag, UIWnd>();
 
+    /// <summary>
+    /// The window whose OnHideWnd is running, else null.
+    /// </summary>
+    public static UIWnd HidingWnd { get; private set; }
+
     private static UIMgr Instance
     {
         get
@@ -92,7 +97,10 @@ public class UIMgr : MonoBehaviour
         UIWnd wnd;
         if (s_Wnds.TryGetValue(flag, out wnd) && wnd != null && wnd.gameObject.activeSelf)
         {
+            UIWnd hiding = HidingWnd;
+            HidingWnd = wnd;
             wnd.OnHideWnd();
+            HidingWnd = hiding;
             wnd.gameObject.SetActive(false);
         }
     }

@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Cells cloned from m_CellPrefab, stacked in one place under this object; the current one shows
-/// and gets "OnCellShow" with its index.
+/// and gets "OnCellShow" with its index. A drag to the left turns to the next cell, to the right
+/// back to the one before.
 /// </summary>
 public class UIOverlappedGrid : MonoBehaviour
 {
@@ -12,6 +13,7 @@ public class UIOverlappedGrid : MonoBehaviour
 
     private List<GameObject> m_Cells = new List<GameObject>();
     private int m_nCurIndex = 0;
+    private float m_fDragX = 0f;
 
     /// <summary>
     /// Replaces the cells with cellCount new ones, hidden until ShowGrid, the first current.
@@ -58,5 +60,26 @@ public class UIOverlappedGrid : MonoBehaviour
         {
             m_Cells[m_nCurIndex].SendMessage("OnCellShow", m_nCurIndex, SendMessageOptions.DontRequireReceiver);
         }
+    }
+
+    void OnPress(bool pressed)
+    {
+        if (pressed)
+        {
+            m_fDragX = 0f;
+            return;
+        }
+        // A drag shorter than 50 pixels is no turn of the page.
+        int index = m_nCurIndex + (m_fDragX < -50f ? 1 : (m_fDragX > 50f ? -1 : 0));
+        if (index != m_nCurIndex && index >= 0 && index < m_Cells.Count)
+        {
+            m_nCurIndex = index;
+            ShowGrid();
+        }
+    }
+
+    void OnDrag(Vector2 delta)
+    {
+        m_fDragX += delta.x;
     }
 }

@@ -93,13 +93,15 @@ public static class UIWndLoader
     /// <summary>
     /// data/UIElements.txt: what the editor placed in a window or a prefab beyond what its fields'
     /// placeholders make, and the values it gave them, a line each, "Class.field word...". An array
-    /// field gets an element a line, a child named after the field; another component field's
-    /// object gets what its line says. The words, in order: click=Handler, a UIButtonMessage on the
-    /// object sending Handler to the window; check=Handler, the checkbox (the last component) sends
-    /// Handler to the window when it changes; a component type, added and wired; member=value, set
-    /// on the last component added, else on the field's own component (a dotted member reaches into
-    /// its fields; name=Name names the object); template, the object stays inactive as a prefab's
-    /// template.
+    /// field gets an element a line, a child named after the field; another component or GameObject
+    /// field's object gets what its line says. The words, in order: click=Handler, a UIButtonMessage
+    /// on the object sending Handler to the window; check=Handler, the checkbox (the last component)
+    /// sends Handler to the window when it changes; radio=Name, the checkbox joins the radio group
+    /// whose root is the window's child Name (made at its first use), under which it moves; a
+    /// component type, added and wired; member=value, set on the last component added, else on the
+    /// field's own component (a dotted member reaches into its fields; a component member takes the
+    /// path of an object from the window; name=Name names the object); template, the object stays
+    /// inactive as a prefab's template; hidden, the object starts inactive until the code shows it.
     /// </summary>
     private static Dictionary<string, List<string[]>> Elements
     {
@@ -142,8 +144,8 @@ public static class UIWndLoader
                     }
                     if (!field.FieldType.IsArray)
                     {
-                        Component own = (Component)field.GetValue(owner);
-                        Place(own.gameObject, own, lines[0], wnd);
+                        Component own = field.GetValue(owner) as Component;
+                        Place(own != null ? own.gameObject : (GameObject)field.GetValue(owner), own, lines[0], wnd);
                         continue;
                     }
                     Type elementType = field.FieldType.GetElementType();
@@ -166,7 +168,7 @@ public static class UIWndLoader
         for (int i = 1; i < words.Length; i++)
         {
             int split = words[i].IndexOf('=');
-            if (words[i] == "template")
+            if (words[i] == "template" || words[i] == "hidden")
             {
                 go.SetActive(false);
             }
@@ -182,9 +184,21 @@ public static class UIWndLoader
                 checkbox.eventReceiver = wnd;
                 checkbox.functionName = words[i].Substring(split + 1);
             }
+            else if (words[i].StartsWith("radio="))
+            {
+                string name = words[i].Substring(split + 1);
+                Transform root = wnd.transform.Find(name);
+                if (root == null)
+                {
+                    root = new GameObject(name).transform;
+                    root.parent = wnd.transform;
+                }
+                go.transform.parent = root;
+                ((UICheckbox)last).radioButtonRoot = root;
+            }
             else if (split > 0)
             {
-                SetMember(last, words[i].Substring(0, split), words[i].Substring(split + 1));
+                SetMember(last, words[i].Substring(0, split), words[i].Substring(split + 1), wnd);
             }
             else
             {
@@ -193,35 +207,55 @@ public static class UIWndLoader
         }
     }
 
-    private static void SetMember(object target, string path, string value)
+    /// <summary>
+    /// Returns the target, so that a member of a struct (a panel's clipRange.w) is written back
+    /// into the member that holds the struct.
+    /// </summary>
+    private static object SetMember(object target, string path, string value, GameObject wnd)
     {
-        string[] names = path.Split('.');
+        int dot = path.IndexOf('.');
+        string name = dot < 0 ? path : path.Substring(0, dot);
         BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        for (int i = 0; i < names.Length; i++)
+        Type type = target.GetType();
+        FieldInfo field = null;
+        for (Type t = type; field == null && t != null; t = t.BaseType)
         {
-            Type type = target.GetType();
-            FieldInfo field = null;
-            for (Type t = type; field == null && t != null; t = t.BaseType)
+            field = t.GetField(name, flags | BindingFlags.DeclaredOnly);
+        }
+        PropertyInfo property = field == null ? type.GetProperty(name, flags) : null;
+        Type memberType = field != null ? field.FieldType : property.PropertyType;
+        object converted;
+        if (dot >= 0)
+        {
+            converted = SetMember(field != null ? field.GetValue(target) : property.GetValue(target), path.Substring(dot + 1), value, wnd);
+            if (!memberType.IsValueType)
             {
-                field = t.GetField(names[i], flags | BindingFlags.DeclaredOnly);
-            }
-            PropertyInfo property = field == null ? type.GetProperty(names[i], flags) : null;
-            Type memberType = field != null ? field.FieldType : property.PropertyType;
-            if (i < names.Length - 1)
-            {
-                target = field != null ? field.GetValue(target) : property.GetValue(target);
-                continue;
-            }
-            object converted = memberType.IsEnum ? Enum.Parse(memberType, value) : Convert.ChangeType(value, memberType);
-            if (field != null)
-            {
-                field.SetValue(target, converted);
-            }
-            else
-            {
-                property.SetValue(target, converted);
+                return target;
             }
         }
+        else if (typeof(Component).IsAssignableFrom(memberType))
+        {
+            // The object the placeholder made for the member goes.
+            Component made = (Component)(field != null ? field.GetValue(target) : property.GetValue(target));
+            if (made != null && made.name == name)
+            {
+                UnityEngine.Object.DestroyImmediate(made.gameObject);
+            }
+            converted = wnd.transform.Find(value).GetComponent(memberType);
+        }
+        else
+        {
+            converted = memberType.IsEnum ? Enum.Parse(memberType, value) : Convert.ChangeType(value, memberType);
+        }
+        if (field != null)
+        {
+            field.SetValue(target, converted);
+        }
+        else
+        {
+            property.SetValue(target, converted);
+        }
+        return target;
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using HutongGames.PlayMaker;
 using UnityEngine;
 using Xunit;
@@ -87,6 +86,28 @@ public class DivorceTests : IDisposable
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Couple_Remind));
     }
 
+    // Married at a wedding and back in the world, the couple's divorce opens from the board's
+    // divorce button, as a new request.
+    [Fact]
+    public void TheBoardsDivorceButtonOpensTheDivorceOfAMarriedCouple()
+    {
+        Game.Receive(5392, w =>
+        {
+            w.AddUInt(Me);
+            w.AddUInt(Ex);
+            w.AddUInt(1706788800);
+            w.AddUInt(50);
+        });
+        ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_WeddingRoom); });
+        Game.Receive(5416, w => { });
+        ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_World); });
+        Click("UIRoot/UI_World/PersonalBoard_Control/OnBoardClick");
+        Click("UIRoot/UI_World/PersonalBoard_Control/m_Infomation/OnClickDivorce");
+        Scene.Frames(1);
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Divorce));
+        Assert.NotNull(GameObject.Find("UIRoot/UI_Divorce/m_Fingerprint"));
+    }
+
     // The print held down asks for the divorce; the server's answer brings up the action panel.
     [Fact]
     public void PressingThePrintRequestsTheDivorce()
@@ -128,7 +149,6 @@ public class DivorceTests : IDisposable
 
         DivorceUI_Fingerprint mine = Scene.Part<DivorceUI_Fingerprint>(detail, "m_MaleFinger");
         Assert.True(mine.gameObject.activeSelf);
-        SetAgreeType(mine);
         Press(mine);
         Assert.Equal(SystemTips.GetTipsContent("Divorce_AgreeDivorce"), BoxText());
         Click("TipsBoxControl/m_BtnYes");
@@ -205,16 +225,21 @@ public class DivorceTests : IDisposable
         Assert.False(gift.gameObject.activeSelf);
     }
 
-    // Each failure shows its tip; a missing item offers the cart with it.
+    // Each failure shows its tip; a missing item offers the cart with it: the divorce letter, not
+    // the wedding ring.
     [Fact]
     public void FailuresShowTheirTips()
     {
+        Game.ReceiveItems((31018, "Wedding Ring", 2, 1, 0), (31023, "Divorce Letter", 2, 1, 0));
+        Game.ReceiveGoods(31018, 31023);
         DivorceUI_Control wnd = OpenDivorce(true);
         Game.Receive(20344, w => w.AddByte(1));
-        Assert.Equal(SystemTips.GetTipsContent("Divorce_RequestDivorceError_1"), BoxText());
+        Assert.Equal(SystemTips.GetTipsContent("Divorce_RequestDivorceNoItem", "", "Divorce Letter"), BoxText());
         Click("TipsBoxControl/m_BtnYes");
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
         Scene.Frames(1);
+        GameObject letter = Assert.Single(GameObject.Find("UIRoot/UI_MallCart/cartGrid").GetComponent<UISimpleGrid>().GridItems);
+        Assert.Equal("Divorce Letter", Scene.Part<UILabel>(letter.transform, "m_lblName").text);
 
         Game.Receive(20337, w => w.AddByte(2));
         Assert.Equal(SystemTips.GetTipsContent("Divorce_CompulsoryDivorceError_2"), BoxText());
@@ -312,13 +337,6 @@ public class DivorceTests : IDisposable
         button.target = refuse.gameObject;
         button.functionName = "OnChooseReason";
         return option.gameObject;
-    }
-
-    // The agreement's prints are set in the prefab to agree rather than ask.
-    private static void SetAgreeType(DivorceUI_Fingerprint finger)
-    {
-        FieldInfo type = typeof(DivorceUI_Fingerprint).GetField("m_Type", BindingFlags.Instance | BindingFlags.NonPublic);
-        type.SetValue(finger, Enum.Parse(type.FieldType, "AgreeDivorce"));
     }
 
     // Held down until the print's fade ends, which calls OnPressedFingerprint, then let go.

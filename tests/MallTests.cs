@@ -119,12 +119,14 @@ public class MallTests : System.IDisposable
         Assert.Equal(new[] { "Red Coat", "Blue Jeans", "Long Hair", "Horn" }, Shown());
         Assert.Equal(new[] { "50", "400", "30", "20" }, Shown(label: "m_lblPrice"));
 
-        Click("UI_Mall/m_chkGoodsTypeHot");
+        Click("UI_Mall/GoodsTypeTabs/m_chkGoodsTypeHot");
         Assert.Equal(new[] { "Red Coat" }, Shown());
         Assert.Equal("Hot", Text("UI_Mall/m_lblGoodsType"));
-        Click("UI_Mall/m_chkGoodsTypeCoinMB");
-        Click("UI_Mall/m_chkGoodsTypeClothes");
+        Click("UI_Mall/CoinTabs/m_chkGoodsTypeCoinMB");
+        Click("UI_Mall/GoodsTypeTabs/m_chkGoodsTypeClothes");
         Assert.Equal(new[] { "Red Coat", "Long Hair" }, Shown());
+        Assert.Equal("m_chkGoodsTypeClothes", Assert.Single(Find("UI_Mall/GoodsTypeTabs").GetComponentsInChildren<UICheckbox>(), c => c.isChecked).name);
+        Assert.Equal("m_chkGoodsTypeCoinMB", Assert.Single(Find("UI_Mall/CoinTabs").GetComponentsInChildren<UICheckbox>(), c => c.isChecked).name);
         Click("UI_Mall/OnClick_SortPrice");
         Assert.Equal(new[] { "Long Hair", "Red Coat" }, Shown());
         Assert.Equal("paixu_up", Find("UI_Mall/m_arrowSortPrice").GetComponent<UISprite>().spriteName);

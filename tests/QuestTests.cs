@@ -10,9 +10,11 @@ public class QuestTests : System.IDisposable
     private const string Wnd = "UIRoot/UI_Quest/";
     private const string States = "on 20041 send 1557 u16:1 u16:102 u16:4\n";
 
+    // An arrow left up went with the window, and its guide's blocking with it.
     public void Dispose()
     {
         Game.Stop();
+        NewGuideData.m_GuideBlocking = false;
     }
 
     private static ServerStandIn Connect(string rules)
@@ -220,6 +222,35 @@ public class QuestTests : System.IDisposable
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Quest));
         Assert.Equal(NewGuideStep.None, NewGuideData.m_CurrentGuideStep);
         Assert.Null(GameObject.Find("GuideArrowControl"));
+    }
+
+    // With another tab open, the arrow points at the guide quest's tab, which the tab list holds
+    // in view.
+    [Fact]
+    public void TheGuideQuestsTabIsPointedAtInView()
+    {
+        using ServerStandIn server = Connect(States);
+        Open(server);
+        Click(Kind(QuestData.EKindType.DANCE_GROUP));
+        Assert.Same(Kind(QuestData.EKindType.MAIN).GetComponent<Mission_KindNode>().NewGuideDock, GameObject.Find("GuideArrowControl").transform.parent);
+    }
+
+    // The arrow to another tab blocks the rest of the screen; the tab clicked, the arrow at the
+    // claim blocks too, until the window closes and takes the arrow and its block away.
+    [Fact]
+    public void TheArrowToAnotherTabBlocksUntilTheArrowGoes()
+    {
+        using ServerStandIn server = Connect(States);
+        Open(server);
+        Click(Kind(QuestData.EKindType.DANCE_GROUP));
+        Assert.True(NewGuideData.m_GuideBlocking);
+        Assert.NotNull(GameObject.Find("GuideBlockControl/m_BlockRoot"));
+        Click(Kind(QuestData.EKindType.MAIN));
+        Assert.NotNull(GameObject.Find(Wnd + "m_NewGuideRewardDock/GuideArrowControl"));
+        Assert.True(NewGuideData.m_GuideBlocking);
+        Click(Find("OnClick_Close"));
+        Assert.False(NewGuideData.m_GuideBlocking);
+        Assert.Null(GameObject.Find("GuideBlockControl/m_BlockRoot"));
     }
 
     [Fact]

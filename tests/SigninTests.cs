@@ -73,6 +73,7 @@ public class SigninTests : System.IDisposable
         Assert.True(Day(1, "m_Signin").gameObject.activeSelf);
         Assert.False(Day(2, "m_Signin").gameObject.activeSelf);
         Assert.Equal("VIP 2: double", Text(Day(2, "m_VIPDouble")));
+        Assert.False(Day(0, "m_VipMark").gameObject.activeSelf);
         Assert.Null(GameObject.Find("MsgWaitControl"));
     }
 
@@ -121,6 +122,7 @@ public class SigninTests : System.IDisposable
             w.AddUShort(0);
         });
         GameObject wnd = GameObject.Find("UIRoot/UI_Signin");
+        Assert.False(wnd.transform.Find("m_HelpContent").gameObject.activeSelf);
         Click(wnd.transform.Find("OnClickCloseHelp"));
         Assert.False(wnd.transform.Find("m_HelpContent").gameObject.activeSelf);
         Click(wnd.transform.Find("OnHelpClick"));

@@ -174,7 +174,7 @@ public class StudioTests : IDisposable
     }
 
     // A photo hides the interface while it is taken; its share reports the studio; the bag and the
-    // mall open from the studio; the host closes it for everyone.
+    // mall open from the studio, each window keeping its camera; the host closes it for everyone.
     [Fact]
     public void ThePhotoIsSharedAndTheHostClosesTheStudio()
     {
@@ -200,8 +200,12 @@ public class StudioTests : IDisposable
         Click(Interior + "OnOpenMallClickEvent");
         Scene.Frames(1);
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Mall));
+        Assert.NotNull(GameObject.Find("UIRoot/UI_Mall/m_ShareDock/PhotoCaptureControl"));
+        Click("UIRoot/UI_Mall/OnClick_Return");
+        Scene.Frames(1);
+        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Studio_Interior));
+        Assert.NotNull(GameObject.Find(Interior + "m_CaptureDock/PhotoCaptureControl"));
 
-        UIMgr.ShowUISync(UIFlag.UI_Studio_Interior);
         Click(Interior + "OnCloseSutdioClickEvent");
         Assert.Equal("Close the studio for everyone?", TakeBox("m_BtnYes"));
         m_Server.Received(20022, 1);

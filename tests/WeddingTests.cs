@@ -12,7 +12,8 @@ public class WeddingTests : IDisposable
 
     private const string Rules =
         "on 20043 send 20264 u16:2 u32:21 str:Alan str:Bella u32:300 u32:22 str:Carl str:Dora u32:120\n" +
-        "on 20031 send 20210 u16:0 u16:2 u16:2 u16:1 u32:21 str:Alan str:Bella u32:300 u16:2 u32:22 str:Carl str:Dora u32:120\n" +
+        "on 20031 u16:0 send 20210 u16:0 u16:7 u16:2 u16:1 u32:21 str:Alan str:Bella u32:300 u16:2 u32:22 str:Carl str:Dora u32:120\n" +
+        "on 20031 u16:1 send 20210 u16:1 u16:7 u16:1 u16:7 u32:23 str:Ed str:Fay u32:50\n" +
         "on 20033 u32:21 send 20215 u32:21 u32:10011 str:Alan u32:10012 str:Bella u32:0 u32:1704110400 u32:1706788800 u32:300 i32:1 u32:999 str:Forever\n" +
         "on 20033 u32:9 send 20215 u32:9 u32:1 str:Dancer u32:2 str:Partner u32:0 u32:1704110400 u32:1706788800 u32:50 i32:0 u32:600 str:Us\n" +
         "on 20039 u32:10011 send 5448 u32:10011 str:Alan u8:1 u8:1 u16:0 u16:0\n" +
@@ -56,7 +57,7 @@ public class WeddingTests : IDisposable
         Assert.Equal(0, m_Server.Received(20031, 1)[0].GetUShort());
         Assert.Equal(new[] { "001", "Alan", "Bella", "300" }, Labels(RankRow(hall, 0), "m_RankId", "m_GroomName", "m_BrideName", "m_BlessingValue"));
         Assert.Equal(new[] { "002", "Carl", "Dora", "120" }, Labels(RankRow(hall, 1), "m_RankId", "m_GroomName", "m_BrideName", "m_BlessingValue"));
-        Assert.Equal("1/1", Scene.Part<UILabel>(hall, "m_PageLabel").text);
+        Assert.Equal("1/2", Scene.Part<UILabel>(hall, "m_PageLabel").text);
         Assert.False(hall.transform.Find("m_RankingList/m_LoadingAni").gameObject.activeSelf);
 
         Transform record = Row(hall.transform.Find("m_WeddingStatusList"), 1);
@@ -67,6 +68,21 @@ public class WeddingTests : IDisposable
         Click("UIRoot/UI_WeddingHall/OnClickBackBtn");
         ServerStandIn.Until(() => { Scene.Frames(1); return !UIMgr.IsUIShowing(UIFlag.UI_WeddingHall); });
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_World));
+    }
+
+    // A drag to the left turns the ranking to its second page, which is asked for.
+    [Fact]
+    public void DraggingTheRankingTurnsToTheNextPage()
+    {
+        WeddingHallUI_Control hall = OpenHall();
+        Transform grid = hall.transform.Find("m_RankingList/m_RankGrid");
+        UICamera.Notify(grid.gameObject, "OnPress", true);
+        UICamera.Notify(grid.gameObject, "OnDrag", new Vector2(-80f, 0f));
+        UICamera.Notify(grid.gameObject, "OnPress", false);
+        Assert.Equal(1, m_Server.Received(20031, 2)[1].GetUShort());
+        ServerStandIn.Until(() => { Scene.Frames(1); return Scene.Part<UILabel>(hall, "m_PageLabel").text == "2/2"; });
+        Assert.False(Row(grid, 0).gameObject.activeSelf);
+        Assert.Equal(new[] { "007", "Ed", "Fay", "50" }, Labels(Row(Row(grid, 1), 0), "m_RankId", "m_GroomName", "m_BrideName", "m_BlessingValue"));
     }
 
     // A row's options close on the block, or view the couple's card with both their models.

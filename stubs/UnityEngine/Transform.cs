@@ -78,6 +78,15 @@ namespace UnityEngine
             return t;
         }
 
+        // True for the parent itself too, as the engine counts it.
+        public bool IsChildOf(Transform parent)
+        {
+            for (Transform t = this; t != null; t = t.m_Parent)
+                if (t == parent)
+                    return true;
+            return false;
+        }
+
         public IEnumerator GetEnumerator()
         {
             return m_Children.ToArray().GetEnumerator();
