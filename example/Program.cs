@@ -56,7 +56,7 @@ public static class Program
                     break;
                 }
                 UICamera.Notify(go, "OnClick", null);
-                Console.WriteLine("click " + rest + ": OnClick sent");
+                Console.WriteLine("click " + rest + (go.collider != null && !go.collider.enabled ? ": disabled, no click" : ": OnClick sent"));
                 break;
             }
             case "drag":
@@ -201,6 +201,8 @@ public static class Program
             parts.Add(box.isChecked ? "checked" : "unchecked");
         foreach (UIInput input in t.GetComponents<UIInput>())
             parts.Add("input \"" + input.text + "\"");
+        if (t.gameObject.collider != null && !t.gameObject.collider.enabled)
+            parts.Add("disabled");
         Console.WriteLine(parts.Count == 0 ? path : path + "  " + string.Join(", ", parts));
         Dictionary<string, int> seen = new Dictionary<string, int>();
         for (int i = 0; i < t.childCount; i++)

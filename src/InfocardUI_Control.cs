@@ -234,7 +234,7 @@ public class InfocardUI_Control : UIWnd
         vec.y = m_BtnPos_1;
         topObj.transform.localPosition = vec;
 
-        lastObj.SetActive(false);
+        lastObj.SetActive(true);
         vec = lastObj.transform.localPosition;
         vec.y = m_BtnPos_2;
         lastObj.transform.localPosition = vec;

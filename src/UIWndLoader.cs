@@ -94,8 +94,8 @@ public static class UIWndLoader
     /// data/UIElements.txt: what the editor placed in a window or a prefab beyond what its fields'
     /// placeholders make, and the values it gave them, a line each, "Class.field word...". An array
     /// field gets an element a line, a child named after the field; another component or GameObject
-    /// field's object gets what its line says. The words, in order: click=Handler, a UIButtonMessage
-    /// on the object sending Handler to the window; check=Handler, the checkbox (the last component)
+    /// field's object gets what its line says. The words, in order: click=Handler, the object is the
+    /// button that sends Handler (see PlaceButton); check=Handler, the checkbox (the last component)
     /// sends Handler to the window when it changes; radio=Name, the checkbox joins the radio group
     /// whose root is the window's child Name (made at its first use), under which it moves; a
     /// component type, added and wired; member=value, set on the last component added, else on the
@@ -145,7 +145,7 @@ public static class UIWndLoader
                     if (!field.FieldType.IsArray)
                     {
                         Component own = field.GetValue(owner) as Component;
-                        Place(own != null ? own.gameObject : (GameObject)field.GetValue(owner), own, lines[0], wnd);
+                        Place(own != null ? own.gameObject : (GameObject)field.GetValue(owner), own, lines[0], owner, wnd);
                         continue;
                     }
                     Type elementType = field.FieldType.GetElementType();
@@ -154,7 +154,7 @@ public static class UIWndLoader
                     {
                         GameObject element = new GameObject(field.Name);
                         element.transform.parent = owner.transform;
-                        Place(element, null, lines[i], wnd);
+                        Place(element, null, lines[i], owner, wnd);
                         elements.SetValue(element.GetComponent(elementType), i);
                     }
                     field.SetValue(owner, elements);
@@ -163,7 +163,7 @@ public static class UIWndLoader
         }
     }
 
-    private static void Place(GameObject go, Component last, string[] words, GameObject wnd)
+    private static void Place(GameObject go, Component last, string[] words, MonoBehaviour owner, GameObject wnd)
     {
         for (int i = 1; i < words.Length; i++)
         {
@@ -174,9 +174,7 @@ public static class UIWndLoader
             }
             else if (words[i].StartsWith("click="))
             {
-                UIButtonMessage button = go.AddComponent<UIButtonMessage>();
-                button.target = wnd;
-                button.functionName = words[i].Substring(split + 1);
+                PlaceButton(go, words[i].Substring(split + 1), owner, wnd);
             }
             else if (words[i].StartsWith("check="))
             {
@@ -204,6 +202,43 @@ public static class UIWndLoader
             {
                 last = PrefabPlaceholder.Add(go, FindType(words[i]), Templates);
             }
+        }
+    }
+
+    /// <summary>
+    /// The object becomes the button that sends the handler, with the collider that takes its
+    /// clicks (a disabled button's is off), to the nearest object from the field's owner up that
+    /// has the handler; the handler's own child that the placeholder made for it goes.
+    /// </summary>
+    private static void PlaceButton(GameObject go, string handler, MonoBehaviour owner, GameObject wnd)
+    {
+        GameObject target = wnd;
+        for (Transform t = owner.transform; t != wnd.transform; t = t.parent)
+        {
+            foreach (MonoBehaviour c in t.GetComponents<MonoBehaviour>())
+            {
+                if (c.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null)
+                {
+                    target = t.gameObject;
+                    break;
+                }
+            }
+            if (target != wnd)
+            {
+                break;
+            }
+        }
+        UIButtonMessage button = go.GetComponent<UIButtonMessage>() ?? go.AddComponent<UIButtonMessage>();
+        button.target = target;
+        button.functionName = handler;
+        if (go.GetComponent<Collider>() == null)
+        {
+            go.AddComponent<BoxCollider>();
+        }
+        Transform made = target.transform.Find(handler);
+        if (made != null && made.gameObject != go && made.GetComponent<UIButtonMessage>() != null)
+        {
+            UnityEngine.Object.DestroyImmediate(made.gameObject);
         }
     }
 

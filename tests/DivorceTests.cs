@@ -159,14 +159,19 @@ public class DivorceTests : IDisposable
         Assert.Equal(2, ChatLines(detail).Length);
     }
 
-    // Remarrying takes the divorce back; a compulsory divorce ends the couple and the window.
+    // Only the one asked may remarry, which takes the divorce back: the asker's disabled button
+    // takes no click. A compulsory divorce ends the couple and the window; the divorced player's
+    // wedding hall then offers a disabled create button, which takes no click either.
     [Fact]
     public void RemarryTakesItBackAndCompulsoryDivorceEndsTheCouple()
     {
-        ExAsks();
+        Asks(Me);
         DivorceUI_Control wnd = OpenDivorce(false);
         OpenDetail(wnd);
-        Click("UIRoot/UI_Divorce/OnClickRemarryBtn");
+        Click("UIRoot/UI_Divorce/m_DetailInfo/m_RemarryBtn");
+        Assert.Null(GameObject.Find("TipsBoxControl"));
+        Asks(Ex);
+        Click("UIRoot/UI_Divorce/m_DetailInfo/m_RemarryBtn");
         Assert.Equal("Take the divorce back and stay married? The remarry rate is 50%.", BoxText());
         Click("TipsBoxControl/m_BtnYes");
         m_Server.Received(20062, 1);
@@ -174,12 +179,17 @@ public class DivorceTests : IDisposable
         Assert.False(DivorceData.m_MaleHasSign || DivorceData.m_FemaleHasSign);
 
         ExAsks();
-        Click("UIRoot/UI_Divorce/OnClickDestroyBtn");
+        Click("UIRoot/UI_Divorce/m_DetailInfo/m_DestroyBtn");
         Assert.Equal(SystemTips.GetTipsContent("Divorce_CompulsoryDivorce_2"), BoxText());
         Click("TipsBoxControl/m_BtnYes");
         ServerStandIn.Until(() => { Scene.Frames(1); return !UIMgr.IsUIShowing(UIFlag.UI_Divorce); });
         Assert.False(CoupleData.m_HasCouple);
         Assert.Empty(DivorceData.m_SubDivorceActList);
+        Assert.Single(m_Server.Received(20062));
+
+        UIMgr.ShowUISync(UIFlag.UI_WeddingHall);
+        Click("UIRoot/UI_WeddingHall/m_CreateRoom");
+        Assert.False(GameObject.Find("UIRoot/UI_WeddingHall").transform.Find("m_RoomCreateUI").gameObject.activeSelf);
     }
 
     // A chat line goes out and comes back into the log; an empty one is not sent.
@@ -304,12 +314,17 @@ public class DivorceTests : IDisposable
     // Partner asks for the divorce: the server tells both roles of the action.
     private static void ExAsks()
     {
+        Asks(Ex);
+    }
+
+    private static void Asks(uint roleId)
+    {
         Game.Receive(5466, w =>
         {
             w.AddByte(1);
             w.AddUInt(50);
-            w.AddUInt(Ex);
-            w.AddByte(2);
+            w.AddUInt(roleId);
+            w.AddByte((byte)(roleId == Me ? 1 : 2));
             w.AddPerfixString("");
         });
     }

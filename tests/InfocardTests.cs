@@ -158,14 +158,14 @@ public class InfocardTests
             Assert.Equal("Stars", title.Find("m_DanceGroup").GetComponent<UILabel>().text);
             Assert.True(title.Find("m_goDanceGroupArea").gameObject.activeSelf);
 
-            Click(Card + "OnClickAchieveBtn");
+            Click(Card + "m_AchieveBtn");
             UISimpleGrid achieves = GameObject.Find(Card + "m_AchieveControl/m_AchieveList/m_AchieveGrid").GetComponent<UISimpleGrid>();
             // The achievements come in a reply of their own, which may follow the card's by frames.
             ServerStandIn.Until(() => { Scene.Frames(1); return achieves.GridItems.Count > 0; });
             Scene.Frames(3);
             Assert.Equal(2, achieves.GridItems.Count);
             Assert.Equal("achieve_friend_1", achieves.GridItems[1].transform.Find("m_AchieveIcon").GetComponent<UISprite>().spriteName);
-            Click(Card + "OnClickWishBtn");
+            Click(Card + "m_WishBtn");
             Assert.Equal(2, GameObject.Find(Card + "m_WishList/m_Grid").GetComponent<UISimpleGrid>().GridItems.Count);
 
             Click(Card + "OnClickAddFriendBtn");
@@ -213,7 +213,7 @@ public class InfocardTests
             MainLogic.RequestViewInfocard(9);
             ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Infocard); });
             Scene.Frames(3);
-            Click(Card + "OnClickWishBtn");
+            Click(Card + "m_WishBtn");
             UISimpleGrid wishes = GameObject.Find(Card + "m_WishList/m_Grid").GetComponent<UISimpleGrid>();
             Game.Receive(4883, w => { w.AddUInt(9); w.AddUShort(40001); });
             Scene.Frames(1);

@@ -216,7 +216,7 @@ public class LanternTests : IDisposable
     [Fact]
     public void ASectionAsksForItsStoryOrItsZone()
     {
-        Click(Clones(Sections)[1].Find("OnClickSectionItem"));
+        Click(Clones(Sections)[1].Find("m_BtnSection"));
         Assert.NotNull(GameObject.Find("MsgWaitControl"));
         Until(() => UIMgr.IsUIShowing(UIFlag.UI_LanternStory) && m_Server.Received(20070).Count > 0);
         NetReadBuffer story = m_Server.Received(20070)[0];
@@ -224,7 +224,7 @@ public class LanternTests : IDisposable
         Assert.Equal(new[] { "Hello" }, LanternData.m_StroyLineList);
         Assert.Null(GameObject.Find("MsgWaitControl"));
 
-        Click(Clones(Sections)[0].Find("OnClickSectionItem"));
+        Click(Clones(Sections)[0].Find("m_BtnSection"));
         Until(() => LanternData.m_CurZoneInfo.Count == 1 && m_Server.Received(20069).Count > 0);
         NetReadBuffer zone = m_Server.Received(20069)[0];
         Assert.Equal(new object[] { true, (byte)1 }, new object[] { zone.GetBool(), zone.GetByte() });
@@ -256,7 +256,7 @@ public class LanternTests : IDisposable
         Assert.Equal("lamp_bt1", items[2].Find("m_SpriteSectionState").GetComponent<UISprite>().spriteName);
         Assert.False(Shown("m_LanternSection/m_BtnMark"));
 
-        Click(items[1].Find("OnClickSectionItem"));
+        Click(items[1].Find("m_BtnSection"));
         Assert.Equal("This section is not open yet.", TakeBox("m_BtnOK"));
         Scene.Frames(5);
         Assert.Empty(m_Server.Received(20069));
@@ -276,7 +276,7 @@ public class LanternTests : IDisposable
         Assert.Equal("Gold", Text("m_LanternPiece/m_MoneyItem/m_LabelName"));
         Assert.Equal("red", Part<UISprite>("m_LanternPiece/m_SpritePieceIcon").spriteName);
 
-        Click("m_LanternPiece/OnClickExchangeBtn");
+        Click("m_LanternPiece/m_BtnExchange");
         Assert.Equal("Exchange 5 Red pieces and 100 Gold for 9107*1?", TakeBox("m_BtnYes"));
         Until(() => LanternData.GetPieceInfoByIndex(1).m_PieceCount == 0 && m_Server.Received(20030).Count > 0);
         Assert.Equal(1u, m_Server.Received(20030)[0].GetUInt());
@@ -284,7 +284,7 @@ public class LanternTests : IDisposable
         Assert.False(Part<UIImageButton>("m_LanternPiece/m_BtnExchange").isEnabled);
     }
 
-    // Too few pieces, or too little money, only say so.
+    // Too few pieces, or too little money, disable the exchange: its click does nothing.
     [Fact]
     public void TooFewPiecesOrTooLittleMoneySendNothing()
     {
@@ -295,14 +295,13 @@ public class LanternTests : IDisposable
         Until(() => Text("m_LanternPiece/m_LabelPieceName") == "Blue");
         Assert.Equal("2/5 (not enough)", Text("m_LanternPiece/m_LabelPieceCount"));
         Assert.False(Part<UIImageButton>("m_LanternPiece/m_BtnExchange").isEnabled);
-        Click("m_LanternPiece/OnClickExchangeBtn");
-        Assert.Equal("You need more Blue pieces.", TakeBox("m_BtnOK"));
 
         Click(pieces[2].Find("m_CheckBox"));
         Until(() => Text("m_LanternPiece/m_LabelPieceName") == "Gold");
         Assert.Equal("100/500 (not enough)", Text("m_LanternPiece/m_LabelMoneyCount"));
-        Click("m_LanternPiece/OnClickExchangeBtn");
-        Assert.Equal("You need more M-coins.", TakeBox("m_BtnOK"));
+        Assert.False(Part<UIImageButton>("m_LanternPiece/m_BtnExchange").isEnabled);
+        Click("m_LanternPiece/m_BtnExchange");
+        Assert.Null(GameObject.Find("TipsBoxControl"));
         Scene.Frames(5);
         Assert.Empty(m_Server.Received(20030));
     }

@@ -146,7 +146,7 @@ public class LuckDrawTests : IDisposable
     public void DrawingOnceRunsTheWheelToThePrizeAndShowsTheReward()
     {
         Open(Gold);
-        Click("OnClickStartBtn");
+        Click("m_StartBtn");
         ServerStandIn.Until(() => m_Server.Received(20027).Count > 0);
         NetReadBuffer sent = m_Server.Received(20027)[0];
         Assert.Equal((3, (short)1), (sent.GetInt(), sent.GetShort()));
@@ -169,14 +169,14 @@ public class LuckDrawTests : IDisposable
     {
         Open("on 20027 send 1388 u16:2 u8:0 u8:0 u8:4 u16:40 u16:1 i32:-1 u8:2 u8:1 u8:0 u8:1 u32:10 u16:0\n");
         Game.ReceiveGoods(30);
-        Click("OnClickStartBtnTen");
+        Click("m_StartBtnTen");
         Assert.Equal("You need more Draw Card to draw.", TakeBox("m_BtnYes"));
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
         Assert.Contains((ushort)30, MallCartData.Data.Keys);
         Assert.Empty(m_Server.Received(20027));
 
         LuckDrawData.m_CardCount = 0;
-        Click("OnClickStartBtnTen");
+        Click("m_StartBtnTen");
         ServerStandIn.Until(() => m_Server.Received(20027).Count > 0);
         NetReadBuffer sent = m_Server.Received(20027)[0];
         Assert.Equal((3, (short)10), (sent.GetInt(), sent.GetShort()));
@@ -191,7 +191,7 @@ public class LuckDrawTests : IDisposable
     public void AFailedDrawShowsItsTip()
     {
         Open("on 20027 send 1389 u8:3\n");
-        Click("OnClickStartBtn");
+        Click("m_StartBtn");
         Assert.Equal("Your bag is full.", TakeBox("m_BtnOK"));
         Assert.False(m_Wnd.Find("m_StartBlocking").gameObject.activeSelf);
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Reward));

@@ -219,14 +219,23 @@ public class MallSpecialTests : IDisposable
         return request.GetUShort();
     }
 
-    // An empty search goes out as it is; a search that finds nothing keeps the page shown.
+    // An empty search goes out as it is; a search that finds nothing keeps the page shown. One
+    // that finds some hides the search button for the cancel button.
     [Fact]
     public void GroupBuyingSearchesAndCancelsTheSearch()
     {
         OpenGroupBuying();
-        Click("m_GroupBuying/OnClickSearchBtn");
-        Type("m_GroupBuying/m_Search/m_Input", "Coat");
+        Click("m_GroupBuying/m_SearchBtn");
         NetReadBuffer search = Request("m_GroupBuying/m_Search/OnClickSearchBtn", 2);
+        Assert.True(search.GetBool());
+        Assert.Equal("", search.GetPerfixString());
+        ListReply<GameMsg_S2C_RequestGroupBuyingListRes>(GameMsgCode.ResGroupBuyingList, true, "", 0);
+        Assert.Equal("Nothing matches your search.", TakeBox("m_BtnOK"));
+        Assert.Equal("500", ItemLabel(GbList, 3, "m_Price"));
+
+        Click("m_GroupBuying/m_SearchBtn");
+        Type("m_GroupBuying/m_Search/m_Input", "Coat");
+        search = Request("m_GroupBuying/m_Search/OnClickSearchBtn", 3);
         Assert.True(search.GetBool());
         Assert.Equal("Coat", search.GetPerfixString());
         ListReply<GameMsg_S2C_RequestGroupBuyingListRes>(GameMsgCode.ResGroupBuyingList, true, "Coat", 1);
@@ -234,15 +243,7 @@ public class MallSpecialTests : IDisposable
         Assert.True(Shown("m_GroupBuying/m_CancelSearchBtn"));
         Assert.Null(ItemLabel(GbList, 2, "m_Price"));
 
-        Click("m_GroupBuying/OnClickSearchBtn");
-        search = Request("m_GroupBuying/m_Search/OnClickSearchBtn", 3);
-        Assert.True(search.GetBool());
-        Assert.Equal("", search.GetPerfixString());
-        ListReply<GameMsg_S2C_RequestGroupBuyingListRes>(GameMsgCode.ResGroupBuyingList, true, "", 0);
-        Assert.Equal("Nothing matches your search.", TakeBox("m_BtnOK"));
-        Assert.Equal("500", ItemLabel(GbList, 3, "m_Price"));
-
-        Click("m_GroupBuying/OnClickCancelSearchBtn");
+        Click("m_GroupBuying/m_CancelSearchBtn");
         Assert.False(m_Server.Received(20068, 4)[3].GetBool());
     }
 

@@ -209,7 +209,7 @@ public class QuestTests : System.IDisposable
             "on 20040 send 1543 u16:1 u16:102 u8:0 str:\"\" u8:1 str:\"\" u16:0 i32:0 i32:0\n");
         Open(server);
         Assert.NotNull(GameObject.Find(Wnd + "m_NewGuideRewardDock/GuideArrowControl"));
-        Click(Find("OnClick_GetReward"));
+        Click(Find("m_DataPart/m_btnReward/m_SelfImageButton"));
         ServerStandIn.Until(() => { Scene.Frames(1); return server.Received(20041).Count == 2 && ListedQuests().Length == 1; });
         Assert.Equal(101, server.Received(20042)[0].GetUShort());
         Assert.Single(server.Received(20040));
@@ -258,7 +258,7 @@ public class QuestTests : System.IDisposable
     {
         using ServerStandIn server = Connect(States + "on 20042 send 1544 u16:101 u8:1\n");
         Open(server);
-        Click(Find("OnClick_GetReward"));
+        Click(Find("m_DataPart/m_btnReward/m_SelfImageButton"));
         ServerStandIn.Until(() => { Scene.Frames(1); return GameObject.Find("TipsBoxControl") != null; });
         Assert.Equal("The reward could not be claimed.", GameObject.Find("TipsBoxControl/m_LabelContent").GetComponent<UILabel>().text);
         Assert.Empty(server.Received(20040));

@@ -111,7 +111,7 @@ public class StudioTests : IDisposable
         Assert.Equal(new[] { "Studio A", "501", "Begin" }, new[] { Text("m_StudioNameLabel"), Text("m_StudioIdLabel"), Text("m_BeginLabel") });
         Assert.Equal(new[] { "Dancer: Host" }, Players());
 
-        Click(Interior + "OnInviteClickEvent");
+        Click(Interior + "m_InviteImageBtn");
         GameObject lily = GameObject.Find(Interior + "m_InviteCtrl/m_FriendPrefab(Clone)");
         Assert.Equal("Lily", lily.GetComponent<UILabel>().text);
         Click(lily);
@@ -133,9 +133,9 @@ public class StudioTests : IDisposable
     public void TheHostBeginsChangesTheSceneRenewsAndQuits()
     {
         Enter(StudioType.Multiple, true);
-        Click(Interior + "OnChangeCurtainClickEvent");
+        Click(Interior + "m_ChangeCurtainImageBtn");
         Assert.Equal(1, m_Server.Received(20015, 1)[0].GetByte());
-        Click(Interior + "OnBeginClickEvent");
+        Click(Interior + "m_BeginImageBtn");
         Assert.Equal((byte)StudioState.Ready, m_Server.Received(20080, 1)[0].GetByte());
         ServerStandIn.Until(() => { Scene.Frames(1); return Text("m_BeginLabel") == "Cancel"; });
         Assert.True(StudioData.m_StudioBegin);
@@ -150,7 +150,7 @@ public class StudioTests : IDisposable
         Assert.Equal(1, m_Server.Received(20017, 1)[0].GetByte());
         Assert.Equal(1, StudioData.m_GroupActionID);
 
-        Click(Interior + "OnClickRenew");
+        Click(Interior + "m_RenewalsImageBtn");
         m_Server.Received(20082, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return GameObject.Find("TipsBoxControl") != null; });
         Assert.Equal("Your studio has been renewed.", TakeBox("m_BtnOK"));
@@ -168,7 +168,7 @@ public class StudioTests : IDisposable
     {
         Enter(StudioType.Multiple, false);
         Assert.Equal("Ready", Text("m_BeginLabel"));
-        Click(Interior + "OnBeginClickEvent");
+        Click(Interior + "m_BeginImageBtn");
         Assert.Equal((byte)StudioPlayerState.Prepare, m_Server.Received(20079, 1)[0].GetByte());
         ServerStandIn.Until(() => { Scene.Frames(1); return Text("m_BeginLabel") == "Cancel"; });
     }
@@ -206,7 +206,7 @@ public class StudioTests : IDisposable
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_Studio_Interior));
         Assert.NotNull(GameObject.Find(Interior + "m_CaptureDock/PhotoCaptureControl"));
 
-        Click(Interior + "OnCloseSutdioClickEvent");
+        Click(Interior + "m_CloseImageBtn");
         Assert.Equal("Close the studio for everyone?", TakeBox("m_BtnYes"));
         m_Server.Received(20022, 1);
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Studio_Create) && GameObject.Find("TipsBoxControl") != null; });
@@ -231,7 +231,7 @@ public class StudioTests : IDisposable
         }
         Assert.NotNull(GameObject.Find(Interior + "m_InviteCtrl"));
 
-        Click(Interior + "OnInviteClickEvent");
+        Click(Interior + "m_InviteImageBtn");
         Assert.Equal("Only couples can take a lovers' studio.", TakeBox("m_BtnOK"));
         Game.Receive(7208, w => { w.AddByte(1); w.AddInt(299); });
         Assert.Equal("Your studio closes in 4 minutes. Renew it?", TakeBox("m_BtnYes"));

@@ -203,7 +203,7 @@ public class WeddingTests : IDisposable
 
         WeddingHallUI_Control hall = OpenHall();
         Assert.False(hall.transform.Find("m_CreateRoom").gameObject.activeSelf);
-        Click("UIRoot/UI_WeddingHall/OnClickReviewBtn");
+        Click("UIRoot/UI_WeddingHall/m_ReviewWedding");
         Assert.True(hall.transform.Find("m_RoomCreateUI").gameObject.activeSelf);
         Click("UIRoot/UI_WeddingHall/OnClickShowMyBlessCard");
         Assert.Equal(9u, m_Server.Received(20033, 1)[0].GetUInt());
@@ -272,7 +272,7 @@ public class WeddingTests : IDisposable
     private void EnterCreatedRoom()
     {
         OpenHall();
-        Click("UIRoot/UI_WeddingHall/OnClickCreateBtn");
+        Click("UIRoot/UI_WeddingHall/m_CreateRoom");
         GameObject create = GameObject.Find("UIRoot/UI_WeddingHall/m_RoomCreateUI");
         Scene.Part<UIInput>(create.transform, "m_InputName").text = "Our day";
         Scene.Part<UIInput>(create.transform, "m_InputPwd").text = "1314";

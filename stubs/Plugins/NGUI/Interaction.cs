@@ -6,9 +6,10 @@ public class UICamera : MonoBehaviour
 {
     public static Vector2 lastTouchPosition;
 
+    // An object whose collider is switched off (a disabled button) is not hit, so gets nothing.
     public static void Notify(GameObject go, string funcName, object obj)
     {
-        if (go != null && go.activeInHierarchy)
+        if (go != null && go.activeInHierarchy && (go.collider == null || go.collider.enabled))
             go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
     }
 }
