@@ -196,7 +196,7 @@ public static class Program
         foreach (UILabel label in t.GetComponents<UILabel>())
             parts.Add("label \"" + label.text + "\"");
         foreach (UISprite sprite in t.GetComponents<UISprite>())
-            parts.Add("sprite " + sprite.spriteName);
+            parts.Add("sprite " + sprite.spriteName + (sprite.isFilled ? " fill " + sprite.fillAmount.ToString(CultureInfo.InvariantCulture) : ""));
         foreach (UICheckbox box in t.GetComponents<UICheckbox>())
             parts.Add(box.isChecked ? "checked" : "unchecked");
         foreach (UIInput input in t.GetComponents<UIInput>())

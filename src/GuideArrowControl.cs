@@ -17,10 +17,16 @@ public partial class GuideArrowControl : MonoBehaviour
         s_Arrow = this;
     }
 
+    // Destroyed with what it points at (a scene load), a blocking arrow takes its block away too.
     void OnDestroy()
     {
         if (s_Arrow == this)
         {
+            if (m_bBlocking)
+            {
+                GuideBlockControl.HideBlock();
+                NewGuideData.m_GuideBlocking = false;
+            }
             s_Arrow = null;
         }
     }

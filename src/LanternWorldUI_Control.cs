@@ -63,6 +63,7 @@ public class LanternWorldUI_Control : UIWnd
         }
         m_StarReward.gameObject.SetActive(true);
         m_StarReward.InitRewardList(index);
+        m_StarReward.ResetRewardInfo(index);
     }
 
     /// <summary>

@@ -99,8 +99,9 @@ public static class UIWndLoader
     /// sends Handler to the window when it changes; radio=Name, the checkbox joins the radio group
     /// whose root is the window's child Name (made at its first use), under which it moves; a
     /// component type, added and wired; member=value, set on the last component added, else on the
-    /// field's own component (a dotted member reaches into its fields; a component member takes the
-    /// path of an object from the window; name=Name names the object); template, the object stays
+    /// field's own component (a dotted member reaches into its fields; a component or GameObject
+    /// member takes the path of an object from the window, "." the window itself; name=Name names
+    /// the object); template, the object stays
     /// inactive as a prefab's template; hidden, the object starts inactive until the code shows it.
     /// </summary>
     private static Dictionary<string, List<string[]>> Elements
@@ -268,15 +269,16 @@ public static class UIWndLoader
                 return target;
             }
         }
-        else if (typeof(Component).IsAssignableFrom(memberType))
+        else if (typeof(Component).IsAssignableFrom(memberType) || memberType == typeof(GameObject))
         {
-            // The object the placeholder made for the member goes.
-            Component made = (Component)(field != null ? field.GetValue(target) : property.GetValue(target));
+            // The object the placeholder made for the member goes; "." is the window itself.
+            UnityEngine.Object made = (UnityEngine.Object)(field != null ? field.GetValue(target) : property.GetValue(target));
             if (made != null && made.name == name)
             {
-                UnityEngine.Object.DestroyImmediate(made.gameObject);
+                UnityEngine.Object.DestroyImmediate(made is Component ? ((Component)made).gameObject : made);
             }
-            converted = wnd.transform.Find(value).GetComponent(memberType);
+            Transform found = value == "." ? wnd.transform : wnd.transform.Find(value);
+            converted = memberType == typeof(GameObject) ? (object)found.gameObject : found.GetComponent(memberType);
         }
         else
         {

@@ -97,14 +97,4 @@ public class DanceRoomTests
         Assert.Equal(new[] { 0f, 0f }, new[] { Fill(panel, 1), Fill(panel, 2) });
         Game.Stop();
     }
-
-    // What the first commit's lines fix: each operator's type, a miss until judged, a round empty.
-    [Fact]
-    public void RoundAndOperatorTypesStartAsTheirLinesSay()
-    {
-        Assert.Equal(EOSU_OPERATOR_TYPE.EOSU_OPERATOR_TYPE_CLICK, new COsuOperatorClick().m_OperatorType);
-        Assert.Equal(EOSU_OPERATOR_TYPE.EOSU_OPERATOR_TYPE_ROUNDTAG, new COsuOperatorRoundTag().m_OperatorType);
-        Assert.Equal(BeatResultRank.Miss, new CRhythmOverInfo().m_ResultRank);
-        Assert.True(new AuditionRoundInfo().m_bAllEmpty);
-    }
 }

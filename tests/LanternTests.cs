@@ -186,6 +186,7 @@ public class LanternTests : IDisposable
         Assert.False(Shown("m_LanternSection/m_BtnPageUp"));
         Assert.True(Shown("m_LanternSection/m_BtnPageDown"));
         Assert.True(Shown("m_LanternSection/m_BtnMark"));
+        Assert.False(Shown("m_LanternSection/m_GoBlocking"));
         Assert.Equal("pic_a", Part<UISprite>("m_PictureList/m_SpritePicture").spriteName);
         List<Transform> spots = Clones("m_PictureList/m_SpotList/m_SimpleGrid");
         Assert.Equal(2, spots.Count);
@@ -340,8 +341,9 @@ public class LanternTests : IDisposable
         Assert.Empty(m_Server.Received(20074));
     }
 
-    // The boxes by stars, opened at the first not taken: box 20 needs 20 stars and its detail opens
-    // the reward window. Box 30 taken (8205) is marked, and the detail renewed; a taken box has none.
+    // The boxes by stars, opened at the first not taken, with its detail: box 20 needs 20 stars and
+    // its detail opens the reward window. Box 30 taken (8205) is marked, and the detail renewed; a
+    // taken box has none.
     [Fact]
     public void StarRewardBoxesShowTheirDetail()
     {
@@ -350,6 +352,7 @@ public class LanternTests : IDisposable
         Assert.Equal(new[] { "10", "20", "30" }, boxes.ConvertAll(b => b.Find("m_LabelStarDemanded").GetComponent<UILabel>().text));
         Assert.True(boxes[0].Find("m_GoGained").gameObject.activeSelf);
         Assert.False(boxes[2].Find("m_GoGained").gameObject.activeSelf);
+        Assert.Equal("Needs 20 stars.", Text("m_StarReward/m_LabelRewardTips"));
 
         Game.Receive<GameMsg_S2C_GetStarRewardSuc>(GameMsgCode.ResGetStarRewardSuc, w =>
         {
@@ -365,5 +368,11 @@ public class LanternTests : IDisposable
         Click(boxes[0]);
         Assert.Equal("You took this reward.", Text("m_StarReward/m_LabelRewardTips"));
         Assert.False(Shown("m_StarReward/m_BtnRewardDetial"));
+
+        // Closed there and opened again, the detail follows the box not taken.
+        Click("m_StarReward/OnClickCloseBtn");
+        Click("OnClickStarRewardBtn");
+        Assert.Equal("Needs 20 stars.", Text("m_StarReward/m_LabelRewardTips"));
+        Assert.True(Shown("m_StarReward/m_BtnRewardDetial"));
     }
 }

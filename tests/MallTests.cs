@@ -135,12 +135,15 @@ public class MallTests : System.IDisposable
         Assert.Equal("Read me", Text("UI_Mall/m_HelpUI/m_lblContent"));
     }
 
-    // The enter request goes once; a blank search is ignored, a name lists what holds it.
+    // The enter request goes once; the search, help and share parts wait hidden until shown; a
+    // blank search is ignored, a name lists what holds it.
     [Fact]
     public void ASecondVisitAsksNothingAndABlankSearchChangesNothing()
     {
         MainLogic.FirstEnterMall = false;
         using ServerStandIn server = Open("");
+        Assert.False(Active("UI_Mall/m_UISearchGoods") || Active("UI_Mall/m_HelpUI") || Active("UI_Mall/m_SharePhotoCtrl"));
+        Click("UI_Mall/OnClick_SearchGoods");
         Find("UI_Mall/m_UISearchGoods/m_inputName").GetComponent<UIInput>().text = "  ";
         Click("UI_Mall/m_UISearchGoods/OnClickSearch");
         Assert.Equal(4, Shown().Count);

@@ -14,7 +14,6 @@ public class QuestTests : System.IDisposable
     public void Dispose()
     {
         Game.Stop();
-        NewGuideData.m_GuideBlocking = false;
     }
 
     private static ServerStandIn Connect(string rules)
@@ -225,13 +224,20 @@ public class QuestTests : System.IDisposable
     }
 
     // With another tab open, the arrow points at the guide quest's tab, which the tab list holds
-    // in view.
+    // in view, also when the list is dragged.
     [Fact]
     public void TheGuideQuestsTabIsPointedAtInView()
     {
         using ServerStandIn server = Connect(States);
         Open(server);
         Click(Kind(QuestData.EKindType.DANCE_GROUP));
+        Assert.Same(Kind(QuestData.EKindType.MAIN).GetComponent<Mission_KindNode>().NewGuideDock, GameObject.Find("GuideArrowControl").transform.parent);
+
+        // The tab list let go after a drag points again.
+        GuideArrowControl.DettachGuideArrow();
+        Scene.Frames(1);
+        UICamera.Notify(Kind(QuestData.EKindType.MARRIAGE), "OnPress", true);
+        UICamera.Notify(Kind(QuestData.EKindType.MARRIAGE), "OnPress", false);
         Assert.Same(Kind(QuestData.EKindType.MAIN).GetComponent<Mission_KindNode>().NewGuideDock, GameObject.Find("GuideArrowControl").transform.parent);
     }
 
@@ -249,6 +255,15 @@ public class QuestTests : System.IDisposable
         Assert.NotNull(GameObject.Find(Wnd + "m_NewGuideRewardDock/GuideArrowControl"));
         Assert.True(NewGuideData.m_GuideBlocking);
         Click(Find("OnClick_Close"));
+        Assert.False(NewGuideData.m_GuideBlocking);
+        Assert.Null(GameObject.Find("GuideBlockControl/m_BlockRoot"));
+
+        // Destroyed with its window, as a scene change destroys them, the arrow takes its block.
+        UIMgr.ShowUISync(UIFlag.UI_Quest);
+        Click(Kind(QuestData.EKindType.DANCE_GROUP));
+        Assert.True(NewGuideData.m_GuideBlocking);
+        UIMgr.DestoryAllUI();
+        Scene.Frames(1);
         Assert.False(NewGuideData.m_GuideBlocking);
         Assert.Null(GameObject.Find("GuideBlockControl/m_BlockRoot"));
     }

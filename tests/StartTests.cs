@@ -48,6 +48,7 @@ public class StartTests
         ServerSetting.ServerIP = "0.0.0.0";
         ServerSetting.ServerPort = 1;
 
+        Assert.Null(GameObject.Find("LoginUI/m_ServerInfoCtrl"));
         Click("LoginUI/OnClickChooseServer");
         string item = "LoginUI/m_ServerInfoCtrl/m_ServerInfoList/m_ItemsGrid/m_Preb(Clone)";
         Assert.Equal("Local", Label(item + "/m_LabelServerName"));

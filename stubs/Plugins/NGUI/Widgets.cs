@@ -46,7 +46,21 @@ public class UISprite : UIWidget
 {
     public UIAtlas atlas;
     public string spriteName = "";
-    public float fillAmount = 1f;
+
+    private float m_FillAmount = 1f;
+
+    // Only a filled sprite has its fill set, which marks it as one.
+    public bool isFilled { get; private set; }
+
+    public float fillAmount
+    {
+        get { return m_FillAmount; }
+        set
+        {
+            m_FillAmount = value;
+            isFilled = true;
+        }
+    }
 }
 
 public class UITexture : UIWidget
