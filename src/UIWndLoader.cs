@@ -93,16 +93,16 @@ public static class UIWndLoader
     /// <summary>
     /// data/UIElements.txt: what the editor placed in a window or a prefab beyond what its fields'
     /// placeholders make, and the values it gave them, a line each, "Class.field word...". An array
-    /// field gets an element a line, a child named after the field; another component or GameObject
-    /// field's object gets what its line says. The words, in order: click=Handler, the object is the
-    /// button that sends Handler (see PlaceButton); check=Handler, the checkbox (the last component)
-    /// sends Handler to the window when it changes; radio=Name, the checkbox joins the radio group
-    /// whose root is the window's child Name (made at its first use), under which it moves; a
-    /// component type, added and wired; member=value, set on the last component added, else on the
-    /// field's own component (a dotted member reaches into its fields; a component or GameObject
-    /// member takes the path of an object from the window, "." the window itself; name=Name names
-    /// the object); template, the object stays
-    /// inactive as a prefab's template; hidden, the object starts inactive until the code shows it.
+    /// or List field gets an element a line, a child named after the field; another component or
+    /// GameObject field's object gets what its line says. The words, in order: click=Handler, the
+    /// object is the button that sends Handler (see PlaceButton); check=Handler, the checkbox (the
+    /// last component) sends Handler to the window when it changes; radio=Path, the checkbox joins
+    /// the radio group whose root is the window's object at Path (made at its first use), under
+    /// which it moves; a component type, added and wired; member=value, set on the last component
+    /// added, else on the field's own component (a dotted member reaches into its fields; a
+    /// component or GameObject member takes the path of an object from the window, "." the window
+    /// itself; name=Name names the object); template, the object stays inactive as a prefab's
+    /// template; hidden, the object starts inactive until the code shows it.
     /// </summary>
     private static Dictionary<string, List<string[]>> Elements
     {
@@ -130,35 +130,49 @@ public static class UIWndLoader
         }
     }
 
+    /// <summary>
+    /// The list nodes (array and List fields) first, so that other lines can name them.
+    /// </summary>
     private static void PlaceElements(GameObject wnd)
     {
-        foreach (MonoBehaviour owner in wnd.GetComponentsInChildren<MonoBehaviour>(true))
+        foreach (bool nodes in new bool[] { true, false })
         {
-            for (Type t = owner.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+            foreach (MonoBehaviour owner in wnd.GetComponentsInChildren<MonoBehaviour>(true))
             {
-                foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                for (Type t = owner.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
                 {
-                    List<string[]> lines;
-                    if (!Elements.TryGetValue(t.Name + "." + field.Name, out lines))
+                    foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        continue;
+                        List<string[]> lines;
+                        bool list = field.FieldType.IsGenericType && field.FieldType.GetGenericTypeDefinition() == typeof(List<>);
+                        if ((field.FieldType.IsArray || list) != nodes || !Elements.TryGetValue(t.Name + "." + field.Name, out lines))
+                        {
+                            continue;
+                        }
+                        if (!nodes)
+                        {
+                            Component own = field.GetValue(owner) as Component;
+                            Place(own != null ? own.gameObject : (GameObject)field.GetValue(owner), own, lines[0], owner, wnd);
+                            continue;
+                        }
+                        Type elementType = list ? field.FieldType.GetGenericArguments()[0] : field.FieldType.GetElementType();
+                        IList elements = list ? (IList)Activator.CreateInstance(field.FieldType) : Array.CreateInstance(elementType, lines.Count);
+                        for (int i = 0; i < lines.Count; i++)
+                        {
+                            GameObject element = new GameObject(field.Name);
+                            element.transform.parent = owner.transform;
+                            Place(element, null, lines[i], owner, wnd);
+                            if (list)
+                            {
+                                elements.Add(element.GetComponent(elementType));
+                            }
+                            else
+                            {
+                                elements[i] = element.GetComponent(elementType);
+                            }
+                        }
+                        field.SetValue(owner, elements);
                     }
-                    if (!field.FieldType.IsArray)
-                    {
-                        Component own = field.GetValue(owner) as Component;
-                        Place(own != null ? own.gameObject : (GameObject)field.GetValue(owner), own, lines[0], owner, wnd);
-                        continue;
-                    }
-                    Type elementType = field.FieldType.GetElementType();
-                    Array elements = Array.CreateInstance(elementType, lines.Count);
-                    for (int i = 0; i < lines.Count; i++)
-                    {
-                        GameObject element = new GameObject(field.Name);
-                        element.transform.parent = owner.transform;
-                        Place(element, null, lines[i], owner, wnd);
-                        elements.SetValue(element.GetComponent(elementType), i);
-                    }
-                    field.SetValue(owner, elements);
                 }
             }
         }
@@ -185,12 +199,13 @@ public static class UIWndLoader
             }
             else if (words[i].StartsWith("radio="))
             {
-                string name = words[i].Substring(split + 1);
-                Transform root = wnd.transform.Find(name);
+                string path = words[i].Substring(split + 1);
+                int slash = path.LastIndexOf('/');
+                Transform root = wnd.transform.Find(path);
                 if (root == null)
                 {
-                    root = new GameObject(name).transform;
-                    root.parent = wnd.transform;
+                    root = new GameObject(path.Substring(slash + 1)).transform;
+                    root.parent = slash < 0 ? wnd.transform : wnd.transform.Find(path.Substring(0, slash));
                 }
                 go.transform.parent = root;
                 ((UICheckbox)last).radioButtonRoot = root;

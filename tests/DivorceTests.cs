@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using HutongGames.PlayMaker;
 using UnityEngine;
 using Xunit;
@@ -54,23 +55,32 @@ public class DivorceTests : IDisposable
         MsgBoxData.m_MsgList.Clear();
     }
 
-    // The chosen reason goes out; with none chosen, the dialog keeps the reason chosen before.
+    // The reasons show as the dialog's labels; the chosen one goes out, with none chosen the
+    // default (the first), and with "other" chosen the text typed.
     [Fact]
     public void RefusingACoupleRequestSendsTheChosenReason()
     {
         CoupleUI_AcceptRefuse refuse = OpenCoupleRequest(5, "Suitor");
         Assert.Equal("Suitor", Scene.Part<UILabel>(refuse, "m_RoleName").text);
-        UICamera.Notify(ReasonOption(refuse, CoupleData.GetRefuseReason(2)), "OnClick", null);
+        Scene.Frames(1);
+        Transform reasons = refuse.transform.Find("m_Reasons");
+        Assert.Equal(CoupleData.GetRefuseReason(4), reasons.GetChild(3).GetComponent<UILabel>().text);
+        Assert.True(reasons.GetChild(0).GetComponent<UICheckbox>().isChecked);
+        UICamera.Notify(reasons.GetChild(1).gameObject, "OnClick", null);
+        Assert.False(reasons.GetChild(0).GetComponent<UICheckbox>().isChecked);
         UICamera.Notify(refuse.transform.Find("OnClickRefuseOkBtn").gameObject, "OnClick", null);
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Couple_Accept));
 
         refuse = OpenCoupleRequest(6, "Other");
         UICamera.Notify(refuse.transform.Find("OnClickRefuseOkBtn").gameObject, "OnClick", null);
-        NetReadBuffer first = m_Server.Received(20059, 2)[0], second = m_Server.Received(20059, 2)[1];
-        Assert.Equal(5u, first.GetUInt());
-        Assert.Equal("We do not know each other well enough.", first.GetPerfixString());
-        Assert.Equal(6u, second.GetUInt());
-        Assert.Equal("We do not know each other well enough.", second.GetPerfixString());
+        refuse = OpenCoupleRequest(7, "Third");
+        UICamera.Notify(reasons.Find("m_InputReason").gameObject, "OnClick", null);
+        Scene.Part<UIInput>(reasons, "m_InputReason").text = "Too busy dancing";
+        UICamera.Notify(refuse.transform.Find("OnClickRefuseOkBtn").gameObject, "OnClick", null);
+        List<NetReadBuffer> sent = m_Server.Received(20059, 3);
+        Assert.Equal((5u, CoupleData.GetRefuseReason(2)), (sent[0].GetUInt(), sent[0].GetPerfixString()));
+        Assert.Equal((6u, CoupleData.GetRefuseReason(1)), (sent[1].GetUInt(), sent[1].GetPerfixString()));
+        Assert.Equal((7u, "Too busy dancing"), (sent[2].GetUInt(), sent[2].GetPerfixString()));
     }
 
     [Fact]
@@ -340,18 +350,6 @@ public class DivorceTests : IDisposable
         Scene.Frames(1);
         Click("UIRoot/UI_Couple_Accept/OnClickRefuseBtn");
         return GameObject.Find("UIRoot/UI_Couple_Accept/m_Refuse").GetComponent<CoupleUI_AcceptRefuse>();
-    }
-
-    // A reason as the dialog's prefab holds it: its label, and a button that tells the dialog.
-    private static GameObject ReasonOption(CoupleUI_AcceptRefuse refuse, string reason)
-    {
-        CoupleUI_AcceptRefuse_ReasonType option = Scene.Make<CoupleUI_AcceptRefuse_ReasonType>();
-        option.transform.parent = refuse.transform;
-        Scene.Part<UILabel>(option, "m_Reason").text = reason;
-        UIButtonMessage button = option.gameObject.AddComponent<UIButtonMessage>();
-        button.target = refuse.gameObject;
-        button.functionName = "OnChooseReason";
-        return option.gameObject;
     }
 
     // Held down until the print's fade ends, which calls OnPressedFingerprint, then let go.

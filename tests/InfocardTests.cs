@@ -148,6 +148,7 @@ public class InfocardTests
             ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Infocard); });
             Scene.Frames(3);
             Assert.Equal("Cid", Label(Card + "m_PlayerName"));
+            Assert.False(GameObject.Find("UIRoot/UI_Infocard").GetComponentsInChildren<InfocardUI_WishList>(true)[0].gameObject.activeInHierarchy);
             Assert.True(GameObject.Find(Card + "m_PlayerSexBoy").activeSelf);
             Assert.Equal("VIP_3", GameObject.Find(Card + "m_spriteVIPLevel").GetComponent<UISprite>().spriteName);
             Assert.True(GameObject.Find(Card + "m_VIPEffect").activeSelf);
@@ -166,7 +167,7 @@ public class InfocardTests
             Assert.Equal(2, achieves.GridItems.Count);
             Assert.Equal("achieve_friend_1", achieves.GridItems[1].transform.Find("m_AchieveIcon").GetComponent<UISprite>().spriteName);
             Click(Card + "m_WishBtn");
-            Assert.Equal(2, GameObject.Find(Card + "m_WishList/m_Grid").GetComponent<UISimpleGrid>().GridItems.Count);
+            Assert.Equal(2, GameObject.Find(Card + "m_WishControl/m_WishList/m_Grid").GetComponent<UISimpleGrid>().GridItems.Count);
 
             Click(Card + "OnClickAddFriendBtn");
             Assert.Equal(9u, Sent(server, 21602).GetUInt());
@@ -214,7 +215,7 @@ public class InfocardTests
             ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Infocard); });
             Scene.Frames(3);
             Click(Card + "m_WishBtn");
-            UISimpleGrid wishes = GameObject.Find(Card + "m_WishList/m_Grid").GetComponent<UISimpleGrid>();
+            UISimpleGrid wishes = GameObject.Find(Card + "m_WishControl/m_WishList/m_Grid").GetComponent<UISimpleGrid>();
             Game.Receive(4883, w => { w.AddUInt(9); w.AddUShort(40001); });
             Scene.Frames(1);
             Assert.Single(wishes.GridItems);
