@@ -43,6 +43,14 @@ public class RankingDetailItemList : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// A drag on the grid turned to this cell: the page turns with it.
+    /// </summary>
+    void OnCellShow(int index)
+    {
+        transform.parent.GetComponent<RankingDetailGrid>().DetailControl.TurnToCell(index);
+    }
+
     public void ResetItemsSelectedStatus(byte selectedIndex)
     {
         foreach (RankingDetailItem item in m_Items)

@@ -20,6 +20,7 @@ public class UIRankingDetailControl : UIWnd
     private RankingParam m_Param;
     private ushort m_nCurPage = 0;
     private ushort m_nTotal = 0;
+    private int m_nCell = 0;
     private List<CRankingDataInfo> m_Datas = new List<CRankingDataInfo>();
 
     void Awake()
@@ -39,6 +40,7 @@ public class UIRankingDetailControl : UIWnd
                 m_ColTitles.GetChild(i).GetComponent<UILabel>().text = m_Param.m_ColTitleNames[i];
             }
             m_DetailGrid.DetailItemPrefab = m_DetailItemPrefab;
+            m_nCell = 0;
             m_DetailGrid.InitGrid();
             m_DetailGrid.GetComponent<UIOverlappedGrid>().ShowGrid();
             RequestPage(0);
@@ -58,6 +60,20 @@ public class UIRankingDetailControl : UIWnd
                 MainLogic.RequestViewInfocard(info.RoleID);
                 return;
             }
+        }
+    }
+
+    /// <summary>
+    /// The grid turned to another cell, by a drag: the next page to the left, the one before to
+    /// the right, comes into it; past either end the cell shows the current page again.
+    /// </summary>
+    public void TurnToCell(int cell)
+    {
+        if (cell != m_nCell)
+        {
+            int page = m_nCurPage + cell - m_nCell;
+            m_nCell = cell;
+            RequestPage((ushort)(page >= 0 && page * m_DetailGrid.PageSize < m_nTotal ? page : m_nCurPage));
         }
     }
 

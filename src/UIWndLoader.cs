@@ -94,7 +94,8 @@ public static class UIWndLoader
     /// data/UIElements.txt: what the editor placed in a window or a prefab beyond what its fields'
     /// placeholders make, and the values it gave them, a line each, "Class.field word...". An array
     /// or List field gets an element a line, a child named after the field; another component or
-    /// GameObject field's object gets what its line says. The words, in order: click=Handler, the
+    /// GameObject field's object gets what its line says. The words, in order: child=Type, a child
+    /// named after the component type that it carries (a list's labels); click=Handler, the
     /// object is the button that sends Handler (see PlaceButton); check=Handler, the checkbox (the
     /// last component) sends Handler to the window when it changes; radio=Path, the checkbox joins
     /// the radio group whose root is the window's object at Path (made at its first use), under
@@ -186,6 +187,12 @@ public static class UIWndLoader
             if (words[i] == "template" || words[i] == "hidden")
             {
                 go.SetActive(false);
+            }
+            else if (words[i].StartsWith("child="))
+            {
+                GameObject child = new GameObject(words[i].Substring(split + 1));
+                child.transform.parent = go.transform;
+                PrefabPlaceholder.Add(child, FindType(child.name), Templates);
             }
             else if (words[i].StartsWith("click="))
             {

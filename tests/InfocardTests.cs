@@ -47,6 +47,15 @@ public class InfocardTests
         return server.Received(code)[0];
     }
 
+    // The texts of the first count labels under the parent.
+    private static string[] Texts(Transform parent, int count)
+    {
+        string[] texts = new string[count];
+        for (int i = 0; i < count; i++)
+            texts[i] = parent.GetChild(i).GetComponent<UILabel>().text;
+        return texts;
+    }
+
     private const string Board = "UIRoot/UI_World/PersonalBoard_Control/";
     private const string Info = Board + "m_Infomation/";
     private const string Card = "UIRoot/UI_Infocard/";
@@ -267,30 +276,46 @@ public class InfocardTests
         }
     }
 
-    // The ranking's page comes from the server into the grid's rows; a row shows its player's card.
+    // The ranking's page comes from the server into the grid's rows, under the column titles; a
+    // row chosen is marked and shows its player's card; a drag on the grid turns to the next page.
     [Fact]
     public void RankingDetailFillsItsRowsAndShowsAPlayersCard()
     {
         using ServerStandIn server = Connect(CardRules +
-            "on 21604 send 20252 u8:2 u16:12 u16:0 u16:2 u16:3 u32:9 u16:1 str:Cid u16:4 u32:8 u16:1 str:Dee\n");
+            "on 21604 u8:2 u16:0 send 20252 u8:2 u16:12 u16:0 u16:2 u16:3 u32:9 u16:2 str:Cid str:30 u16:4 u32:8 u16:2 str:Dee str:20\n" +
+            "on 21604 u8:2 u16:1 send 20252 u8:2 u16:12 u16:1 u16:1 u16:6 u32:6 u16:2 str:Eve str:10\n");
         try
         {
-            UIMgr.ShowUISync(UIFlag.UI_RankingDetail, new RankingParam { m_nTypeId = 2, m_strTitle = "Stars", m_ColTitleNames = new List<string> { "Name" } });
+            UIMgr.ShowUISync(UIFlag.UI_RankingDetail, new RankingParam { m_nTypeId = 2, m_strTitle = "Stars", m_ColTitleNames = new List<string> { "Name", "Stars" } });
             NetReadBuffer request = Sent(server, 21604);
             Assert.Equal(2, request.GetByte());
             Assert.Equal(0, request.GetUShort());
-            const string grid = "UIRoot/UI_RankingDetail/m_DetailGrid/";
-            RankingDetailItemList rows = GameObject.Find(grid.TrimEnd('/')).GetComponentInChildren<RankingDetailItemList>();
+            const string wnd = "UIRoot/UI_RankingDetail/";
+            Transform grid = GameObject.Find(wnd + "m_DetailGrid").transform;
+            RankingDetailItemList rows = grid.GetComponentInChildren<RankingDetailItemList>();
             ServerStandIn.Until(() => { Scene.Frames(1); return rows.Items.Count > 0; });
-            Assert.Equal("Stars", Label("UIRoot/UI_RankingDetail/m_Title"));
+            Assert.Equal("Stars", Label(wnd + "m_Title"));
+            Assert.Equal(new[] { "Name", "Stars" }, Texts(GameObject.Find(wnd + "m_ColTitles").transform, 2));
+            Assert.Equal("1/3", Label(wnd + "m_PageLabel"));
+            Assert.Equal(new[] { "Dee", "20" }, Texts(rows.Items[1].transform.Find("m_DataLabels"), 2));
             Assert.Equal("3", rows.Items[0].transform.Find("m_RankSprite").GetComponent<UISprite>().spriteName);
             Assert.Equal("NO.4", rows.Items[1].transform.Find("m_RankLabel").GetComponent<UILabel>().text);
             Assert.False(rows.Items[2].gameObject.activeSelf);
+            Assert.False(rows.Items[1].transform.Find("m_SelectedSprite").gameObject.activeSelf);
 
-            rows.Items[1].OnClickRankingDetail();
-            Assert.True(rows.Items[1].IsSelected);
-            Assert.False(rows.Items[0].IsSelected);
+            UICamera.Notify(rows.Items[1].transform.Find("OnClickRankingDetail").gameObject, "OnClick", null);
+            Assert.True(rows.Items[1].transform.Find("m_SelectedSprite").gameObject.activeSelf);
+            Assert.False(rows.Items[0].transform.Find("m_SelectedSprite").gameObject.activeSelf);
             Assert.Equal(8u, Sent(server, 21601).GetUInt());
+
+            UICamera.Notify(grid.gameObject, "OnPress", true);
+            UICamera.Notify(grid.gameObject, "OnDrag", new Vector2(-80f, 0f));
+            UICamera.Notify(grid.gameObject, "OnPress", false);
+            ServerStandIn.Until(() => { Scene.Frames(1); return Label(wnd + "m_PageLabel") == "2/3"; });
+            NetReadBuffer next = server.Received(21604)[1];
+            Assert.Equal((2, 1), (next.GetByte(), next.GetUShort()));
+            rows = grid.GetComponentInChildren<RankingDetailItemList>();
+            Assert.Equal(new[] { "Eve", "10" }, Texts(rows.Items[0].transform.Find("m_DataLabels"), 2));
         }
         finally
         {
