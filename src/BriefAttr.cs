@@ -1,5 +1,6 @@
 /// <summary>
-/// What a player model is built from when the role is not in the scene: who it is, how it looks, its VIP and its dance group.
+/// What a player model is built from when the role is not in the scene: who it is, how it looks,
+/// its VIP and its dance group.
 /// </summary>
 public class BriefAttr
 {

@@ -17,18 +17,24 @@ public partial class GuideArrowControl : MonoBehaviour
         s_Arrow = this;
     }
 
-    // Destroyed with what it points at (a scene load), a blocking arrow takes its block away too.
+    // Destroyed with what it points at (a scene load), the arrow lets go as when it is detached.
     void OnDestroy()
     {
         if (s_Arrow == this)
         {
-            if (m_bBlocking)
-            {
-                GuideBlockControl.HideBlock();
-                NewGuideData.m_GuideBlocking = false;
-            }
-            s_Arrow = null;
+            Release();
         }
+    }
+
+    // A blocking arrow takes its block away with it.
+    private void Release()
+    {
+        if (m_bBlocking)
+        {
+            GuideBlockControl.HideBlock();
+            NewGuideData.m_GuideBlocking = false;
+        }
+        s_Arrow = null;
     }
 
     /// <summary>
@@ -62,12 +68,7 @@ public partial class GuideArrowControl : MonoBehaviour
         if (s_Arrow != null)
         {
             GameObject arrow = s_Arrow.gameObject;
-            if (s_Arrow.m_bBlocking)
-            {
-                GuideBlockControl.HideBlock();
-                NewGuideData.m_GuideBlocking = false;
-            }
-            s_Arrow = null;
+            s_Arrow.Release();
             arrow.transform.parent = null;
             Destroy(arrow);
         }

@@ -182,7 +182,8 @@ public class NewPlayer : MonoBehaviour
     }
 
     /// <summary>
-    /// The local player for the role, holding the items of its bag; it replaces the one there was. It is shown once a scene takes it in.
+    /// The local player for the role, holding the items of its bag; it replaces the one there was.
+    /// It is shown once a scene takes it in.
     /// </summary>
     public static NewPlayer CreateMainPlayer(PlayerAttr attr, List<CItemBase> bag)
     {
