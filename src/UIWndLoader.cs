@@ -240,10 +240,12 @@ public static class UIWndLoader
         {
             foreach (MonoBehaviour c in t.GetComponents<MonoBehaviour>())
             {
-                if (c.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null)
+                for (Type ct = c.GetType(); target == wnd && ct != typeof(MonoBehaviour); ct = ct.BaseType)
                 {
-                    target = t.gameObject;
-                    break;
+                    if (ct.GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) != null)
+                    {
+                        target = t.gameObject;
+                    }
                 }
             }
             if (target != wnd)
