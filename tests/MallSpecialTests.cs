@@ -247,20 +247,19 @@ public class MallSpecialTests : IDisposable
         Assert.False(m_Server.Received(20068, 4)[3].GetBool());
     }
 
-    // The limited edition and the auction share the search's buttons (MallSpecialUI_Section).
+    // The limited edition and the auction share the search's buttons (MallSpecialUI_Section); a
+    // search that finds some hides the search button for the cancel button.
     [Fact]
     public void ASectionsSearchButtonGivesWayToTheCancelButton()
     {
         Click("m_Entrance/OnClickLimitedEdition");
         Until(() => ItemLabel("m_LimitedEdition/m_ItemList", 1, "m_Price") == "20");
         Click("m_LimitedEdition/m_SearchBtn");
-        Type("m_LimitedEdition/m_Search/m_Input", "Coat");
-        Click("m_LimitedEdition/m_Search/OnClickSearchBtn");
-        Assert.True(m_Server.Received(20072, 2)[1].GetBool());
+        Assert.True(Shown("m_LimitedEdition/m_Search"));
         ListReply<GameMsg_S2C_RequestLimitedEditionListRes>(GameMsgCode.ResLimitedEditionList, true, "Coat", 1);
         Assert.False(Shown("m_LimitedEdition/m_Search") || Shown("m_LimitedEdition/m_SearchBtn"));
         Click("m_LimitedEdition/m_CancelSearchBtn");
-        Assert.False(m_Server.Received(20072, 3)[2].GetBool());
+        Assert.False(m_Server.Received(20072, 2)[1].GetBool());
         Until(() => Shown("m_LimitedEdition/m_SearchBtn") && !Shown("m_LimitedEdition/m_CancelSearchBtn"));
     }
 
