@@ -38,6 +38,8 @@ public static class UIWndLoader
         { UIFlag.UI_Studio_Interior, "StudioUI_InteriorCtrl" },
         { UIFlag.UI_ActivityCenter, "ActivityCenterUI_Control" },
         { UIFlag.UI_Recruit, "RecruitUI_Control" },
+        { UIFlag.UI_Reward, "RewardUI_Control" },
+        { UIFlag.UI_RewardWithVip, "RewardWithVipUI_Control" },
         { UIFlag.UI_WeddingBlessCard, "WeddingBlessCard_Control" },
         { UIFlag.UI_WeddingHall, "WeddingHallUI_Control" },
     };

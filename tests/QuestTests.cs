@@ -199,8 +199,8 @@ public class QuestTests : System.IDisposable
     }
 
     // The guide points at the claim, which goes out with the shown quest; its success shows the
-    // rewards and asks the list again, whose reply asks the states again and rebuilds the window
-    // without the quest. Closing the window then ends the guide's step.
+    // rewards, the VIP one marked, and asks the list again, whose reply asks the states again and
+    // rebuilds the window without the quest. Closing the window then ends the guide's step.
     [Fact]
     public void ClaimingARewardShowsItAndReloadsTheQuests()
     {
@@ -212,7 +212,7 @@ public class QuestTests : System.IDisposable
         ServerStandIn.Until(() => { Scene.Frames(1); return server.Received(20041).Count == 2 && ListedQuests().Length == 1; });
         Assert.Equal(101, server.Received(20042)[0].GetUShort());
         Assert.Single(server.Received(20040));
-        Assert.True(UIMgr.IsUIShowing(UIFlag.UI_RewardWithVip));
+        Assert.Equal(new[] { "Gold*500", "EXP*100", "Straw hat*1", "Gold*100 VIP" }, Scene.Goods("UIRoot/UI_RewardWithVip/m_RewardGrid"));
         Assert.Null(QuestData.GetQuestByID(101));
         Assert.Equal("Dress up|Wear Straw hat.|Claim reward|EXP 50", Details());
         Assert.Equal(NewGuideStep.GuideWelcome, NewGuideData.m_CurrentGuideStep);

@@ -49,12 +49,13 @@ public class SecurityQuizTests : IDisposable
     }
 
     // A picked question is answered and leaves the list; the third answer goes to the server,
-    // whose success reply shows the reward in place of the window.
+    // whose success reply shows the reward, its items and gold, in place of the window.
     [Fact]
     public void ThreeAnswersAreSentAndSuccessShowsTheReward()
     {
-        using ServerStandIn server = new ServerStandIn("on 20077 send 1401 i32:500 u16:0\n");
+        using ServerStandIn server = new ServerStandIn("on 20077 send 1401 i32:500 u16:1 u16:5 u16:2 i32:0\n");
         server.Connect(new GameMsg_C2S_Login());
+        Game.ReceiveItems((5, "Flower", 0, 0, 0));
         Open();
         Assert.Equal(5, Rows().Count);
         Assert.Equal("What is the name of your first school?", Text("m_CurrentQuizLabel"));
@@ -77,6 +78,9 @@ public class SecurityQuizTests : IDisposable
 
         ServerStandIn.Until(() => { Scene.Frames(1); return UIMgr.IsUIShowing(UIFlag.UI_Reward); });
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_SecurityQuiz));
+        Assert.Equal(new[] { "Flower*2", "Gold*500" }, Scene.Goods("UIRoot/UI_Reward/m_RewardGrid"));
+        Scene.Click("UIRoot/UI_Reward/OnClickClose");
+        Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Reward));
         ServerStandIn.Until(() => server.Received(20077).Count > 0);
         NetReadBuffer sent = server.Received(20077)[0];
         Assert.Equal(3, sent.GetUShort());
