@@ -98,6 +98,7 @@ public class RankingDetailGrid : MonoBehaviour
             // Ceiling division: 12 entries at 5 per page give 3 pages, 10 give 2, and 0 give 0.
             int totalPage = total % m_PageSize == 0 ? 0 : 1;
             totalPage += total / m_PageSize;
+            m_OverlappedGrid.SetIndex(curPage, totalPage);
 
             if (needModel)
             {

@@ -44,11 +44,11 @@ public class RankingDetailItemList : MonoBehaviour
     }
 
     /// <summary>
-    /// A drag on the grid turned to this cell: the page turns with it.
+    /// A drag on the grid turned to the page this cell shows.
     /// </summary>
-    void OnCellShow(int index)
+    void OnCellShow(int page)
     {
-        transform.parent.GetComponent<RankingDetailGrid>().DetailControl.TurnToCell(index);
+        transform.parent.GetComponent<RankingDetailGrid>().DetailControl.TurnToPage(page);
     }
 
     public void ResetItemsSelectedStatus(byte selectedIndex)

@@ -2,8 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Cells cloned from m_CellPrefab, stacked in one place under this object; the current one shows
-/// and gets "OnCellShow" with its index. A drag to the left turns to the next cell, to the right
+/// Cells cloned from m_CellPrefab, stacked in one place under this object, take turns showing
+/// the indexes (as many as cells unless SetIndex says otherwise): the current index's cell shows
+/// and gets "OnCellShow" with the index. A drag to the left turns to the next index, to the right
 /// back to the one before.
 /// </summary>
 public class UIOverlappedGrid : MonoBehaviour
@@ -13,6 +14,7 @@ public class UIOverlappedGrid : MonoBehaviour
 
     private List<GameObject> m_Cells = new List<GameObject>();
     private int m_nCurIndex = 0;
+    private int m_nCount = 0;
     private float m_fDragX = 0f;
 
     /// <summary>
@@ -34,6 +36,16 @@ public class UIOverlappedGrid : MonoBehaviour
             m_Cells.Add(cell);
         }
         m_nCurIndex = 0;
+        m_nCount = cellCount;
+    }
+
+    /// <summary>
+    /// The cells take turns showing count indexes, index the current one.
+    /// </summary>
+    public void SetIndex(int index, int count)
+    {
+        m_nCurIndex = index;
+        m_nCount = count;
     }
 
     /// <summary>
@@ -49,16 +61,16 @@ public class UIOverlappedGrid : MonoBehaviour
     {
         for (int i = 0; i < m_Cells.Count; i++)
         {
-            m_Cells[i].SetActive(i == m_nCurIndex);
+            m_Cells[i].SetActive(i == m_nCurIndex % m_Cells.Count);
         }
         RefreshCell();
     }
 
     public void RefreshCell()
     {
-        if (m_nCurIndex < m_Cells.Count)
+        if (m_nCurIndex < m_nCount)
         {
-            m_Cells[m_nCurIndex].SendMessage("OnCellShow", m_nCurIndex, SendMessageOptions.DontRequireReceiver);
+            m_Cells[m_nCurIndex % m_Cells.Count].SendMessage("OnCellShow", m_nCurIndex, SendMessageOptions.DontRequireReceiver);
         }
     }
 
@@ -71,7 +83,7 @@ public class UIOverlappedGrid : MonoBehaviour
         }
         // A drag shorter than 50 pixels is no turn of the page.
         int index = m_nCurIndex + (m_fDragX < -50f ? 1 : (m_fDragX > 50f ? -1 : 0));
-        if (index != m_nCurIndex && index >= 0 && index < m_Cells.Count)
+        if (index != m_nCurIndex && index >= 0 && index < m_nCount)
         {
             m_nCurIndex = index;
             ShowGrid();

@@ -20,7 +20,6 @@ public class UIRankingDetailControl : UIWnd
     private RankingParam m_Param;
     private ushort m_nCurPage = 0;
     private ushort m_nTotal = 0;
-    private int m_nCell = 0;
     private List<CRankingDataInfo> m_Datas = new List<CRankingDataInfo>();
 
     void Awake()
@@ -40,7 +39,7 @@ public class UIRankingDetailControl : UIWnd
                 m_ColTitles.GetChild(i).GetComponent<UILabel>().text = m_Param.m_ColTitleNames[i];
             }
             m_DetailGrid.DetailItemPrefab = m_DetailItemPrefab;
-            m_nCell = 0;
+            m_nCurPage = 0;
             m_DetailGrid.InitGrid();
             m_DetailGrid.GetComponent<UIOverlappedGrid>().ShowGrid();
             RequestPage(0);
@@ -64,16 +63,14 @@ public class UIRankingDetailControl : UIWnd
     }
 
     /// <summary>
-    /// The grid turned to another cell, by a drag: the next page to the left, the one before to
-    /// the right, comes into it; past either end the cell shows the current page again.
+    /// The grid turned to another page, by a drag: the next one to the left, the one before to
+    /// the right, comes into the cell it shows.
     /// </summary>
-    public void TurnToCell(int cell)
+    public void TurnToPage(int page)
     {
-        if (cell != m_nCell)
+        if (page != m_nCurPage)
         {
-            int page = m_nCurPage + cell - m_nCell;
-            m_nCell = cell;
-            RequestPage((ushort)(page >= 0 && page * m_DetailGrid.PageSize < m_nTotal ? page : m_nCurPage));
+            RequestPage((ushort)page);
         }
     }
 

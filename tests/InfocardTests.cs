@@ -277,13 +277,15 @@ public class InfocardTests
     }
 
     // The ranking's page comes from the server into the grid's rows, under the column titles; a
-    // row chosen is marked and shows its player's card; a drag on the grid turns to the next page.
+    // row chosen is marked and shows its player's card; drags on the grid turn to the next pages and
+    // back, each asked for.
     [Fact]
     public void RankingDetailFillsItsRowsAndShowsAPlayersCard()
     {
         using ServerStandIn server = Connect(CardRules +
             "on 21604 u8:2 u16:0 send 20252 u8:2 u16:12 u16:0 u16:2 u16:3 u32:9 u16:2 str:Cid str:30 u16:4 u32:8 u16:2 str:Dee str:20\n" +
-            "on 21604 u8:2 u16:1 send 20252 u8:2 u16:12 u16:1 u16:1 u16:6 u32:6 u16:2 str:Eve str:10\n");
+            "on 21604 u8:2 u16:1 send 20252 u8:2 u16:12 u16:1 u16:1 u16:6 u32:6 u16:2 str:Eve str:10\n" +
+            "on 21604 u8:2 u16:2 send 20252 u8:2 u16:12 u16:2 u16:1 u16:11 u32:5 u16:2 str:Fay str:5\n");
         try
         {
             UIMgr.ShowUISync(UIFlag.UI_RankingDetail, new RankingParam { m_nTypeId = 2, m_strTitle = "Stars", m_ColTitleNames = new List<string> { "Name", "Stars" } });
@@ -308,14 +310,23 @@ public class InfocardTests
             Assert.False(rows.Items[0].transform.Find("m_SelectedSprite").gameObject.activeSelf);
             Assert.Equal(8u, Sent(server, 21601).GetUInt());
 
-            UICamera.Notify(grid.gameObject, "OnPress", true);
-            UICamera.Notify(grid.gameObject, "OnDrag", new Vector2(-80f, 0f));
-            UICamera.Notify(grid.gameObject, "OnPress", false);
-            ServerStandIn.Until(() => { Scene.Frames(1); return Label(wnd + "m_PageLabel") == "2/3"; });
-            NetReadBuffer next = server.Received(21604)[1];
-            Assert.Equal((2, 1), (next.GetByte(), next.GetUShort()));
+            int asked = 1;
+            void Drag(float x, ushort page)
+            {
+                UICamera.Notify(grid.gameObject, "OnPress", true);
+                UICamera.Notify(grid.gameObject, "OnDrag", new Vector2(x, 0f));
+                UICamera.Notify(grid.gameObject, "OnPress", false);
+                NetReadBuffer turned = server.Received(21604, ++asked)[asked - 1];
+                Assert.Equal((2, page), (turned.GetByte(), turned.GetUShort()));
+                ServerStandIn.Until(() => { Scene.Frames(1); return Label(wnd + "m_PageLabel") == page + 1 + "/3"; });
+            }
+            Drag(-80f, 1);
             rows = grid.GetComponentInChildren<RankingDetailItemList>();
             Assert.Equal(new[] { "Eve", "10" }, Texts(rows.Items[0].transform.Find("m_DataLabels"), 2));
+            Drag(-80f, 2);
+            Assert.Equal("Fay", Texts(grid.GetComponentInChildren<RankingDetailItemList>().Items[0].transform.Find("m_DataLabels"), 1)[0]);
+            Drag(80f, 1);
+            Drag(80f, 0);
         }
         finally
         {
