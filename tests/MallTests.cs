@@ -13,9 +13,9 @@ public class MallTests : System.IDisposable
         AllActivityData.m_MallShareActivitiInfo = new CMallShareActivityInfo();
     }
 
-    // Items 101 (a top), 102 (trousers), 103 (hair) and 104 (a prop). Goods 101 (hot top) and 103
-    // (hair on sale, 40 for 30) cost M coins, 102 (400) gold and 104 bound M coins. The role has 100 of
-    // each; Bob (role 9) is a friend.
+    // Items 101 (a top), 102 (trousers), 103 (hair), 104 (a prop) and 105 (a badge). Goods 101 (hot
+    // top) and 103 (hair on sale, 40 for 30) cost M coins, 102 (400) gold and 104 bound M coins. The
+    // role has 100 of each; Bob (role 9) is a friend.
     private const string Rules = "on 257 send 2324 u16:1 u32:9 str:Bob u8:0 u8:0 bool:false u16:0 u8:0\n"
         + "on 20052 send 4875 u8:0 u16:4 u16:101 u8:1 u32:50 u32:0 u16:2 u8:5 u8:0 u16:102 u8:2 u32:400 u32:0 u16:1 u8:6"
         + " u16:103 u8:1 u32:40 u32:30 u16:2 u8:4 u8:1 u16:104 u8:3 u32:20 u32:0 u16:1 u8:8\n";
@@ -25,7 +25,7 @@ public class MallTests : System.IDisposable
         Game.Start();
         ServerStandIn server = new ServerStandIn(Rules + rules);
         server.Connect(new GameMsg_C2S_Login());
-        Game.ReceiveItems((101, "Red Coat", 1, 1, 1), (102, "Blue Jeans", 1, 1, 2), (103, "Long Hair", 1, 1, 0), (104, "Horn", 2, 1, 0));
+        Game.ReceiveItems((101, "Red Coat", 1, 1, 1), (102, "Blue Jeans", 1, 1, 2), (103, "Long Hair", 1, 1, 0), (104, "Horn", 2, 1, 0), (105, "Star Badge", 1, 2, 2));
         Game.EnterWorld(7, "Ann");
         UIMgr.ShowUISync(UIFlag.UI_Mall, from);
         Until(server, 20052);
@@ -173,6 +173,21 @@ public class MallTests : System.IDisposable
         Assert.False(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods101/m_goDressed"));
         EngineLoop.Step(0.5f);
         Assert.False(Active("UI_Mall/m_SaveEffect"));
+    }
+
+    // A badge tried on fills the model's one badge slot, whose click takes it off.
+    [Fact]
+    public void TryingOnABadgeFillsItsSlotAndTheSlotTakesItOff()
+    {
+        using ServerStandIn server = Open("on 20052 send 4875 u8:0 u16:1 u16:105 u8:2 u32:100 u32:0 u16:1 u8:9\n");
+        Goods(105, "OnClickDress");
+        UISprite icon = Find("UI_Mall/m_arrMallBadgeGrid/m_spriteIcon").GetComponent<UISprite>();
+        Assert.Equal("icon105", icon.spriteName);
+        Assert.True(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods105/m_goDressed"));
+
+        Click("UI_Mall/m_arrMallBadgeGrid");
+        Assert.Equal("", icon.spriteName);
+        Assert.False(Active("UI_Mall/m_MallGoodsGrid/m_Grid/Goods105/m_goDressed"));
     }
 
     [Fact]
