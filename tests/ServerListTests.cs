@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using MyJson;
+using UnityEngine;
 using Xunit;
 
 public class ServerListTests
@@ -27,5 +29,22 @@ public class ServerListTests
         Assert.Equal(81, info.UploadIPInfo.m_Port);
         Assert.Null(info.DownloadIPInfo.m_IP);
         Assert.Equal("2.1.0", info.Version);
+    }
+
+    // The list's row lights as many load bars as its server's load: Local (data/Servers.ini) is
+    // Free, one of three.
+    [Fact]
+    public void ARowLightsTheLoadBarsOfItsState()
+    {
+        Game.Start();
+        Scene.Click("LoginUI/OnClickChooseServer");
+        Transform row = GameObject.Find("LoginUI/m_ServerInfoCtrl/m_ServerInfoList/m_ItemsGrid/m_Preb(Clone)").transform;
+        List<bool> lit = new List<bool>();
+        foreach (Transform child in row)
+            if (child.name == "m_SpriteState")
+                lit.Add(child.gameObject.activeSelf);
+        Assert.Equal(new[] { true, false, false }, lit);
+        Assert.Equal("xf_lc", row.Find("m_SpriteState").GetComponent<UISprite>().spriteName);
+        Game.Stop();
     }
 }
