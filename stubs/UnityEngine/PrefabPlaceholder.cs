@@ -33,10 +33,12 @@ namespace UnityEngine
         }
 
         // A component for an object of a prefab being made that its fields did not make (one the
-        // editor placed), wired the same way.
+        // editor placed), wired the same way: a plug-in's component (a label, a sprite) keeps its
+        // defaults, as only the calling game's classes are wired.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Component Add(GameObject go, Type componentType, IDictionary<string, Type[]> templates)
         {
-            return AddAndWire(go, componentType, componentType.Assembly, templates);
+            return AddAndWire(go, componentType, Assembly.GetCallingAssembly(), templates);
         }
 
         // Adds the component (and what it requires) and wires each component that was added.
