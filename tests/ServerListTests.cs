@@ -37,14 +37,20 @@ public class ServerListTests
     public void ARowLightsTheLoadBarsOfItsState()
     {
         Game.Start();
-        Scene.Click("LoginUI/OnClickChooseServer");
-        Transform row = GameObject.Find("LoginUI/m_ServerInfoCtrl/m_ServerInfoList/m_ItemsGrid/m_Preb(Clone)").transform;
-        List<bool> lit = new List<bool>();
-        foreach (Transform child in row)
-            if (child.name == "m_SpriteState")
-                lit.Add(child.gameObject.activeSelf);
-        Assert.Equal(new[] { true, false, false }, lit);
-        Assert.Equal("xf_lc", row.Find("m_SpriteState").GetComponent<UISprite>().spriteName);
-        Game.Stop();
+        try
+        {
+            Scene.Click("LoginUI/OnClickChooseServer");
+            Transform row = GameObject.Find("LoginUI/m_ServerInfoCtrl/m_ServerInfoList/m_ItemsGrid/m_Preb(Clone)").transform;
+            List<bool> lit = new List<bool>();
+            foreach (Transform child in row)
+                if (child.name == "m_SpriteState")
+                    lit.Add(child.gameObject.activeSelf);
+            Assert.Equal(new[] { true, false, false }, lit);
+            Assert.Equal("xf_lc", row.Find("m_SpriteState").GetComponent<UISprite>().spriteName);
+        }
+        finally
+        {
+            Game.Stop();
+        }
     }
 }
