@@ -11,11 +11,12 @@ public class ALROVIA
 	/// </summary>
 	public static byte[] getMd5Hash(string input)
 	{
-		MD5 md5Hasher = System.Security.Cryptography.MD5.Create();
+		using (MD5 md5Hasher = System.Security.Cryptography.MD5.Create())
+		{
+			byte[] data = md5Hasher.ComputeHash(Encoding.Default.GetBytes(input));
 		
-		byte[] data = md5Hasher.ComputeHash(Encoding.Default.GetBytes(input));
-		
-		return data;
+			return data;
+		}
 	}
 	
 	public static string GetFileMd5String(string filePath) 

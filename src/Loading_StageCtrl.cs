@@ -131,7 +131,7 @@ public class Loading_StageCtrl : NetMonoBehaviour
         // With no tip available the label is left blank.
         if (!string.IsNullOrEmpty(strTip))
         {
-            m_TipLabel.text = SystemTips.GetTipsContent("Loading_Tip") + SystemTips.GetTipsContent("All_Colon") + LoadingTipsMgr.GetTipRandom();
+            m_TipLabel.text = SystemTips.GetTipsContent("Loading_Tip") + SystemTips.GetTipsContent("All_Colon") + strTip;
         }
         else
             m_TipLabel.text = string.Empty;

@@ -734,7 +734,7 @@ public partial class MainLogic : NetMonoBehaviour
         if (info != null)
         {
             //好友移除 。。。
-            string tmpStr = SystemTips.GetTipsContent("Fri_RemoveBlackSuc", new string[] {
+            string tmpStr = SystemTips.GetTipsContent("Fri_RemoveFriendSuc", new string[] {
                 string.Empty, info.m_strRoleName
             });
 

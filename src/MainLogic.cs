@@ -61,7 +61,7 @@ public partial class MainLogic : NetMonoBehaviour
 
     public static void ReConnectNet()
     {
-        if(s_MainLogic.m_NetConn != null && s_MainLogic.m_NetConn.IsConnected)
+        if(s_MainLogic.m_NetConn != null)
         {
             s_MainLogic.m_NetConn.Close();
             s_MainLogic.m_NetConn = new ServerConnect();

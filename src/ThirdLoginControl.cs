@@ -98,6 +98,9 @@ public class ThirdLoginControl : NetMonoBehaviour
         // switch-player flag.
         ThirdPlatformFlag.s_bSwitchPlayer = false;
 
+        if (string.IsNullOrEmpty(strParam))
+            return;
+
         string[] strStr = Regex.Split(strParam, "&");
 
         string PUid = strStr[0];
