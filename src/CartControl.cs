@@ -120,6 +120,10 @@ public class CartControl : UIWnd
 
     private List<string> m_AtlasList = new List<string>();
 
+    // Counts the rebuilds started: a rebuild still loading a row stops once a later one has begun,
+    // which has cleared the rows and builds them itself.
+    private int m_InitSerial = 0;
+
     public override void OnShowWnd(WndData wndData)
     {
         m_AtlasList.Clear();
@@ -172,6 +176,7 @@ public class CartControl : UIWnd
         // Copy first, because callers pass shoppingCartGoods itself and it is cleared just below.
         // Without the copy, the cart would rebuild empty.
         Dictionary<ushort, MallGood> dicGoods = new Dictionary<ushort, MallGood>(cartGoods);
+        int serial = ++m_InitSerial;
         shoppingCartGoods.Clear();
         bool bHasPrecious = false;
         foreach (KeyValuePair<ushort, MallGood> mall in dicGoods)
@@ -227,6 +232,11 @@ public class CartControl : UIWnd
             IEnumerator itor = tempUnit.Init(shoppingCartGoods[itemId]);
             while (itor.MoveNext())
                 yield return null;
+
+            if (serial != m_InitSerial)
+            {
+                yield break;
+            }
         }
 
         // Runs after every row's Init has finished, so the totals read completed prices.

@@ -252,6 +252,31 @@ public class MallTests : System.IDisposable
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
     }
 
+    // A row deleted while the cart still loads its first row's art: the cart is rebuilt once,
+    // and the rebuild it interrupted stops without an error.
+    [Fact]
+    public void DeletingARowWhileTheCartLoadsRebuildsItQuietly()
+    {
+        using ServerStandIn server = Open("");
+        Goods(101, "OnClickBuy");
+        Goods(103, "OnClickBuy");
+        System.IO.TextWriter console = System.Console.Error;
+        System.IO.StringWriter errors = new System.IO.StringWriter();
+        System.Console.SetError(errors);
+        try
+        {
+            UICamera.Notify(Find("UI_Mall/OnClick_UICart"), "OnClick", null);
+            Click("UI_MallCart/cartGrid/prefabCartGoods(Clone)/OnClickDelete");
+        }
+        finally
+        {
+            System.Console.SetError(console);
+        }
+        Assert.DoesNotContain("Exception", errors.ToString());
+        Assert.Equal(new[] { "Long Hair" }, Shown("UI_MallCart/cartGrid"));
+        Assert.Equal("30", Text("UI_MallCart/totalActPrice"));
+    }
+
     [Fact]
     public void PresentingAndAskingSendTheCartToAFriend()
     {
