@@ -512,7 +512,7 @@ public class UIMallControl : UIWnd
         mLastGoodsType = null;
         mLastGoodsCoinType = GoodsCoinCategory.None;
         mCurGoodsType = null;
-        mLastGoodsCoinType = GoodsCoinCategory.None;
+        mCurGoodsCoinType = GoodsCoinCategory.None;
     }
 
     #region 左侧区域刷新
