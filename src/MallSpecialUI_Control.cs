@@ -403,7 +403,7 @@ public class MallSpecialUI_Control : UIWnd
     /// </summary>
     private void OnGetAuctionBidSurpassed(GameMsgBase msg)
     {
-        if (m_Auction.gameObject.activeSelf)
+        if (m_Auction.gameObject.activeInHierarchy)
         {
             m_Auction.RequestAuctionCurPage();
         }

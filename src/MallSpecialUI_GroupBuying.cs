@@ -311,19 +311,20 @@ public class MallSpecialUI_GroupBuying : MonoBehaviour
     /// </summary>
     private IEnumerator InitList(ushort page, ushort totle, List<GroupBuyingItem> itemList)
     {
+        MallSpecialUI_GroupBuyingUnit requestUnit = m_RequestUnit;
         while (m_ListInit == false)
         {
             yield return null;
         }
 
-        IEnumerator itor = m_RequestUnit.InitGroupBuyings(page, totle, itemList);
+        IEnumerator itor = requestUnit.InitGroupBuyings(page, totle, itemList);
         while (itor.MoveNext())
         {
             yield return null;
         }
 
         int totalCount = totle;
-        int curPageCount = m_RequestUnit.GroupBuyingItemCount;
+        int curPageCount = requestUnit.GroupBuyingItemCount;
         // Ceiling division; for example, 25 items at 10 per page gives 3 pages.
         // GroupBuyingItemCount must be nonzero. With no items the total is 0, which is raised to 1
         // so the label reads 1/1.
@@ -389,7 +390,10 @@ public class MallSpecialUI_GroupBuying : MonoBehaviour
                 Debug.LogWarning(e.ToString());
             }
             int count = m_PerPageCount > 0 ? m_PerPageCount : 1;
-            m_Control.RequestGroupBuyingPage(m_IsSearching, m_SearchKeywords, page - 1, count);
+            if (page > 0)
+            {
+                m_Control.RequestGroupBuyingPage(m_IsSearching, m_SearchKeywords, page - 1, count);
+            }
             m_InputPage.text = string.Empty;
         }
     }
