@@ -644,9 +644,9 @@ public class CartControl : UIWnd
                     }
                 }
                 //商品有变化
-                else if (!tempGood.IsGoodsChanged(mall.Value))
+                else if (tempGood.IsGoodsChanged(mall.Value))
                 {
-                    // Entries for which IsGoodsChanged returns false are replaced with the fresh
+                    // Entries for which IsGoodsChanged returns true are replaced with the fresh
                     // record, keyed by m_nType.
                     updateGoodList.Add(tempGood);
 

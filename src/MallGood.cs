@@ -59,11 +59,10 @@ public class MallGood
     }
 
     /// <summary>
-    /// True when other still sells as this does (same currency and prices); the callers take
-    /// false as goods that changed.
+    /// True when other no longer sells as this does (another currency or price).
     /// </summary>
     public bool IsGoodsChanged(MallGood other)
     {
-        return other != null && other.m_nPayType == m_nPayType && other.m_nPrice == m_nPrice && other.m_nRebatePrice == m_nRebatePrice;
+        return other == null || other.m_nPayType != m_nPayType || other.m_nPrice != m_nPrice || other.m_nRebatePrice != m_nRebatePrice;
     }
 }

@@ -1787,7 +1787,7 @@ public class UIMallControl : UIWnd
             {
                 invalidCartGoods.Add(kvp.Key);
             }
-            else if(tempMallGoods.IsGoodsChanged(kvp.Value) == false)
+            else if(tempMallGoods.IsGoodsChanged(kvp.Value))
             {
                 replaceCartGoods.Add(kvp.Key);
             }

@@ -252,6 +252,33 @@ public class MallTests : System.IDisposable
         Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
     }
 
+    // A new goods list while the cart is open: only the goods whose price changed are named and
+    // repriced; the others stay as they were.
+    [Fact]
+    public void ANewGoodsListRepricesOnlyTheChangedGoodsInTheCart()
+    {
+        using ServerStandIn server = Open("");
+        Cart(101, 103);
+        Game.Receive<GameMsg_S2C_AllMallGoodsInfo>(GameMsgCode.AllMallGoodsInfo, w =>
+        {
+            w.AddUShort(1);
+            w.AddUShort(1);
+            w.AddUShort(2);
+            foreach ((ushort id, uint price, uint rebate) in new (ushort, uint, uint)[] { (101, 60, 0), (103, 40, 30) })
+            {
+                w.AddUShort(id);
+                w.AddByte(1);
+                w.AddUInt(price);
+                w.AddUInt(rebate);
+                w.AddUShort(0);
+            }
+        });
+        Scene.Frames(2);
+        Assert.Equal("Price changed: Red Coat\nYour cart has been updated.", Tip("m_BtnOK"));
+        Assert.Equal(new[] { "Red Coat", "Long Hair" }, Shown("UI_MallCart/cartGrid"));
+        Assert.Equal("90", Text("UI_MallCart/totalActPrice"));
+    }
+
     // A row deleted while the cart still loads its first row's art: the cart is rebuilt once,
     // and the rebuild it interrupted stops without an error.
     [Fact]
