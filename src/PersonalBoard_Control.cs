@@ -210,8 +210,8 @@ public class PersonalBoard_Control : NetMonoBehaviour
     /// <summary>
     /// Scales the bar on x from 0 to 90 by the share of this level's total exp, with y kept at 5.
     /// For example, 450 of 1000 gives 40.5. Exp above the total is clamped to a full 90. Zero exp
-    /// hides the bar and uses 0.01 rather than 0. A non-positive total logs an error and sets width
-    /// 0.
+    /// hides the bar and uses 0.01 rather than 0; other exp shows it again. A non-positive total
+    /// logs an error and sets width 0.
     /// </summary>
     private void SetExpBarLength(float exp)
     {
@@ -222,6 +222,7 @@ public class PersonalBoard_Control : NetMonoBehaviour
             m_ExpBar.gameObject.SetActive(false);
         }else
         {
+            m_ExpBar.gameObject.SetActive(true);
             float total = m_Player.RoleAttr.GetTotalExpByLev(m_Player.RoleAttr.Level);
             if (total > 0)
             {

@@ -60,8 +60,8 @@ public class InfocardTests
     private const string Info = Board + "m_Infomation/";
     private const string Card = "UIRoot/UI_Infocard/";
 
-    // Name, level and experience follow the messages; a new name and signature go to the server,
-    // an empty name and an unchanged signature do not.
+    // Name, level and experience follow the messages, the bar shown again after a level's zero; a
+    // new name and signature go to the server, an empty name and an unchanged signature do not.
     [Fact]
     public void BoardShowsThePlayerAndChangesNameAndSignature()
     {
@@ -70,9 +70,12 @@ public class InfocardTests
         {
             Assert.Equal("Ann", Label(Board + "m_PlayerName"));
             Assert.Equal("Lv 10", Label(Board + "m_PlayerLevel"));
+            Game.Receive(20326, w => { w.AddUShort(11); w.AddUInt(0); });
             Game.Receive(20326, w => { w.AddUShort(11); w.AddUInt(1500); });
             Assert.Equal("Lv 11", Label(Board + "m_PlayerLevel"));
-            Assert.Equal(45f, GameObject.Find(Board.TrimEnd('/')).transform.Find("m_ExpBar").localScale.x, 3);
+            Transform bar = GameObject.Find(Board.TrimEnd('/')).transform.Find("m_ExpBar");
+            Assert.True(bar.gameObject.activeSelf);
+            Assert.Equal(45f, bar.localScale.x, 3);
 
             Click(Board + "OnBoardClick");
             Assert.Equal("1500/3000", Label(Info + "m_Exp"));
