@@ -662,11 +662,11 @@ public class StudioUI_InteriorCtrl : UIWnd
             GameMsg_C2S_StudioChangeState msg = new GameMsg_C2S_StudioChangeState();
             if (state == StudioState.Ready)
             {
-                msg.m_StudioState = (byte)StudioState.Ready;
+                msg.m_StudioState = (byte)StudioState.Begin;
             }
             else
             {
-                msg.m_StudioState = (byte)StudioState.Begin;
+                msg.m_StudioState = (byte)StudioState.Ready;
             }
             MainLogic.SendMsg(msg);
         }

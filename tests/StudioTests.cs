@@ -128,7 +128,7 @@ public class StudioTests : IDisposable
         ServerStandIn.Until(() => { Scene.Frames(1); return Players().Length == 1; });
     }
 
-    // The host changes the curtain, begins, does a group action, renews, and quits.
+    // The host changes the curtain, begins, does a group action, cancels, renews, and quits.
     [Fact]
     public void TheHostBeginsChangesTheSceneRenewsAndQuits()
     {
@@ -136,7 +136,7 @@ public class StudioTests : IDisposable
         Click(Interior + "m_ChangeCurtainImageBtn");
         Assert.Equal(1, m_Server.Received(20015, 1)[0].GetByte());
         Click(Interior + "m_BeginImageBtn");
-        Assert.Equal((byte)StudioState.Ready, m_Server.Received(20080, 1)[0].GetByte());
+        Assert.Equal((byte)StudioState.Begin, m_Server.Received(20080, 1)[0].GetByte());
         ServerStandIn.Until(() => { Scene.Frames(1); return Text("m_BeginLabel") == "Cancel"; });
         Assert.True(StudioData.m_StudioBegin);
         Assert.Equal(1, StudioData.m_CurtainIndex);
@@ -149,6 +149,8 @@ public class StudioTests : IDisposable
         Click(grid.GetChild(1).Find("OnActionClickEvent").gameObject);
         Assert.Equal(1, m_Server.Received(20017, 1)[0].GetByte());
         Assert.Equal(1, StudioData.m_GroupActionID);
+        Click(Interior + "m_BeginImageBtn");
+        Assert.Equal((byte)StudioState.Ready, m_Server.Received(20080, 2)[1].GetByte());
 
         Click(Interior + "m_RenewalsImageBtn");
         m_Server.Received(20082, 1);
