@@ -552,7 +552,11 @@ public class InfocardUI_Control : UIWnd
     private void OnGetPersonInfoResult(GameMsgBase e)
     {
         GameMsg_S2C_GetPersonInfoResult data = e as GameMsg_S2C_GetPersonInfoResult;
-        StartCoroutine(ShowCoupleModel(data.personInfo));
+        // Only the reply for this card's partner builds the partner model, once per showing.
+        if (data.personInfo.m_nRoleId == m_PlayerInfo.m_nCoupleRoleId && m_CouplePlayer == null)
+        {
+            StartCoroutine(ShowCoupleModel(data.personInfo));
+        }
     }
 
     /// <summary>

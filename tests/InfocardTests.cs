@@ -148,7 +148,8 @@ public class InfocardTests
 
     // The card opens with the server's answer: name, sex, VIP badge, items, achievements and wishes,
     // and his model's title with his VIP and dance group; friend, black list, chat, mail and buy
-    // all reach the server or their windows. The closed card starts no model for a person's info.
+    // all reach the server or their windows. Neither the card, Cid having no partner, nor the
+    // closed card starts a model for another person's info.
     [Fact]
     public void CardShowsThePlayerAndActsOnHim()
     {
@@ -204,11 +205,16 @@ public class InfocardTests
             Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
             Assert.Equal(new ushort[] { 30001, 30002 }, MallCartData.Data.Keys);
 
+            void ReceiveEve()
+            {
+                Game.Receive(5448, w => { w.AddUInt(12); w.AddPerfixString("Eve"); w.AddByte(2); w.AddByte(0); w.AddUShort(0); w.AddUShort(0); });
+                Scene.Frames(2);
+                Assert.Null(NewPlayer.GetPlayer(12));
+            }
+            ReceiveEve();
             Click(Card + "OnClickCloseBtn");
             Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Infocard));
-            Game.Receive(5448, w => { w.AddUInt(12); w.AddPerfixString("Eve"); w.AddByte(2); w.AddByte(0); w.AddUShort(0); w.AddUShort(0); });
-            Scene.Frames(2);
-            Assert.Null(NewPlayer.GetPlayer(12));
+            ReceiveEve();
         }
         finally
         {
