@@ -26,6 +26,10 @@ public class PlayerStyle : MonoBehaviour
     /// 当前动作控制动画的列表
     /// </summary>
     private List<string> m_DynamicFlyAniList = new List<string>();
+    /// <summary>
+    /// The fly clips' loading coroutine, which RemoveFlyAnimation stops.
+    /// </summary>
+    private IEnumerator m_FlyAniRoutine;
 
 
     #region property
@@ -291,12 +295,13 @@ public class PlayerStyle : MonoBehaviour
             && wingObj != null
             && aniInfo != null && aniInfo.m_MoveState == 1)
         {
-            // Both clip sets are cleared before the coroutine starts, since it writes the same
-            // Stand and Move names. m_RealMoveType is set at once, before the clips finish
-            // loading.
+            // Both clip sets are cleared, and an earlier load stopped, before the coroutine
+            // starts, since it writes the same Stand and Move names. m_RealMoveType is set at
+            // once, before the clips finish loading.
             RemoveWalkAnimation();
             RemoveFlyAnimation();
-            StartCoroutine(AddFlyAnimation(wingObj.GetComponent<Animation>(), aniInfo));
+            m_FlyAniRoutine = AddFlyAnimation(wingObj.GetComponent<Animation>(), aniInfo);
+            StartCoroutine(m_FlyAniRoutine);
             m_RealMoveType = PlayerMoveType.Fly;
         }
         else if (realMoveType == PlayerMoveType.Walk)
@@ -323,6 +328,10 @@ public class PlayerStyle : MonoBehaviour
     /// </summary>
     private void RemoveFlyAnimation()
     {
+        if (m_FlyAniRoutine != null)
+        {
+            StopCoroutine(m_FlyAniRoutine);
+        }
         if (m_WingAni != null)
         {
             m_WingAni.Stop(AniMoveState.Move.ToString());
@@ -353,13 +362,13 @@ public class PlayerStyle : MonoBehaviour
         if (aniInfo == null)
         {
             Debug.LogError("Add fly animation failed. CItemAniInfo can not be null.");
-            yield return null;
+            yield break;
         }
 
         if (wingAni == null)
         {
             Debug.LogError("Add fly animation failed. Wing animation can not be null." + "Wing id=" + aniInfo.m_nType);
-            yield return null;
+            yield break;
         }
         else
         {
@@ -367,14 +376,14 @@ public class PlayerStyle : MonoBehaviour
         }
 		
 		string idleAniName = aniInfo.m_strPlayerIdleAni;
+        // Each name is recorded as its load starts, so RemoveFlyAnimation releases it even when it
+        // stops this coroutine mid-load.
+        m_DynamicFlyAniList.Add(idleAniName); 
         IEnumerator itor = AnimationLoader.LoadSingleAnimation(idleAniName); //载入骑乘玩家人物的待机动作
         while (itor.MoveNext())
         {
             yield return null;
         }
-        // Each name is recorded right after loading, so RemoveFlyAnimation can release it even if
-        // the style changes mid-load.
-        m_DynamicFlyAniList.Add(idleAniName); 
         m_OwnerAni.AddClip(AnimationLoader.GetAnimationClip(idleAniName), AniMoveState.Stand.ToString());
         m_OwnerAni[AniMoveState.Stand.ToString()].wrapMode = WrapMode.Loop;
         // Layer 1 at full weight lets these clips override the body's layer-0 clips.
@@ -385,12 +394,12 @@ public class PlayerStyle : MonoBehaviour
         if (CanMove)
         {
             string moveAniName = aniInfo.m_strPlayerMoveAni;
+            m_DynamicFlyAniList.Add(moveAniName);
             itor = AnimationLoader.LoadSingleAnimation(moveAniName);   //载入骑乘玩家人物的行走动作
             while (itor.MoveNext())
             {
                 yield return null;
             }
-            m_DynamicFlyAniList.Add(moveAniName);
             m_OwnerAni.AddClip(AnimationLoader.GetAnimationClip(moveAniName), AniMoveState.Move.ToString());
             m_OwnerAni[AniMoveState.Move.ToString()].wrapMode = WrapMode.Loop;
             m_OwnerAni[AniMoveState.Move.ToString()].layer = 1;
@@ -400,12 +409,12 @@ public class PlayerStyle : MonoBehaviour
             m_OwnerAni[AniMoveState.Move.ToString()].speed = OwnerPlayer.GetComponent<PlayerMovementMotor>() == null ? 1.0f : OwnerPlayer.GetComponent<PlayerMovementMotor>().m_WalkingSpeed;
 
             string wingFlyAniClipName = aniInfo.m_strWingMoveAni;  //载入骑乘翅膀人物的行走动作
+            m_DynamicFlyAniList.Add(wingFlyAniClipName);
             itor = AnimationLoader.LoadSingleAnimation(wingFlyAniClipName);
             while (itor.MoveNext()) 
             {
                 yield return null;
             }
-            m_DynamicFlyAniList.Add(wingFlyAniClipName);
             m_WingAni.AddClip(AnimationLoader.GetAnimationClip(wingFlyAniClipName), AniMoveState.Move.ToString());
             m_WingAni[AniMoveState.Move.ToString()].wrapMode = WrapMode.Loop;
             m_WingAni[AniMoveState.Move.ToString()].layer = 1;

@@ -253,7 +253,8 @@ public class InfocardTests
     }
 
     // A world style takes the body's clips: standing, dressing up from the front or behind, and a
-    // wing that makes the rider fly; the title shows the name and the dance group.
+    // wing that makes the rider fly, who stands again when it is taken off while its clip loads;
+    // the title shows the name and the dance group.
     [Fact]
     public void WorldStyleDressesTheBodyAndTheTitleShowsTheName()
     {
@@ -278,6 +279,11 @@ public class InfocardTests
             Assert.Equal(PlayerMoveType.Fly, rider.RoleStyle.RealMoveType);
             Assert.Equal("Fly_Idle", rider.RoleStyle.OwnerAni["Stand"].clip.name);
             Assert.Equal("Stand", rider.RoleStyle.OwnerAni.playing);
+
+            rider.RoleStyle.ChangeMoveAnimation(ItemCloth_Type.ItemCloth_Type_Wing, wing);
+            rider.RoleStyle.ChangeMoveAnimation(ItemCloth_Type.ItemCloth_Type_Wing, (CEquipItem)null);
+            Scene.Frames(3);
+            Assert.Equal(AnimationLoader.StandWorldGirl, rider.RoleStyle.OwnerAni["Stand"].clip.name);
         }
         finally
         {
