@@ -54,8 +54,8 @@ public class WeddingBlessCard_Control : UIWnd
     private List<string> m_girlAniList;//ε₯³θΆ£ε¨η»εθ‘¨
 
     /// <summary>
-    /// Pause in seconds between an animation event and the next random pair. Both Update and
-    /// PlayAinmationEvent reset it to 2.
+    /// Pause in seconds between an animation event and the next random pair. Update,
+    /// PlayAinmationEvent and ClearData reset it to 2.
     /// </summary>
     private float interval = 2.0f;
     private bool startWatch = false;
@@ -233,6 +233,8 @@ public class WeddingBlessCard_Control : UIWnd
         m_cardInfo = null;
         m_boyReady = false;
         m_girlReady = false;
+        interval = 2.0f;
+        startWatch = false;
         List<string> waitRelease = new List<string>();
         if (m_boyAniList != null)
         {
@@ -288,6 +290,11 @@ public class WeddingBlessCard_Control : UIWnd
     void OnGetPersonInfoResult(GameMsgBase msg)
     {
         GameMsg_S2C_GetPersonInfoResult result = msg as GameMsg_S2C_GetPersonInfoResult;
+        // No card is shown, so the reply was asked for by another screen.
+        if (m_cardInfo == null)
+        {
+            return;
+        }
 
         //ε¨η·??εδΈ?ζ?ζ
         if (GetPersonSexType(result.personInfo) == Sex_Type.Male)

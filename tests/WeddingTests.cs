@@ -85,7 +85,8 @@ public class WeddingTests : IDisposable
         Assert.Equal(new[] { "007", "Ed", "Fay", "50" }, Labels(Row(Row(grid, 1), 0), "m_RankId", "m_GroomName", "m_BrideName", "m_BlessingValue"));
     }
 
-    // A row's options close on the block, or view the couple's card with both their models.
+    // A row's options close on the block, or view the couple's card with both their models; the
+    // closed card takes no person's info that another screen asked for.
     [Fact]
     public void ARankingRowViewsTheBlessCard()
     {
@@ -117,6 +118,9 @@ public class WeddingTests : IDisposable
         Assert.False(UIMgr.IsUIShowing(UIFlag.UI_WeddingBlessCard));
         Assert.Null(GameObject.Find("Alan"));
         Assert.Null(GameObject.Find("Bella"));
+        Game.Receive(5448, w => { w.AddUInt(12); w.AddPerfixString("Eve"); w.AddByte(2); w.AddByte(0); w.AddUShort(0); w.AddUShort(0); });
+        Scene.Frames(2);
+        Assert.Null(GameObject.Find("Eve"));
     }
 
     // An open room is entered as it is; a locked one takes a password without Chinese, which the
