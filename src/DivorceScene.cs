@@ -74,7 +74,7 @@ public class DivorceScene : MonoBehaviour
             {
                 string animationEvent = string.Empty;
 
-                string actionDate = GlobalFunc.GetDateTimeByUnsignedInt32From1970(actionInfo.m_ActionDate).ToString("yyyy-MM-dd hh:mm");
+                string actionDate = GlobalFunc.GetDateTimeByUnsignedInt32From1970(actionInfo.m_ActionDate).ToString("yyyy-MM-dd HH:mm");
                 // The action time is converted from its 1970-based value and written to the FSM
                 // string "t" before the event is sent.
                 m_DivorceFSM.FsmVariables.GetFsmString("t").Value = actionDate;                  // 设置时间

@@ -157,7 +157,7 @@ public class StudioUI_CreateCtrl : UIWnd
         {
             MainLogic.SendMsg(new GameMsg_C2S_TryEnterMyStudio(){m_StudioType = (byte)type});
         }
-        else if (m_StudioType != StudioType.None && m_StudioType != m_TempType)
+        else if (m_StudioType != StudioType.None && m_StudioType != type)
         {
             TipsBoxControl.ShowOKTipsBox(SystemTips.GetTipsContent("Studio_HasOpenOther"));
             return;
