@@ -60,8 +60,8 @@ public class InfocardTests
     private const string Info = Board + "m_Infomation/";
     private const string Card = "UIRoot/UI_Infocard/";
 
-    // Name, level and experience follow the messages; a new name and signature go to the server,
-    // an empty name and an unchanged signature do not.
+    // Name, level and experience follow the messages, the bar shown again after a level's zero; a
+    // new name and signature go to the server, an empty name and an unchanged signature do not.
     [Fact]
     public void BoardShowsThePlayerAndChangesNameAndSignature()
     {
@@ -70,9 +70,12 @@ public class InfocardTests
         {
             Assert.Equal("Ann", Label(Board + "m_PlayerName"));
             Assert.Equal("Lv 10", Label(Board + "m_PlayerLevel"));
+            Game.Receive(20326, w => { w.AddUShort(11); w.AddUInt(0); });
             Game.Receive(20326, w => { w.AddUShort(11); w.AddUInt(1500); });
             Assert.Equal("Lv 11", Label(Board + "m_PlayerLevel"));
-            Assert.Equal(45f, GameObject.Find(Board.TrimEnd('/')).transform.Find("m_ExpBar").localScale.x, 3);
+            Transform bar = GameObject.Find(Board.TrimEnd('/')).transform.Find("m_ExpBar");
+            Assert.True(bar.gameObject.activeSelf);
+            Assert.Equal(45f, bar.localScale.x, 3);
 
             Click(Board + "OnBoardClick");
             Assert.Equal("1500/3000", Label(Info + "m_Exp"));
@@ -145,7 +148,8 @@ public class InfocardTests
 
     // The card opens with the server's answer: name, sex, VIP badge, items, achievements and wishes,
     // and his model's title with his VIP and dance group; friend, black list, chat, mail and buy
-    // all reach the server or their windows. The closed card starts no model for a person's info.
+    // all reach the server or their windows. Neither the card, Cid having no partner, nor the
+    // closed card starts a model for another person's info.
     [Fact]
     public void CardShowsThePlayerAndActsOnHim()
     {
@@ -201,11 +205,16 @@ public class InfocardTests
             Assert.True(UIMgr.IsUIShowing(UIFlag.UI_MallCart));
             Assert.Equal(new ushort[] { 30001, 30002 }, MallCartData.Data.Keys);
 
+            void ReceiveEve()
+            {
+                Game.Receive(5448, w => { w.AddUInt(12); w.AddPerfixString("Eve"); w.AddByte(2); w.AddByte(0); w.AddUShort(0); w.AddUShort(0); });
+                Scene.Frames(2);
+                Assert.Null(NewPlayer.GetPlayer(12));
+            }
+            ReceiveEve();
             Click(Card + "OnClickCloseBtn");
             Assert.False(UIMgr.IsUIShowing(UIFlag.UI_Infocard));
-            Game.Receive(5448, w => { w.AddUInt(12); w.AddPerfixString("Eve"); w.AddByte(2); w.AddByte(0); w.AddUShort(0); w.AddUShort(0); });
-            Scene.Frames(2);
-            Assert.Null(NewPlayer.GetPlayer(12));
+            ReceiveEve();
         }
         finally
         {
@@ -244,7 +253,8 @@ public class InfocardTests
     }
 
     // A world style takes the body's clips: standing, dressing up from the front or behind, and a
-    // wing that makes the rider fly; the title shows the name and the dance group.
+    // wing that makes the rider fly, who stands again when it is taken off while its clip loads;
+    // the title shows the name and the dance group.
     [Fact]
     public void WorldStyleDressesTheBodyAndTheTitleShowsTheName()
     {
@@ -269,6 +279,11 @@ public class InfocardTests
             Assert.Equal(PlayerMoveType.Fly, rider.RoleStyle.RealMoveType);
             Assert.Equal("Fly_Idle", rider.RoleStyle.OwnerAni["Stand"].clip.name);
             Assert.Equal("Stand", rider.RoleStyle.OwnerAni.playing);
+
+            rider.RoleStyle.ChangeMoveAnimation(ItemCloth_Type.ItemCloth_Type_Wing, wing);
+            rider.RoleStyle.ChangeMoveAnimation(ItemCloth_Type.ItemCloth_Type_Wing, (CEquipItem)null);
+            Scene.Frames(3);
+            Assert.Equal(AnimationLoader.StandWorldGirl, rider.RoleStyle.OwnerAni["Stand"].clip.name);
         }
         finally
         {
