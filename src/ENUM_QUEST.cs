@@ -138,7 +138,8 @@ public enum Quest_Complete_Type // 任务完成类型
 public enum AsyscWaitCmd
 {
     AWC_NONE = 0,
-    AWC_SET_VG_FINISH,					//等待vg的完成
+    // Numbered past the last command, so that the quest wait keeps the 1 it is given.
+    AWC_SET_VG_FINISH = 4,				//等待vg的完成
     AWC_SET_QT_COMPLETE = 1,			//等待任务的完成	
     AWC_SET_QT_Para_NONE,
     AWC_SET_ITEM_AUTHDEDUCT_END,		//等待道具的扣除持续鉴定
