@@ -164,7 +164,8 @@ public class Mission_Ctrl : UIWnd
 		m_nCurMissionID = nMissionID;
 
 		// show data
-        StartCoroutine(Refresh_RewardPart(nMissionID));
+        StopCoroutine("Refresh_RewardPart");
+        StartCoroutine("Refresh_RewardPart", nMissionID);
 	    Set_DataPart(qItem, questDocNew);
 		Set_ListNodeLight( nMissionID, true);
 

@@ -104,7 +104,9 @@ public class Mission_RewardList : MonoBehaviour
 
     public void FreeEmptyItemNode(int nPos)
     {
-        // When nPos is at or past the pool size nothing changes, m_nUsePos included.
+        // The next fill hands out slots from the first one again, reactivating each as it is set
+        // up. When nPos is at or past the pool size nothing is hidden.
+        m_nUsePos = 0;
         if (nPos >= m_listNodeVector.Count)
             return;
 
@@ -112,10 +114,6 @@ public class Mission_RewardList : MonoBehaviour
         {
             m_listNodeVector[i].gameObject.SetActive(false);
         }
-
-        // The next fill hands out slots from the first one again, reactivating each as it is set
-        // up.
-        m_nUsePos = 0;
     }
 
     /// <summary>
