@@ -211,14 +211,16 @@ public class QuestData
 
         List<List<ushort>> lstTypeArray = Get_KindDoubleList(eType);
         // Index 0 holds finished quests and index 1 holds all others, so finished quests come
-        // first when the two halves are joined. The list is not checked for the ID first, so a
-        // repeat call for the same ID adds it again. Only the full reload in
-        // AddQuest(GameMsg_S2C_GetQuestList) clears these lists.
+        // first when the two halves are joined. A repeat call for the same ID files it again by
+        // its current state, once. Only the full reload in AddQuest(GameMsg_S2C_GetQuestList)
+        // clears these lists.
         int nIndex = 1;
         if (quest.m_nState == quest_state.QUEST_STATE_FINISH)
         {
             nIndex = 0;
         }
+        lstTypeArray[0].Remove(nID);
+        lstTypeArray[1].Remove(nID);
         lstTypeArray[nIndex].Add(nID);
         lstTypeArray[nIndex].Sort();
     }
@@ -813,14 +815,19 @@ public class QuestData
         //换装场景
         m_LocaltionQuestDic.Clear();
 
+        m_FriendQuestList.Clear();
+        m_AddDanceGroupQuestList.Clear();
+
 
         //清理各个Event
         RemoveQuestEvent<ushort>("ChangeCloth", OnClothChangedCall);
         // The classification tables were emptied above, so the count checks in RemoveQuestEvent
-        // pass and these three listeners are really detached. Clearing the tables after these
-        // calls would leave the listeners attached.
+        // pass and these listeners are really detached. Clearing the tables after these calls
+        // would leave the listeners attached.
         RemoveQuestEvent<ushort>("QuestFunction", OnUseFunctionCall);
         RemoveQuestEvent<ushort>("ChangeLocaltion", OnLocaltionChangedCall);
+        RemoveQuestEvent<ushort>("QuestFriend", OnAddFriendCountCall);
+        RemoveQuestEvent<ushort>("QuestAddDanceGroup", OnAddDanceGroupCall);
 
         // This empties the registration record, so the next QuestIDClassify call registers
         // listeners again through RegQuestEvent.
@@ -1243,9 +1250,10 @@ public class QuestData
 
     public static void ClearQuestCache()
     {
-        // Only the quest items are cleared. The kind lists, the classification indexes and the
-        // listeners stay as they are.
+        // The quest items and the kind lists that name them are cleared. The classification
+        // indexes and the listeners stay as they are.
         m_QuestDic.Clear();
+        Clear_KindList();
     }
     #endregion
 

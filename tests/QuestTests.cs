@@ -268,6 +268,18 @@ public class QuestTests : System.IDisposable
         Assert.Null(GameObject.Find("GuideBlockControl/m_BlockRoot"));
     }
 
+    // A quest of the list accepted again and then ended leaves its kind: the tab of the emptied
+    // kind is disabled on the next opening.
+    [Fact]
+    public void AListedQuestAcceptedAgainLeavesWhenEnded()
+    {
+        using ServerStandIn server = Connect(States);
+        Game.Receive<GameMsg_S2C_AcceptQuestResult>(GameMsgCode.AcceptQuestResult, w => { w.AddUShort(103); w.AddByte(1); w.AddUShort(0); });
+        Game.Receive<GameMsg_S2C_QuestStateChange>(GameMsgCode.QuestStateChange, w => { w.AddUShort(103); w.AddByte(quest_state.QUEST_STATE_END); w.AddUShort(0); });
+        Open(server);
+        Assert.True(Shown(Kind(QuestData.EKindType.DANCE_GROUP), "m_picDisable"));
+    }
+
     [Fact]
     public void AFailedClaimShowsItsTipAndKeepsTheQuest()
     {
@@ -308,6 +320,31 @@ public class QuestTests : System.IDisposable
         Assert.Contains("102,11,5001,0 ", sent);
         Assert.Contains("104,18,3,0 ", sent);
         Assert.Contains("103,7,0,0 ", sent);
+    }
+
+    // A later quest list brings a new friend quest (105, three friends): each goal met still goes
+    // out once.
+    [Fact]
+    public void ALaterQuestListSendsEachGoalOnce()
+    {
+        using ServerStandIn server = Connect("");
+        Game.Receive<GameMsg_S2C_SendQuestNewStaticBinData>(GameMsgCode.SendQuestNewStaticBinData, w => Bytes(w, t =>
+        {
+            t.AddUShort(0);
+            t.AddUShort(3);
+            Row(t, 101, 1, "First steps", 2, new ushort[] { 2 }, false);
+            Row(t, 103, 6, "Join a group", 7, new ushort[0], false);
+            Row(t, 105, 1, "More friends", 2, new ushort[] { 3 }, false);
+        }));
+        Game.Receive<GameMsg_S2C_GetQuestList>(GameMsgCode.GetQuestList, w => Quests(w, 101, 4, 103, 1, 105, 1));
+        FriendData.m_FriendList.Clear();
+        Game.Receive<GameMsg_S2C_AcceptApplicationSuc>(GameMsgCode.AcceptApplicationSuc, w => Friend(w, 20));
+        Game.Receive<GameMsg_S2C_AcceptApplicationSuc>(GameMsgCode.AcceptApplicationSuc, w => Friend(w, 21));
+        Game.Receive<GameMsg_S2C_EnterDanceGroupSuccess>(GameMsgCode.EnterDanceGroupResult, w => w.AddUInt(5));
+        string sent = "";
+        foreach (NetReadBuffer body in server.Received(20021, 2))
+            sent += body.GetUShort() + " ";
+        Assert.Equal("101 103 ", sent);
     }
 
     private static void Friend(NetWriteBuffer w, uint roleId)
