@@ -556,7 +556,8 @@ public class QuestData
                 {
                     m_UseItemQuestDic[itemType] = new List<ushort>();
                 }
-                m_UseItemQuestDic[itemType].Add(nQuestID);
+                if (!m_UseItemQuestDic[itemType].Contains(nQuestID))
+                    m_UseItemQuestDic[itemType].Add(nQuestID);
             }
 
 
@@ -568,7 +569,8 @@ public class QuestData
                 {
                     m_UseClothQuestDic[itemType] = new List<ushort>();
                 }
-                m_UseClothQuestDic[itemType].Add(nQuestID);
+                if (!m_UseClothQuestDic[itemType].Contains(nQuestID))
+                    m_UseClothQuestDic[itemType].Add(nQuestID);
 
                 //注册一个换装的Event
                 RegQuestEvent<ushort>("ChangeCloth", OnClothChangedCall);
@@ -585,7 +587,8 @@ public class QuestData
                 {
                     m_FunctionQuestDic[nFunctionType] = new List<ushort>();
                 }
-                m_FunctionQuestDic[nFunctionType].Add(nQuestID);
+                if (!m_FunctionQuestDic[nFunctionType].Contains(nQuestID))
+                    m_FunctionQuestDic[nFunctionType].Add(nQuestID);
 
                 //注册一个使用功能的Event
                 RegQuestEvent<ushort>("QuestFunction", OnUseFunctionCall);
@@ -600,7 +603,8 @@ public class QuestData
                 {
                     m_LocaltionQuestDic[nLocaltionId] = new List<ushort>();
                 }
-                m_LocaltionQuestDic[nLocaltionId].Add(nQuestID);
+                if (!m_LocaltionQuestDic[nLocaltionId].Contains(nQuestID))
+                    m_LocaltionQuestDic[nLocaltionId].Add(nQuestID);
 
                 //注册一个进入场景的Event
                 RegQuestEvent<ushort>("ChangeLocaltion", OnLocaltionChangedCall);
@@ -609,8 +613,8 @@ public class QuestData
 
             //添加好友
             IQuestComplete addFriendComplete = qDoc.GetComplete(Quest_Complete_Type.Quest_Complete_FriendCount);
-            // The friend and dance-group lists skip IDs they already hold; the item, cloth,
-            // function and location indexes do not.
+            // Like the item, cloth, function and location indexes, the friend and dance-group
+            // lists skip IDs they already hold.
             if (null != addFriendComplete && !m_FriendQuestList.Contains(nQuestID))
             {
                 m_FriendQuestList.Add(nQuestID);
@@ -988,18 +992,18 @@ public class QuestData
                     switch (useFunc.Function)
                     {
                         case CompleteUseFunction.UF_PhotographLover:
-                            // Dictionary.Add throws if two acceptable quests share the same photo
-                            // function, so there must be at most one per function.
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographLover, kvp.Key);
+                            // Of two acceptable quests with the same photo function, the later one
+                            // in the dictionary's order is kept.
+                            lisRetQuest[CompleteUseFunction.UF_PhotographLover] = kvp.Key;
                             break;
                         case CompleteUseFunction.UF_PhotographMuti:
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographMuti, kvp.Key);
+                            lisRetQuest[CompleteUseFunction.UF_PhotographMuti] = kvp.Key;
                             break;
                         case CompleteUseFunction.UF_PhotographSingle:
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographSingle, kvp.Key);
+                            lisRetQuest[CompleteUseFunction.UF_PhotographSingle] = kvp.Key;
                             break;
                         case CompleteUseFunction.UF_PhotographSuccess:
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographSuccess, kvp.Key);
+                            lisRetQuest[CompleteUseFunction.UF_PhotographSuccess] = kvp.Key;
                             break;
                         default:
                             break;
@@ -1092,9 +1096,9 @@ public class QuestData
     }
 
     /// <summary>
-    /// Setting END drops the quest from m_QuestDic and from both halves of its kind list. Setting
-    /// FINISH calls UpdateNewQuestCount(1), which sets the count to one. The guide check at the end
-    /// runs even when the ID is not tracked.
+    /// Setting END drops the quest from m_QuestDic, from the goal indexes and from both halves of
+    /// its kind list. Setting FINISH files it among the finished and calls UpdateNewQuestCount(1),
+    /// which sets the count to one. The guide check at the end runs even when the ID is not tracked.
     /// </summary>
     public static void SetQuestState(ushort nID, byte nState)
     {
@@ -1106,6 +1110,13 @@ public class QuestData
             {
                 // 这个地方需要移动缓存
                 m_QuestDic.Remove(nID);
+                foreach (List<ushort> ids in m_UseItemQuestDic.Values.Concat(m_UseClothQuestDic.Values)
+                    .Concat(m_FunctionQuestDic.Values).Concat(m_LocaltionQuestDic.Values))
+                {
+                    ids.Remove(nID);
+                }
+                m_FriendQuestList.Remove(nID);
+                m_AddDanceGroupQuestList.Remove(nID);
 
                 CQuestDocNew qDoc = StaticData.QuestNewMgr.GetQuestByID(nID);
                 if (qDoc == null)
@@ -1115,6 +1126,9 @@ public class QuestData
                 else
                 {
                     EKindType eType = SwitchMissionKind((eQuestGroupType)qDoc.BaseInfo.GroupID);
+                    // ArrageMissionWithKindAndID files a group outside the known ones under MAIN.
+                    if (EKindType.MAX == eType)
+                        eType = EKindType.MAIN;
                     if (m_ListKindID.ContainsKey(eType))
                     {
                         // The quest may sit in either half, so both are tried. A miss in both is
@@ -1131,6 +1145,7 @@ public class QuestData
 
             if (nState == quest_state.QUEST_STATE_FINISH)
             {
+                ArrageMissionWithKindAndID(nID);
                 UpdateNewQuestCount(1);
             }
         }
