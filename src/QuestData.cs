@@ -211,14 +211,16 @@ public class QuestData
 
         List<List<ushort>> lstTypeArray = Get_KindDoubleList(eType);
         // Index 0 holds finished quests and index 1 holds all others, so finished quests come
-        // first when the two halves are joined. The list is not checked for the ID first, so a
-        // repeat call for the same ID adds it again. Only the full reload in
-        // AddQuest(GameMsg_S2C_GetQuestList) clears these lists.
+        // first when the two halves are joined. A repeat call for the same ID files it again by
+        // its current state, once. Only the full reload in AddQuest(GameMsg_S2C_GetQuestList)
+        // clears these lists.
         int nIndex = 1;
         if (quest.m_nState == quest_state.QUEST_STATE_FINISH)
         {
             nIndex = 0;
         }
+        lstTypeArray[0].Remove(nID);
+        lstTypeArray[1].Remove(nID);
         lstTypeArray[nIndex].Add(nID);
         lstTypeArray[nIndex].Sort();
     }
@@ -554,7 +556,8 @@ public class QuestData
                 {
                     m_UseItemQuestDic[itemType] = new List<ushort>();
                 }
-                m_UseItemQuestDic[itemType].Add(nQuestID);
+                if (!m_UseItemQuestDic[itemType].Contains(nQuestID))
+                    m_UseItemQuestDic[itemType].Add(nQuestID);
             }
 
 
@@ -566,7 +569,8 @@ public class QuestData
                 {
                     m_UseClothQuestDic[itemType] = new List<ushort>();
                 }
-                m_UseClothQuestDic[itemType].Add(nQuestID);
+                if (!m_UseClothQuestDic[itemType].Contains(nQuestID))
+                    m_UseClothQuestDic[itemType].Add(nQuestID);
 
                 //注册一个换装的Event
                 RegQuestEvent<ushort>("ChangeCloth", OnClothChangedCall);
@@ -583,7 +587,8 @@ public class QuestData
                 {
                     m_FunctionQuestDic[nFunctionType] = new List<ushort>();
                 }
-                m_FunctionQuestDic[nFunctionType].Add(nQuestID);
+                if (!m_FunctionQuestDic[nFunctionType].Contains(nQuestID))
+                    m_FunctionQuestDic[nFunctionType].Add(nQuestID);
 
                 //注册一个使用功能的Event
                 RegQuestEvent<ushort>("QuestFunction", OnUseFunctionCall);
@@ -598,7 +603,8 @@ public class QuestData
                 {
                     m_LocaltionQuestDic[nLocaltionId] = new List<ushort>();
                 }
-                m_LocaltionQuestDic[nLocaltionId].Add(nQuestID);
+                if (!m_LocaltionQuestDic[nLocaltionId].Contains(nQuestID))
+                    m_LocaltionQuestDic[nLocaltionId].Add(nQuestID);
 
                 //注册一个进入场景的Event
                 RegQuestEvent<ushort>("ChangeLocaltion", OnLocaltionChangedCall);
@@ -607,8 +613,8 @@ public class QuestData
 
             //添加好友
             IQuestComplete addFriendComplete = qDoc.GetComplete(Quest_Complete_Type.Quest_Complete_FriendCount);
-            // The friend and dance-group lists skip IDs they already hold; the item, cloth,
-            // function and location indexes do not.
+            // Like the item, cloth, function and location indexes, the friend and dance-group
+            // lists skip IDs they already hold.
             if (null != addFriendComplete && !m_FriendQuestList.Contains(nQuestID))
             {
                 m_FriendQuestList.Add(nQuestID);
@@ -813,14 +819,19 @@ public class QuestData
         //换装场景
         m_LocaltionQuestDic.Clear();
 
+        m_FriendQuestList.Clear();
+        m_AddDanceGroupQuestList.Clear();
+
 
         //清理各个Event
         RemoveQuestEvent<ushort>("ChangeCloth", OnClothChangedCall);
         // The classification tables were emptied above, so the count checks in RemoveQuestEvent
-        // pass and these three listeners are really detached. Clearing the tables after these
-        // calls would leave the listeners attached.
+        // pass and these listeners are really detached. Clearing the tables after these calls
+        // would leave the listeners attached.
         RemoveQuestEvent<ushort>("QuestFunction", OnUseFunctionCall);
         RemoveQuestEvent<ushort>("ChangeLocaltion", OnLocaltionChangedCall);
+        RemoveQuestEvent<ushort>("QuestFriend", OnAddFriendCountCall);
+        RemoveQuestEvent<ushort>("QuestAddDanceGroup", OnAddDanceGroupCall);
 
         // This empties the registration record, so the next QuestIDClassify call registers
         // listeners again through RegQuestEvent.
@@ -981,18 +992,18 @@ public class QuestData
                     switch (useFunc.Function)
                     {
                         case CompleteUseFunction.UF_PhotographLover:
-                            // Dictionary.Add throws if two acceptable quests share the same photo
-                            // function, so there must be at most one per function.
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographLover, kvp.Key);
+                            // Of two acceptable quests with the same photo function, the later one
+                            // in the dictionary's order is kept.
+                            lisRetQuest[CompleteUseFunction.UF_PhotographLover] = kvp.Key;
                             break;
                         case CompleteUseFunction.UF_PhotographMuti:
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographMuti, kvp.Key);
+                            lisRetQuest[CompleteUseFunction.UF_PhotographMuti] = kvp.Key;
                             break;
                         case CompleteUseFunction.UF_PhotographSingle:
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographSingle, kvp.Key);
+                            lisRetQuest[CompleteUseFunction.UF_PhotographSingle] = kvp.Key;
                             break;
                         case CompleteUseFunction.UF_PhotographSuccess:
-                            lisRetQuest.Add(CompleteUseFunction.UF_PhotographSuccess, kvp.Key);
+                            lisRetQuest[CompleteUseFunction.UF_PhotographSuccess] = kvp.Key;
                             break;
                         default:
                             break;
@@ -1085,9 +1096,9 @@ public class QuestData
     }
 
     /// <summary>
-    /// Setting END drops the quest from m_QuestDic and from both halves of its kind list. Setting
-    /// FINISH calls UpdateNewQuestCount(1), which sets the count to one. The guide check at the end
-    /// runs even when the ID is not tracked.
+    /// Setting END drops the quest from m_QuestDic, from the goal indexes and from both halves of
+    /// its kind list. Setting FINISH files it among the finished and calls UpdateNewQuestCount(1),
+    /// which sets the count to one. The guide check at the end runs even when the ID is not tracked.
     /// </summary>
     public static void SetQuestState(ushort nID, byte nState)
     {
@@ -1099,6 +1110,13 @@ public class QuestData
             {
                 // 这个地方需要移动缓存
                 m_QuestDic.Remove(nID);
+                foreach (List<ushort> ids in m_UseItemQuestDic.Values.Concat(m_UseClothQuestDic.Values)
+                    .Concat(m_FunctionQuestDic.Values).Concat(m_LocaltionQuestDic.Values))
+                {
+                    ids.Remove(nID);
+                }
+                m_FriendQuestList.Remove(nID);
+                m_AddDanceGroupQuestList.Remove(nID);
 
                 CQuestDocNew qDoc = StaticData.QuestNewMgr.GetQuestByID(nID);
                 if (qDoc == null)
@@ -1108,6 +1126,9 @@ public class QuestData
                 else
                 {
                     EKindType eType = SwitchMissionKind((eQuestGroupType)qDoc.BaseInfo.GroupID);
+                    // ArrageMissionWithKindAndID files a group outside the known ones under MAIN.
+                    if (EKindType.MAX == eType)
+                        eType = EKindType.MAIN;
                     if (m_ListKindID.ContainsKey(eType))
                     {
                         // The quest may sit in either half, so both are tried. A miss in both is
@@ -1124,6 +1145,7 @@ public class QuestData
 
             if (nState == quest_state.QUEST_STATE_FINISH)
             {
+                ArrageMissionWithKindAndID(nID);
                 UpdateNewQuestCount(1);
             }
         }
@@ -1243,9 +1265,10 @@ public class QuestData
 
     public static void ClearQuestCache()
     {
-        // Only the quest items are cleared. The kind lists, the classification indexes and the
-        // listeners stay as they are.
+        // The quest items and the kind lists that name them are cleared. The classification
+        // indexes and the listeners stay as they are.
         m_QuestDic.Clear();
+        Clear_KindList();
     }
     #endregion
 
