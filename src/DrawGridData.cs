@@ -495,10 +495,10 @@ public class DrawGridData
         // m_Step per cell walked. A start cell on a corner needs no pre-fill.
         bool bIsConnerPoint = false;
 
-        int minMinKey = GetPointKey(m_OuterEdge.xMin, m_OuterEdge.yMin);
-        int minMaxKey = GetPointKey(m_OuterEdge.xMin, m_OuterEdge.yMax);
-        int maxMinKey = GetPointKey(m_OuterEdge.xMax, m_OuterEdge.yMin);
-        int maxMaxKey = GetPointKey(m_OuterEdge.xMax, m_OuterEdge.yMax);
+        int minMinKey = GetPointKey(m_OuterEdge.yMin, m_OuterEdge.xMin);
+        int minMaxKey = GetPointKey(m_OuterEdge.yMax, m_OuterEdge.xMin);
+        int maxMinKey = GetPointKey(m_OuterEdge.yMin, m_OuterEdge.xMax);
+        int maxMaxKey = GetPointKey(m_OuterEdge.yMax, m_OuterEdge.xMax);
 
         int pointKey = GetPointKey(p);
         int round = GetPointRound(p.x, p.y);
@@ -522,7 +522,7 @@ public class DrawGridData
                     //Point on up side, stuff the stuff after point.
                 else if (p.x == m_OuterEdge.yMax)
                 {
-                    for (int i = p.y; i <= m_OuterEdge.xMax; i++)
+                    for (int i = p.y + 1; i <= m_OuterEdge.xMax; i++)
                     {
                         AddCachePoint(round, m_Point[m_OuterEdge.yMax, i], m_CachePointDic);
                         m_Step += 1;
@@ -540,7 +540,7 @@ public class DrawGridData
                     //Point on right side, stuff the stuff  before point.
                 else if (p.y == m_OuterEdge.xMax)
                 {
-                    for (int i = p.x; i <= m_OuterEdge.yMax; i++)
+                    for (int i = m_OuterEdge.yMin; i < p.x; i++)
                     {
                         AddCachePoint(round, m_Point[i, m_OuterEdge.xMax], m_CachePointDic);
                         m_Step += 1;
@@ -557,7 +557,8 @@ public class DrawGridData
 
             if (xLog > yLog)
             {
-                bIsConnerPoint = (pointKey == minMinKey || pointKey == maxMaxKey);
+                bIsConnerPoint = (pointKey == GetPointKey(m_InnerEdge.yMin, m_InnerEdge.xMin) ||
+                                  pointKey == GetPointKey(m_InnerEdge.yMax, m_InnerEdge.xMax));
 
                 if (!bIsConnerPoint)
                 {
@@ -583,14 +584,15 @@ public class DrawGridData
             }
             else
             {
-                bIsConnerPoint = (pointKey == minMaxKey || pointKey == maxMinKey);
+                bIsConnerPoint = (pointKey == GetPointKey(m_InnerEdge.yMax, m_InnerEdge.xMin) ||
+                                  pointKey == GetPointKey(m_InnerEdge.yMin, m_InnerEdge.xMax));
 
                 if (!bIsConnerPoint)
                 {
                     //Point on left side, stuff the stuff after point.
                     if (p.y == m_InnerEdge.xMin)
                     {
-                        for (int i = p.x; i < m_InnerEdge.yMax; i++)
+                        for (int i = p.x + 1; i < m_InnerEdge.yMax; i++)
                         {
                             AddCachePoint(round, m_Point[i, p.y], m_CachePointDic);
                             m_Step += 1;
