@@ -555,7 +555,18 @@ public class DrawGridData
             int xLog = m_InnerEdge.xMax - m_InnerEdge.xMin;
             int yLog = m_InnerEdge.yMax - m_InnerEdge.yMin;
 
-            if (xLog > yLog)
+            if ((yLog == 0 && p.y > m_InnerEdge.xMin) || (xLog == 0 && p.x > m_InnerEdge.yMin))
+            {
+                // One row or one column with p past its first cell: the inward pass ended on its
+                // right or bottom end and the walk turned back, so the cells from p to that end are
+                // behind it.
+                for (int i = (yLog == 0 ? p.y : p.x) + 1; i <= (yLog == 0 ? m_InnerEdge.xMax : m_InnerEdge.yMax); i++)
+                {
+                    AddCachePoint(round, yLog == 0 ? m_Point[p.x, i] : m_Point[i, p.y], m_CachePointDic);
+                    m_Step += 1;
+                }
+            }
+            else if (xLog > yLog)
             {
                 bIsConnerPoint = (pointKey == GetPointKey(m_InnerEdge.yMin, m_InnerEdge.xMin) ||
                                   pointKey == GetPointKey(m_InnerEdge.yMax, m_InnerEdge.xMax));

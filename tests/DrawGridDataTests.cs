@@ -8,6 +8,8 @@ public class DrawGridDataTests
     [Theory]
     [InlineData(4, 6)]
     [InlineData(5, 5)]
+    [InlineData(3, 5)]
+    [InlineData(5, 3)]
     public void FirstPassSpiralsInAndSecondPassSpiralsOutOverEveryCell(int rows, int columns)
     {
         DrawGridData grid = new DrawGridData(rows, columns);
