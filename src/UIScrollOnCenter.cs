@@ -50,6 +50,9 @@ public class UIScrollOnCenter : MonoBehaviour
 
     public void ScrollRight()
     {
+        if (m_nHideCount <= 0)
+            return;
+
         m_nCurIndex++;
         if (m_nCurIndex > m_nHideCount)
             m_nCurIndex = m_nHideCount;
@@ -103,7 +106,9 @@ public class UIScrollOnCenter : MonoBehaviour
         // Rounds by the first decimal digit: 1.47 goes to row 1 and 1.5 to row 2.
         m_nCurIndex = fCur * 10 - (int)(fCur) * 10 < 5 ? (int)fCur : (int)fCur + 1;
 
-        ScrollToIndex(m_nCurIndex);
+        // With nothing hidden there is no step to snap to; the receiver is still told.
+        if (m_nHideCount > 0)
+            ScrollToIndex(m_nCurIndex);
 
         if (null != m_WhenDragMsgObj && !string.IsNullOrEmpty(m_WhenDragMsgMethod))
         {

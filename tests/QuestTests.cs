@@ -198,6 +198,26 @@ public class QuestTests : System.IDisposable
         Assert.Equal(new[] { "101", "102", "104" }, ListedQuests());
     }
 
+    // The six kind tabs all fit the list, so nothing is hidden: a drag let go on a tab, or the
+    // next button, leaves the list at its top.
+    [Fact]
+    public void KindListThatFitsStaysAtItsTop()
+    {
+        using ServerStandIn server = Connect(States);
+        Open(server);
+        UIScrollOnCenter scroll = Find("m_KindGroup/m_ScrollOnCenter").GetComponent<UIScrollOnCenter>();
+        UIScrollBar bar = Find("m_KindGroup/m_ScrollOnCenter/m_ScrollBar").GetComponent<UIScrollBar>();
+
+        UICamera.Notify(Kind(QuestData.EKindType.MAIN), "OnPress", true);
+        UICamera.Notify(Kind(QuestData.EKindType.MAIN), "OnPress", false);
+        Scene.Frames(30);
+        Assert.Equal(0f, bar.scrollValue);
+        scroll.ScrollRight();
+        Scene.Frames(30);
+        Assert.Equal(0f, bar.scrollValue);
+        Assert.Equal(0, scroll.CurIndex);
+    }
+
     // The guide points at the claim, which goes out with the shown quest; its success shows the
     // rewards, the VIP one marked, and asks the list again, whose reply asks the states again and
     // rebuilds the window without the quest. Closing the window then ends the guide's step.
