@@ -36,12 +36,13 @@ public class LanternPictureSpotList : MonoBehaviour
     }
 
     /// <summary>
-    /// Checks only the first dot with a matching index. An index with no dot changes nothing.
+    /// Checks only the first in-use dot with a matching index. An index with no dot changes nothing.
     /// </summary>
     public void CheckSpot(int index)
     {
-        foreach (LanternPictureSpotItem item in m_ListSpots)
+        for (int i = 0; i < m_nOccupyCount; i++)
         {
+            LanternPictureSpotItem item = m_ListSpots[i];
             if (index == item.PicSpotIndex)
             {
                 item.PicSpotRadio.CheckedInstantly = true;

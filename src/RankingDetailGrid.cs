@@ -40,8 +40,7 @@ public class RankingDetailGrid : MonoBehaviour
         }
         set
         {
-            // Only a different prefab flags a rebuild; assigning the same one clears a pending
-            // rebuild.
+            // Only a different prefab flags a rebuild.
             if (m_DetailItemPrefab == null)
             {
                 m_DetailItemPrefab = value;
@@ -49,7 +48,7 @@ public class RankingDetailGrid : MonoBehaviour
             }
             else if (value == m_DetailItemPrefab)
             {
-                m_bNeedReinit = false;
+                // The same prefab leaves a pending rebuild pending.
             }
             else
             {
