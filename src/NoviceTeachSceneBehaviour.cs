@@ -62,11 +62,11 @@ public class NoviceTeachSceneBehaviour : MonoBehaviour {
 		}
 		if (m_StandNpcPlayer != null)
 		{
-			foreach(Transform name in m_StandNpcPlayer)
+			foreach(Transform npcPlayer in m_StandNpcPlayer)
 			{
-				if (name != null)
+				if (npcPlayer != null)
 				{
-					name.gameObject.SetActive(false);
+					npcPlayer.gameObject.SetActive(false);
 				}
 			}
 		}
