@@ -15,11 +15,11 @@ public class CRhythmBeatInfo
 	/// <summary>
 	/// Touch is a struct, so the beat keeps these values after the live touch changes.
 	/// </summary>
-	public CRhythmBeatInfo(Touch toughInput, float fTime, float fOffset)
+	public CRhythmBeatInfo(Touch touchInput, float fTime, float fOffset)
 	{
-		m_nFingerID		= toughInput.fingerId;
-		m_posBeat		= toughInput.position;
-		m_Phase			= toughInput.phase;
+		m_nFingerID		= touchInput.fingerId;
+		m_posBeat		= touchInput.position;
+		m_Phase			= touchInput.phase;
 		m_fTime			= fTime;
 		m_fBeatOffset	= fOffset;
 	}
