@@ -324,8 +324,7 @@ public class DrawGridData
     public int GetNextStep()
     {
         MoveToNext();
-        int Num = m_CurPoint.x * m_Column + m_CurPoint.y;
-        return Num;
+        return m_CurPoint.x * m_Column + m_CurPoint.y;
     }
 
     /// <summary>

@@ -56,22 +56,21 @@ public class UIRoundCornerProcessBar : MonoBehaviour
         float nLenth = nValue * m_nMaxLen;
 
         Vector3 vecLocalScale = m_picTarget.transform.localScale;
-        float nSet = nLenth;
 
         switch (m_Direction)
         {
             case Direction.Horizontal:
-                vecLocalScale = new Vector3(nSet, vecLocalScale.y, vecLocalScale.z);
+                vecLocalScale = new Vector3(nLenth, vecLocalScale.y, vecLocalScale.z);
                 break;
             case Direction.Vertical:
-                vecLocalScale = new Vector3(vecLocalScale.x, nSet, vecLocalScale.z);
+                vecLocalScale = new Vector3(vecLocalScale.x, nLenth, vecLocalScale.z);
                 break;
             default:
                 break;
         }
         m_picTarget.transform.localScale = vecLocalScale;
 
-        MakeEndPicPos(nSet);
+        MakeEndPicPos(nLenth);
 
         return nValue;
     }
