@@ -64,7 +64,7 @@ public class UIScrollOnCenter : MonoBehaviour
     {
         // One row is 1/m_nHideCount of the bar. With 7 items and 4 visible, the step is 0.333 and
         // index 2 goes to 0.667. A hide count of 0 gives infinity rather than an exception.
-        float fValueFlag = 1.0f / m_nHideCount;
+        float fStep = 1.0f / m_nHideCount;
 
         m_BtnNext.SetActive(nIndex == m_nHideCount ? false : true);
         m_BtnLast.SetActive(nIndex == 0 ? false : true);
@@ -75,7 +75,7 @@ public class UIScrollOnCenter : MonoBehaviour
         data["onupdatetarget"] = gameObject;
         // Tweened at 1000 times scale; AnimationUpdate divides it back.
         data["from"] = m_ScrollBar.scrollValue * 1000;
-        data["to"] = nIndex * fValueFlag * 1000;
+        data["to"] = nIndex * fStep * 1000;
         iTween.ValueTo(gameObject, data);
     }
 
@@ -98,11 +98,11 @@ public class UIScrollOnCenter : MonoBehaviour
         if (isPress)
             return;
 
-        float fValueFlag = 1.0f / m_nHideCount;
-        if (fValueFlag == -1.0f)
+        float fStep = 1.0f / m_nHideCount;
+        if (fStep == -1.0f)
             return;
 
-        float fCur = m_ScrollBar.scrollValue / fValueFlag;
+        float fCur = m_ScrollBar.scrollValue / fStep;
         // Rounds by the first decimal digit: 1.47 goes to row 1 and 1.5 to row 2.
         m_nCurIndex = fCur * 10 - (int)(fCur) * 10 < 5 ? (int)fCur : (int)fCur + 1;
 
