@@ -403,16 +403,16 @@ public partial class MainLogic : NetMonoBehaviour
                 case GameSettingType.AcceptInviteRoom:
                     // Key 1 is only updated when it already exists; a setting not yet received
                     // from the server is not added here.
-                    if (PlayerSetting.m_SomePlayerSetting.ContainsKey(1))
+                    if (PlayerSetting.m_SomePlayerSetting.ContainsKey((byte)PlayerSetting.SettingType.SPST_AcceptInviteRoom))
                     {
-                        PlayerSetting.m_SomePlayerSetting[1] = option.m_bState;
+                        PlayerSetting.m_SomePlayerSetting[(byte)PlayerSetting.SettingType.SPST_AcceptInviteRoom] = option.m_bState;
                     }
                     break;
                 case GameSettingType.LBS:
                     // Key 2 is only updated when it already exists, like key 1 above.
-                    if (PlayerSetting.m_SomePlayerSetting.ContainsKey(2))
+                    if (PlayerSetting.m_SomePlayerSetting.ContainsKey((byte)PlayerSetting.SettingType.SPST_LBSState))
                     {
-                        PlayerSetting.m_SomePlayerSetting[2] = option.m_bState;
+                        PlayerSetting.m_SomePlayerSetting[(byte)PlayerSetting.SettingType.SPST_LBSState] = option.m_bState;
                     }
                     break;
                 default:
