@@ -587,8 +587,8 @@ public partial class MainLogic : NetMonoBehaviour
 	private void OnHeartBeatRequest(GameMsgBase msg)
 	{
 		// Each heartbeat request gets exactly one response.
-		GameMsg_HeartBeatResponse m_GameMsg = new GameMsg_HeartBeatResponse();
-		SendMsg(m_GameMsg);
+		GameMsg_HeartBeatResponse response = new GameMsg_HeartBeatResponse();
+		SendMsg(response);
 	}
 
     // 我方接受别人的好友邀请成功
