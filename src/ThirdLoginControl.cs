@@ -120,7 +120,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -181,7 +181,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = string.Empty;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         
         _SendLoginMsg(msg);
@@ -214,7 +214,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -243,7 +243,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -275,7 +275,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -306,7 +306,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = string.Empty;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -338,7 +338,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -367,7 +367,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -397,7 +397,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
 
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         
         _SendLoginMsg(msg);
@@ -431,7 +431,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
         
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         
         _SendLoginMsg(msg);
@@ -460,7 +460,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPID = 53;
         msg.m_strToken = Token;
         
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -485,7 +485,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         GameMsg_C2S_Login msg = new GameMsg_C2S_Login();
         msg.m_nPID = 54;
         msg.m_strToken = Token;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         _SendLoginMsg(msg);
 
@@ -515,7 +515,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         
         _SendLoginMsg(msg);
 
@@ -545,7 +545,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");        
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");        
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -574,7 +574,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         
         _SendLoginMsg(msg);
 
@@ -604,7 +604,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = NickName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         
         _SendLoginMsg(msg);
@@ -636,7 +636,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         
         _SendLoginMsg(msg);
@@ -669,7 +669,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
 
         _SendLoginMsg(msg);
 
@@ -700,7 +700,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -724,7 +724,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = string.Empty;
         msg.m_strToken = strParam;
         msg.m_strAccountName = string.Empty;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         
         _SendLoginMsg(msg);
 
@@ -753,7 +753,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
 
         _SendLoginMsg(msg);
 
@@ -783,7 +783,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -810,7 +810,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         GameMsg_C2S_Login msg = new GameMsg_C2S_Login();
         msg.m_nPID = 24;
         msg.m_strToken = Token;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -841,7 +841,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -873,7 +873,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -905,7 +905,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -938,7 +938,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -967,7 +967,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         _SendLoginMsg(msg);
         ThirdData.m_Pid = (msg.m_nPID).ToString();
@@ -994,7 +994,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -1027,7 +1027,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         // ThirdData is not updated after this send, so it keeps the values of any earlier login.
@@ -1056,7 +1056,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
         
         _SendLoginMsg(msg);
@@ -1087,7 +1087,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -1117,7 +1117,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPID = 41;
         msg.m_strToken = Token;
         msg.m_strAccountName = AccountName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -1141,7 +1141,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = string.Empty;
         msg.m_strToken = Token;
         msg.m_strAccountName = string.Empty;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
 
         _SendLoginMsg(msg);
         ThirdData.m_Pid = (msg.m_nPID).ToString();
@@ -1167,7 +1167,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPID = 43;
         msg.m_nPUID = PUid;
         msg.m_strAccountName = NickName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -1193,7 +1193,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPID = 49;
         msg.m_nPUID = PUid;
         msg.m_strAccountName = NickName;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -1223,7 +1223,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPUID = PUid;
         msg.m_strAccountName = NickName;
         msg.m_strToken = Token;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -1250,7 +1250,7 @@ public class ThirdLoginControl : NetMonoBehaviour
         msg.m_nPID = 48;
         msg.m_nPUID = PUid;
         msg.m_strToken = Token;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);
@@ -1274,7 +1274,7 @@ public class ThirdLoginControl : NetMonoBehaviour
 
         msg.m_nPID = 52;
         msg.m_strToken = Token;
-        msg.m_arPwd = ALROVIA.getMd5Hash("ABC1234567890!@#");
+        msg.m_arPwd = Md5Helper.getMd5Hash("ABC1234567890!@#");
         msg.m_phoneNumber = phoneNumber;
 
         _SendLoginMsg(msg);

@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 using System.Text;
 
 
-public class ALROVIA
+public class Md5Helper
 {
 	/// <summary>
 	/// Returns the raw 16-byte digest of the text as encoded by the platform's default encoding.
