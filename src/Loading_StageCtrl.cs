@@ -70,8 +70,8 @@ public class Loading_StageCtrl : NetMonoBehaviour
         // Progress for a role that got no slot in the current Refresh is ignored.
         if (m_ProgressDic.ContainsKey(msg.m_nRoleID))
         {
-            Loading_StageItem itemID = m_ProgressDic[msg.m_nRoleID];
-            itemID.RefreshProgress(msg.m_nRate);
+            Loading_StageItem stageItem = m_ProgressDic[msg.m_nRoleID];
+            stageItem.RefreshProgress(msg.m_nRate);
         }
     }
     #endregion
