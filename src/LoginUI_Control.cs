@@ -301,8 +301,7 @@ public class LoginUI_Control : MonoBehaviour
     {
         if (m_ServerInfo != null)
         {
-            int count = 1;
-            count = m_ServerInfo.GetServerList().Count;
+            int count = m_ServerInfo.GetServerList().Count;
 
             if (count > 1)
                 m_BtnChooseServer.gameObject.SetActive(false);
