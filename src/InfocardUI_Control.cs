@@ -410,10 +410,9 @@ public class InfocardUI_Control : UIWnd
 	{
         // The cart is emptied first so it holds only this item.
         MallCartData.Clear();
-        int nCartType = (int)CartControl.CartType.Official;
         List<ushort> list = new List<ushort>();
         list.Add(itemID);
-        CartControl.CallMallCart((CartControl.CartType)nCartType, list);
+        CartControl.CallMallCart(CartControl.CartType.Official, list);
 	}
 
     public void RequestBuyAll(List<ushort> itemList)
