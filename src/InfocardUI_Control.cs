@@ -558,19 +558,16 @@ public class InfocardUI_Control : UIWnd
         }
     }
 
-    /// <summary>
-    /// Inside this method m_PlayerInfo is the partner's PersonInfo parameter, not the card's field.
-    /// </summary>
-    private IEnumerator ShowCoupleModel(PersonInfo m_PlayerInfo)
+    private IEnumerator ShowCoupleModel(PersonInfo coupleInfo)
     {
         IEnumerator itor = null;
         BriefAttr attr = new BriefAttr();
-        attr.m_strRoleName = m_PlayerInfo.m_roleName;
-        attr.m_bIsBoy = m_PlayerInfo.m_cSex == 1;
-        attr.m_nSkinColor = m_PlayerInfo.m_cSkin;
-        attr.m_nRoleID = m_PlayerInfo.m_nRoleId;
+        attr.m_strRoleName = coupleInfo.m_roleName;
+        attr.m_bIsBoy = coupleInfo.m_cSex == 1;
+        attr.m_nSkinColor = coupleInfo.m_cSkin;
+        attr.m_nRoleID = coupleInfo.m_nRoleId;
 
-        m_CouplePlayer = NewPlayer.CreateLogic(attr, true, m_PlayerInfo.m_ItemPacket, m_PlayerInfo.m_GenePacket, false);
+        m_CouplePlayer = NewPlayer.CreateLogic(attr, true, coupleInfo.m_ItemPacket, coupleInfo.m_GenePacket, false);
 
         itor = m_CouplePlayer.CreatePhysics(false, PhysicsType.Player);
         while (itor.MoveNext()) yield return null;
