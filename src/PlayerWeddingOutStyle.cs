@@ -27,13 +27,13 @@ public class PlayerWeddingOutStyle : PlayerStyle
     public override void AddMovingScript()
     {
         var owner = OwnerPlayer.gameObject;
-        var csap = owner.AddComponent<CapsuleCollider>();
+        var capsule = owner.AddComponent<CapsuleCollider>();
         // A capsule of height 1.8 centred at y 0.87 spans y -0.03 to 1.77, so its bottom sits at
         // the feet. Direction 1 is the Y axis.
-        csap.center = new Vector3(0f, 0.87f, 0f);
-        csap.radius = 0.2f;
-        csap.height = 1.8f;
-        csap.direction = 1;
+        capsule.center = new Vector3(0f, 0.87f, 0f);
+        capsule.radius = 0.2f;
+        capsule.height = 1.8f;
+        capsule.direction = 1;
 
         Rigidbody rigid = owner.AddComponent<Rigidbody>();
         rigid.useGravity = true;
@@ -47,10 +47,10 @@ public class PlayerWeddingOutStyle : PlayerStyle
         // motor and the animation controller.
         if (OwnerPlayer.IsMainRole)
         {
-            PlayerMoveController tmp = owner.AddComponent<PlayerMoveController>();
-            if (tmp != null)
+            PlayerMoveController moveController = owner.AddComponent<PlayerMoveController>();
+            if (moveController != null)
             {
-                tmp.m_SceneId = SceneMove.WeddingOut;
+                moveController.m_SceneId = SceneMove.WeddingOut;
             }
         }
     }
