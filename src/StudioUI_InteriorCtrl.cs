@@ -906,10 +906,10 @@ public class StudioUI_InteriorCtrl : UIWnd
         {
             // Hours, minutes and seconds of the remaining time, e.g. 3725 gives "01:02:05"; the
             // 24-hour modulo drops whole days, so 90000 also gives "01:00:00".
-            int day = (int)(times % (3600 * 24)) / 3600;
-            int hour = (int)(times % 3600) / 60;
-            int miniute = (int)times % 60;
-            m_Time.text = day.ToString("D2") + ":" + hour.ToString("D2") + ":" + miniute.ToString("D2");
+            int hour = (int)(times % (3600 * 24)) / 3600;
+            int minute = (int)(times % 3600) / 60;
+            int second = (int)times % 60;
+            m_Time.text = hour.ToString("D2") + ":" + minute.ToString("D2") + ":" + second.ToString("D2");
         }
         else
         {
