@@ -551,19 +551,19 @@ public class StudioUI_InteriorCtrl : UIWnd
         {
             case StudioType.Lover:
                 {
-                    Messenger<ushort>.Broadcast("QuestFunction", 13, MessengerMode.DONT_REQUIRE_LISTENER);
+                    Messenger<ushort>.Broadcast("QuestFunction", (ushort)CompleteUseFunction.UF_PhotographLover, MessengerMode.DONT_REQUIRE_LISTENER);
                     StudioData.m_StudioType = type;
                     break;
                 }
             case StudioType.Multiple:
                 {
-                    Messenger<ushort>.Broadcast("QuestFunction", 14, MessengerMode.DONT_REQUIRE_LISTENER);
+                    Messenger<ushort>.Broadcast("QuestFunction", (ushort)CompleteUseFunction.UF_PhotographMuti, MessengerMode.DONT_REQUIRE_LISTENER);
                     StudioData.m_StudioType = type;
                     break;
                 }
             case StudioType.Single:
                 {
-                     Messenger<ushort>.Broadcast("QuestFunction", 12, MessengerMode.DONT_REQUIRE_LISTENER);
+                     Messenger<ushort>.Broadcast("QuestFunction", (ushort)CompleteUseFunction.UF_PhotographSingle, MessengerMode.DONT_REQUIRE_LISTENER);
                      StudioData.m_StudioType = type;
                     break;
                 }
@@ -601,7 +601,7 @@ public class StudioUI_InteriorCtrl : UIWnd
                 ActivityStudioShareData socialData = new ActivityStudioShareData();
                 socialData.m_StudioType = (byte)StudioData.m_StudioType;
                 socialData.m_PlayerConut = m_PlayCount;
-                MainLogic.SendMsg(new GameMsg_C2S_ActivitySocialShare() { m_nUIFlag = 2, m_SocialData = socialData });
+                MainLogic.SendMsg(new GameMsg_C2S_ActivitySocialShare() { m_nUIFlag = (byte)ShareUIFlag.Studio, m_SocialData = socialData });
             }
         }
     }
