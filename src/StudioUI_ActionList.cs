@@ -23,8 +23,7 @@ public class StudioUI_ActionList : MonoBehaviour
 
     public void InitActionList(StudioType type)
     {
-        System.Collections.Generic.List<CStudioGroupActionInfo> themeGroupActionInfoList = null;
-        themeGroupActionInfoList = StaticData.StudioInfoMgr.GetThemeGroupActionList(type);
+        System.Collections.Generic.List<CStudioGroupActionInfo> themeGroupActionInfoList = StaticData.StudioInfoMgr.GetThemeGroupActionList(type);
 
         // Old cells are cleared and the scroll is reset before the new theme's actions are added,
         // so none from the previous theme remain.

@@ -104,7 +104,7 @@ public class StudioUI_InteriorCtrl : UIWnd
     /// <summary>
     /// 临时的群体动作ID
     /// </summary>
-    private byte m_TempGroupActionID = (byte)1;
+    private byte m_TempGroupActionID = 1;
 
     /// <summary>
     /// 按钮灰掉的颜色
@@ -1009,10 +1009,9 @@ public class StudioUI_InteriorCtrl : UIWnd
         // idObj must be a boxed ushort; any other boxed type throws InvalidCastException on
         // unboxing.
         ushort id = (ushort)idObj;
-        int goType = (int)CartControl.CartType.Studio;
         List<ushort> items = new List<ushort>();
         items.Add(id);
-        CartControl.CallMallCart((CartControl.CartType)goType, items);
+        CartControl.CallMallCart(CartControl.CartType.Studio, items);
     }
     /// <summary>
     /// 选中群体动作确认
