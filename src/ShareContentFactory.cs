@@ -184,12 +184,12 @@ public class StudioShareContent : IShareContent
         string content = StaticData.SysMgr.m_strSocialShareText;
         if (CanShare())
         {
-            CStudioShareActivityInfo mallShareInfo = AllActivityData.m_StudioShareActivitiInfo;
+            CStudioShareActivityInfo studioShareInfo = AllActivityData.m_StudioShareActivitiInfo;
 
-            if (mallShareInfo != null)
+            if (studioShareInfo != null)
             {
                 // Studio text is used as is, with no formatting.
-                content = mallShareInfo.m_StudioShareInfo.m_strShareText;
+                content = studioShareInfo.m_StudioShareInfo.m_strShareText;
             }
         }
         return content;
