@@ -186,7 +186,7 @@ public class LanternSectionItem : MonoBehaviour
             if (m_bSectionStory)
             {
                 GameMsg_C2S_RequestLanternStory msg = new GameMsg_C2S_RequestLanternStory();
-                msg.m_StoryType = 2;
+                msg.m_StoryType = (byte)LanternStroyType.ZoneEnter;
                 msg.m_IsMainStage = LanternData.m_IsChooseMainPlot;
                 msg.m_ZoneID = m_nSectionIndex;
                 MainLogic.SendMsg(msg);
