@@ -64,18 +64,18 @@ public class PuzzleUI_Piece : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = false;
+		bool fadedOut = false;
 		Color color = m_Background.color;
 		// Alpha drops one unit per second, so a fully opaque tile fades out in about one second.
 		color.a -= Time.deltaTime;
 		if (color.a <= 0f)
 		{
 			color.a = 0f;
-			flag = true;
+			fadedOut = true;
 			m_Disappear = false;
 		}
 		m_Background.color = color;
-		if (flag)
+		if (fadedOut)
 		{
 			base.gameObject.SetActive(false);
 		}
