@@ -104,7 +104,7 @@ public class StudioUI_InteriorCtrl : UIWnd
     /// <summary>
     /// 临时的群体动作ID
     /// </summary>
-    private byte m_TempGroupActionID = (byte)1;
+    private byte m_TempGroupActionID = 1;
 
     /// <summary>
     /// 按钮灰掉的颜色
@@ -551,19 +551,19 @@ public class StudioUI_InteriorCtrl : UIWnd
         {
             case StudioType.Lover:
                 {
-                    Messenger<ushort>.Broadcast("QuestFunction", 13, MessengerMode.DONT_REQUIRE_LISTENER);
+                    Messenger<ushort>.Broadcast("QuestFunction", (ushort)CompleteUseFunction.UF_PhotographLover, MessengerMode.DONT_REQUIRE_LISTENER);
                     StudioData.m_StudioType = type;
                     break;
                 }
             case StudioType.Multiple:
                 {
-                    Messenger<ushort>.Broadcast("QuestFunction", 14, MessengerMode.DONT_REQUIRE_LISTENER);
+                    Messenger<ushort>.Broadcast("QuestFunction", (ushort)CompleteUseFunction.UF_PhotographMuti, MessengerMode.DONT_REQUIRE_LISTENER);
                     StudioData.m_StudioType = type;
                     break;
                 }
             case StudioType.Single:
                 {
-                     Messenger<ushort>.Broadcast("QuestFunction", 12, MessengerMode.DONT_REQUIRE_LISTENER);
+                     Messenger<ushort>.Broadcast("QuestFunction", (ushort)CompleteUseFunction.UF_PhotographSingle, MessengerMode.DONT_REQUIRE_LISTENER);
                      StudioData.m_StudioType = type;
                     break;
                 }
@@ -601,7 +601,7 @@ public class StudioUI_InteriorCtrl : UIWnd
                 ActivityStudioShareData socialData = new ActivityStudioShareData();
                 socialData.m_StudioType = (byte)StudioData.m_StudioType;
                 socialData.m_PlayerConut = m_PlayCount;
-                MainLogic.SendMsg(new GameMsg_C2S_ActivitySocialShare() { m_nUIFlag = 2, m_SocialData = socialData });
+                MainLogic.SendMsg(new GameMsg_C2S_ActivitySocialShare() { m_nUIFlag = (byte)ShareUIFlag.Studio, m_SocialData = socialData });
             }
         }
     }
@@ -906,10 +906,10 @@ public class StudioUI_InteriorCtrl : UIWnd
         {
             // Hours, minutes and seconds of the remaining time, e.g. 3725 gives "01:02:05"; the
             // 24-hour modulo drops whole days, so 90000 also gives "01:00:00".
-            int day = (int)(times % (3600 * 24)) / 3600;
-            int hour = (int)(times % 3600) / 60;
-            int miniute = (int)times % 60;
-            m_Time.text = day.ToString("D2") + ":" + hour.ToString("D2") + ":" + miniute.ToString("D2");
+            int hour = (int)(times % (3600 * 24)) / 3600;
+            int minute = (int)(times % 3600) / 60;
+            int second = (int)times % 60;
+            m_Time.text = hour.ToString("D2") + ":" + minute.ToString("D2") + ":" + second.ToString("D2");
         }
         else
         {
@@ -1009,10 +1009,9 @@ public class StudioUI_InteriorCtrl : UIWnd
         // idObj must be a boxed ushort; any other boxed type throws InvalidCastException on
         // unboxing.
         ushort id = (ushort)idObj;
-        int goType = (int)CartControl.CartType.Studio;
         List<ushort> items = new List<ushort>();
         items.Add(id);
-        CartControl.CallMallCart((CartControl.CartType)goType, items);
+        CartControl.CallMallCart(CartControl.CartType.Studio, items);
     }
     /// <summary>
     /// 选中群体动作确认
