@@ -244,7 +244,7 @@ public class DivorceScene : MonoBehaviour
         // Each nested iterator is stepped by hand, one frame per step. Any value the inner
         // iterator yields is discarded, so it is not waited on the way Unity would wait on it.
         IEnumerator itor;
-        foreach (var actionfo in DivorceData.m_AllDivorceActList)
+        foreach (var actionInfo in DivorceData.m_AllDivorceActList)
         {
             string boyClipName = string.Empty;
             string girlClipName = string.Empty;
@@ -253,32 +253,32 @@ public class DivorceScene : MonoBehaviour
             // plays on every Animation that received a clip.
             string newName = string.Empty;
 
-            if (actionfo.m_ActionType == (int)DivorceActionType.DA_Chat)
+            if (actionInfo.m_ActionType == (int)DivorceActionType.DA_Chat)
             {
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_B_DUIHUA02";
                     girlClipName = "LH_G_DUIHUA02";
                     newName = "ChatBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     boyClipName = "LH_B_DUIHUA03";
                     girlClipName = "LH_G_DUIHUA03";
                     newName = "ChatGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_Gift)
+            else if (actionInfo.m_ActionType == (int)DivorceActionType.DA_Gift)
             {
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_B_SONGLI";
                     girlClipName = "LH_G_SONGLI";
                     newName = "GiftBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     // When the girl sends the gift, the two clips are swapped, so each side plays
                     // the other's part of the gift.
@@ -287,64 +287,64 @@ public class DivorceScene : MonoBehaviour
                     newName = "GiftGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_RequestDivorce)
+            else if (actionInfo.m_ActionType == (int)DivorceActionType.DA_RequestDivorce)
             {
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_B_QIANZI";
                     girlClipName = "LIHUN_STAND_G";
                     newName = "RequestDivorceBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     boyClipName = "LIHUN_STAND_B";
                     girlClipName = "LH_G_QIANZI";
                     newName = "RequestDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_CancelDivorce)
+            else if (actionInfo.m_ActionType == (int)DivorceActionType.DA_CancelDivorce)
             {
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_B_FUHE";
                     girlClipName = "LH_G_FUHE";
                     newName = "CancelDivorceBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     boyClipName = "LH_B_FUHE";
                     girlClipName = "LH_G_FUHE";
                     newName = "CancelDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_AgreeDivorce)
+            else if (actionInfo.m_ActionType == (int)DivorceActionType.DA_AgreeDivorce)
             {
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_B_JIESHU";
                     girlClipName = "LH_G_JIESHU";
                     newName = "AgreeDivorceBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     boyClipName = "LH_B_JIESHU";
                     girlClipName = "LH_G_JIESHU";
                     newName = "AgreeDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_CompulsoryDivorce)
+            else if (actionInfo.m_ActionType == (int)DivorceActionType.DA_CompulsoryDivorce)
             {
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_B_QIANGZHI";
                     girlClipName = "LH_G_QIANGZHI";
                     newName = "CompulsoryDivorceBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     // The clips are swapped here as well, so the boy takes the girl's clip and the
                     // girl takes the boy's.
@@ -353,9 +353,9 @@ public class DivorceScene : MonoBehaviour
                     newName = "CompulsoryDivorceGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_MarryWithOther)
+            else if (actionInfo.m_ActionType == (int)DivorceActionType.DA_MarryWithOther)
             {
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_SHENMINAN_B";
                     girlClipName = "LIHUN_STAND_G";
@@ -363,7 +363,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "MarryWithOtherBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     boyClipName = "LIHUN_STAND_B";
                     girlClipName = "LH_SHENMINV_G";
@@ -371,11 +371,11 @@ public class DivorceScene : MonoBehaviour
                     newName = "MarryWithOtherGirl";
                 }
             }
-            else if (actionfo.m_ActionType == (int)DivorceActionType.DA_MarryWithHomosexual)
+            else if (actionInfo.m_ActionType == (int)DivorceActionType.DA_MarryWithHomosexual)
             {
                 // This branch loads the same clips and newName as DA_MarryWithOther, so both types send
                 // the same event.
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Male)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Male)
                 {
                     boyClipName = "LH_SHENMINAN_B";
                     girlClipName = "LIHUN_STAND_G";
@@ -383,7 +383,7 @@ public class DivorceScene : MonoBehaviour
                     newName = "MarryWithOtherBoy";
                 }
 
-                if (GetSexType((Sex_Type)actionfo.m_SenderSex, actionfo.m_SenderID) == Sex_Type.Female)
+                if (GetSexType((Sex_Type)actionInfo.m_SenderSex, actionInfo.m_SenderID) == Sex_Type.Female)
                 {
                     boyClipName = "LIHUN_STAND_B";
                     girlClipName = "LH_SHENMINV_G";
