@@ -320,16 +320,16 @@ public class WeddingBlessCard_Control : UIWnd
         return sexType;
     }
 
-    IEnumerator ShowBoyModel(PersonInfo m_PlayerInfo)
+    IEnumerator ShowBoyModel(PersonInfo info)
     {
         BriefAttr attr = new BriefAttr();
-        attr.m_strRoleName = m_PlayerInfo.m_roleName;
+        attr.m_strRoleName = info.m_roleName;
         // The body model still follows m_cSex, where 1 means boy, whichever side GetPersonSexType
         // assigned.
-        attr.m_bIsBoy = (m_PlayerInfo.m_cSex == 1);
-        attr.m_nSkinColor = m_PlayerInfo.m_cSkin;
+        attr.m_bIsBoy = (info.m_cSex == 1);
+        attr.m_nSkinColor = info.m_cSkin;
 
-        m_GroomPlayer = NewPlayer.CreateLogic(attr, true, m_PlayerInfo.m_ItemPacket, m_PlayerInfo.m_GenePacket);
+        m_GroomPlayer = NewPlayer.CreateLogic(attr, true, info.m_ItemPacket, info.m_GenePacket);
         IEnumerator itor = m_GroomPlayer.CreatePhysics(false, PhysicsType.Player, null);
         while (itor.MoveNext())
         {
