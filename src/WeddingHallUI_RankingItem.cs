@@ -23,16 +23,16 @@ public class WeddingHallUI_RankingItem : MonoBehaviour
         GlobalFunc.SetFont(gameObject);
 	}
 
-    public void SetRankInfo(BlessingRankItemInfo m_rankItemInfo, WeddingHallUI_RankingOptionList m_OptionList)
+    public void SetRankInfo(BlessingRankItemInfo rankItemInfo, WeddingHallUI_RankingOptionList optionList)
     {
-        this.m_rankItemInfo = m_rankItemInfo;
-        this.m_OptionList = m_OptionList;
+        m_rankItemInfo = rankItemInfo;
+        m_OptionList = optionList;
 
         // "D3" pads to at least three digits: 7 becomes "007", while 1234 stays "1234".
-        m_RankId.text = m_rankItemInfo.m_nRankId.ToString("D3");
-        m_GroomName.text = m_rankItemInfo.m_strGroomName;
-        m_BrideName.text = m_rankItemInfo.m_strBrideName;
-        m_BlessingValue.text = m_rankItemInfo.m_nBlessingValue.ToString();
+        m_RankId.text = rankItemInfo.m_nRankId.ToString("D3");
+        m_GroomName.text = rankItemInfo.m_strGroomName;
+        m_BrideName.text = rankItemInfo.m_strBrideName;
+        m_BlessingValue.text = rankItemInfo.m_nBlessingValue.ToString();
     }
 
     void OnClickShowOption()
