@@ -52,30 +52,30 @@ public class WeddingHallUI_RankingOptionList : MonoBehaviour
 		Vector3 BottonRight = m_FriendListCamera.WorldToScreenPoint(m_BottonRightTran.position);
 		
 		// A point one menu height above the row, converted to world space.
-		Vector3 worldPos1 = targetTran.localPosition;
-		worldPos1.y += optionSize.y;
-		Vector3 screenPos1 = targetTran.parent.TransformPoint(worldPos1);
-		screenPos1.z = 0;
+		Vector3 localPos = targetTran.localPosition;
+		localPos.y += optionSize.y;
+		Vector3 worldPos1 = targetTran.parent.TransformPoint(localPos);
+		worldPos1.z = 0;
 		
-		Vector3 screenPos2 = targetTran.position;
-		screenPos2.z = 0;
-		Vector3 worldPos2 = m_FriendListCamera.WorldToScreenPoint(screenPos2);
+		Vector3 worldPos2 = targetTran.position;
+		worldPos2.z = 0;
+		Vector3 screenPos2 = m_FriendListCamera.WorldToScreenPoint(worldPos2);
 		
 		// The menu's height measured in screen pixels.
-		Vector3 sizeHeight = m_FriendListCamera.WorldToScreenPoint(screenPos1) - worldPos2;
+		Vector3 sizeHeight = m_FriendListCamera.WorldToScreenPoint(worldPos1) - screenPos2;
 
 		// The menu is centred on the row and moved only vertically, so both of its edges stay
 		// between the TopLeft and BottonRight markers.
-		if (worldPos2.y + sizeHeight.y / 2 > TopLeft.y)
+		if (screenPos2.y + sizeHeight.y / 2 > TopLeft.y)
 		{
-			worldPos2.y = TopLeft.y - sizeHeight.y / 2;
+			screenPos2.y = TopLeft.y - sizeHeight.y / 2;
 		}
-		else if (worldPos2.y - sizeHeight.y / 2 < BottonRight.y)
+		else if (screenPos2.y - sizeHeight.y / 2 < BottonRight.y)
 		{
-			worldPos2.y = BottonRight.y + sizeHeight.y / 2;
+			screenPos2.y = BottonRight.y + sizeHeight.y / 2;
 		}
 
-		Vector3 target = m_FriendListCamera.ScreenToWorldPoint(worldPos2);
+		Vector3 target = m_FriendListCamera.ScreenToWorldPoint(screenPos2);
 		
 		Vector3 optionPos = m_OptionParentTran.position;
 		optionPos.y = target.y;
