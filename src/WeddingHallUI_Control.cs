@@ -145,10 +145,9 @@ public class WeddingHallUI_Control : UIWnd
     void OnGotoMallCart(object idObj)
     {
         ushort itemTID = (ushort)idObj;
-        int type = (int)CartControl.CartType.PreciousStore;
         List<ushort> tidList = new List<ushort>();
         tidList.Add(itemTID);
-        CartControl.CallMallCart((CartControl.CartType)type, tidList);
+        CartControl.CallMallCart(CartControl.CartType.PreciousStore, tidList);
     }
 
     //ζνΣεη°
