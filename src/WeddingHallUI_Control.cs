@@ -205,7 +205,7 @@ public class WeddingHallUI_Control : UIWnd
         int pageCount = total % 6 == 0 ? (total / 6) : (total / 6 + 1);
         if (pageCount == 0)
             pageCount += 1;
-        m_PageLabel.text = SystemTips.GetTipsContent("Wedding_Page", new string[] { "", ((int)result.m_pageIndex + 1) + "", pageCount + "" });
+        m_PageLabel.text = SystemTips.GetTipsContent("Wedding_Page", new string[] { "", (result.m_pageIndex + 1) + "", pageCount + "" });
     }
 
     void OnGetBlessingValueResponse(GameMsgBase msg)
