@@ -26,7 +26,7 @@ public class DivorceUI_DetailInfo : MonoBehaviour
 	{
 		// With int arguments the upper bound is exclusive, so rand is 1 to 8 and the keys
 		// Divorce_Moving_1 to Divorce_Moving_8 are used.
-		int rand = (int)Random.Range(1, 9);
+		int rand = Random.Range(1, 9);
 		m_DivorceMoving.text = SystemTips.GetTipsContent("Divorce_Moving_" + rand.ToString());
 
 		if(GetSelfSexType() == Sex_Type.Male)
@@ -46,7 +46,7 @@ public class DivorceUI_DetailInfo : MonoBehaviour
 			m_Completed.gameObject.SetActive(false);
 			// Only the player whose RoleID equals m_DivorceeID can remarry. Compulsory divorce is
 			// open to both while in progress.
-			m_RemarryBtn.isEnabled = (DivorceData.m_DivorceeID == NewPlayer.MainPlayer.RoleAttr.RoleID ? true : false);
+			m_RemarryBtn.isEnabled = (DivorceData.m_DivorceeID == NewPlayer.MainPlayer.RoleAttr.RoleID);
 		    m_DestroyBtn.isEnabled = true;
 	    }
 	    else if (DivorceData.m_DivorceState == (int)DivorceControl.DivorceState.State_Completed)
