@@ -44,8 +44,8 @@ public class DivorceUI_Control : UIWnd
 			// When true, the fingerprint is always shown. When false, it is shown only while no
 			// divorce is under way; otherwise the action panel opens and the target is the ex's
 			// role ID.
-			bool isMale = (bool)wndData.ExData;
-			if(isMale)
+			bool showFingerprint = (bool)wndData.ExData;
+			if(showFingerprint)
 			{
 				// If there is no couple info, m_CoupleId keeps the value from the previous show.
 				if(CoupleData.m_MyCoupleInfo != null)
