@@ -14,7 +14,7 @@ public class DivorceUI_ChatList : MonoBehaviour
 	[SerializeField] private Vector3 m_OrgChatItemPos = Vector3.zero;						//原始的ChatItem节点位置
 	
 	[HideInInspector] public Vector3 m_ChatItemPos = Vector3.zero;							//ChatItem节点的位置
-	private Vector3 m_ChatItemPos_1 = Vector3.zero;											//ChatItem节点的位置（上一个）
+	private Vector3 m_PrevChatItemPos = Vector3.zero;										//ChatItem节点的位置（上一个）
 
 	private int mOccupyCount;																//层级公告栏占用的数量
 	private List<DivorceUI_ChatItem> m_ChatItemList =  new List<DivorceUI_ChatItem>();		//初始化Chat列表
@@ -44,7 +44,7 @@ public class DivorceUI_ChatList : MonoBehaviour
 
 		// For example, if the saved previous position has y = -100, the panel is moved by y =
 		// -123.
-		Vector3 pos = m_ChatItemPos_1;
+		Vector3 pos = m_PrevChatItemPos;
 		pos.y -= 23;
 		m_ChatPanel.ResetPosition();									//重置滚动面板位置
 		m_ChatPanel.MoveRelative(pos, true);							//向下跳转一个条目的高度
@@ -53,7 +53,7 @@ public class DivorceUI_ChatList : MonoBehaviour
 	public void SetChatItemPos(float offset_y)									//设置聊天条目的位置偏移
 	{
 		// Keeps the position from before the move; InitChatInfo uses it for the final scroll.
-		m_ChatItemPos_1 = m_ChatItemPos;
+		m_PrevChatItemPos = m_ChatItemPos;
 		m_ChatItemPos.y -= offset_y;
 	}
 	
