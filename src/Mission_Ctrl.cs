@@ -454,7 +454,7 @@ public class Mission_Ctrl : UIWnd
         m_nCurMissionID = 0;
         Send_GetMissionList();
 
-        ShowNewGuideArrow(foo.m_nQuestID, 5, m_eCurOpenKind);
+        ShowNewGuideArrow(foo.m_nQuestID, (byte)QuestState.HaveAward, m_eCurOpenKind);
 
         // The popup reads the claimed quest's rewards, not the current selection.
         PopWnd_RewardWithVip( foo.m_nQuestID );
