@@ -177,10 +177,10 @@ public class Mission_Ctrl : UIWnd
     /// </summary>
     public void                 OnClick_GetReward()
     {
-        GameMsg_C2S_GetReward     foo     = new GameMsg_C2S_GetReward();
-        foo.m_nQuestID = m_nCurMissionID;
+        GameMsg_C2S_GetReward     msg     = new GameMsg_C2S_GetReward();
+        msg.m_nQuestID = m_nCurMissionID;
 
-        MainLogic.SendMsg(foo);
+        MainLogic.SendMsg(msg);
     }
 
     public void                 OnClick_Close()
@@ -349,16 +349,16 @@ public class Mission_Ctrl : UIWnd
 
 	public void					OnMsg_AcceptQuest(GameMsgBase msg)
 	{
-		GameMsg_S2C_AcceptQuestResult		foo = (GameMsg_S2C_AcceptQuestResult)msg;
+		GameMsg_S2C_AcceptQuestResult		res = (GameMsg_S2C_AcceptQuestResult)msg;
 
-		if (foo == null)
+		if (res == null)
 		{
 			Debug.LogError("[Error] OnMsg_AcceptQuest Msg == NULL");
 			return;
 		}
 
 		// refresh kind state
-		QuestData.EKindType eKind = QuestData.GetMissionKindTypeByID(foo.m_nQuestID);
+		QuestData.EKindType eKind = QuestData.GetMissionKindTypeByID(res.m_nQuestID);
 		// The list is rebuilt only when the accepted quest belongs to the open kind. The guide
 		// arrow is re-evaluated either way.
 		if ( eKind == m_eCurOpenKind )
@@ -367,12 +367,12 @@ public class Mission_Ctrl : UIWnd
 
 		}
 
-		ShowNewGuideArrow(foo.m_nQuestID, foo.m_nState, m_eCurOpenKind);
+		ShowNewGuideArrow(res.m_nQuestID, res.m_nState, m_eCurOpenKind);
 	}
 
 	void OnMsg_StateChange(GameMsgBase msg)
 	{
-		GameMsg_S2C_GetQuestStateRes		foo = (GameMsg_S2C_GetQuestStateRes) msg;
+		GameMsg_S2C_GetQuestStateRes		res = (GameMsg_S2C_GetQuestStateRes) msg;
 
 
 		if (m_eCurOpenKind == EKindType.MAX)
@@ -424,7 +424,7 @@ public class Mission_Ctrl : UIWnd
 		}
         
 		// kind state
-		foreach (KeyValuePair<ushort, ushort> questState in foo.m_QuestState)
+		foreach (KeyValuePair<ushort, ushort> questState in res.m_QuestState)
 		{
 			// Runs after Click_KindNode, so the list holds the open kind. States for missions not
 			// in that list are skipped.
@@ -440,10 +440,10 @@ public class Mission_Ctrl : UIWnd
 
     public void                 OnMsg_GetReward(GameMsgBase msg)
     {
-        GameMsg_S2C_GetQuestRewardResult foo = (GameMsg_S2C_GetQuestRewardResult)msg;
+        GameMsg_S2C_GetQuestRewardResult res = (GameMsg_S2C_GetQuestRewardResult)msg;
 
         // Any nonzero result is a failure. The tip is shown and the selection is kept.
-        if ( foo.m_nResult != 0 )		// failed
+        if ( res.m_nResult != 0 )		// failed
         {
             TipsBoxControl.ShowOKTipsBox( SystemTips.GetTipsContent("Quest_HaveRewardError") );
             return;
@@ -454,10 +454,10 @@ public class Mission_Ctrl : UIWnd
         m_nCurMissionID = 0;
         Send_GetMissionList();
 
-        ShowNewGuideArrow(foo.m_nQuestID, (byte)QuestState.HaveAward, m_eCurOpenKind);
+        ShowNewGuideArrow(res.m_nQuestID, (byte)QuestState.HaveAward, m_eCurOpenKind);
 
         // The popup reads the claimed quest's rewards, not the current selection.
-        PopWnd_RewardWithVip( foo.m_nQuestID );
+        PopWnd_RewardWithVip( res.m_nQuestID );
     }
 
 	public void					OnMsg_GetQuestList(GameMsgBase msg)
@@ -467,10 +467,10 @@ public class Mission_Ctrl : UIWnd
 
 	public void					Send_GetMissionList()
 	{
-		GameMsg_C2S_GetQuestList      foo = new GameMsg_C2S_GetQuestList();
+		GameMsg_C2S_GetQuestList      msg = new GameMsg_C2S_GetQuestList();
 
 		// list online missions info	
-		MainLogic.SendMsg(foo);
+		MainLogic.SendMsg(msg);
 	}
 
 	void						Send_GetMissionState()
@@ -487,17 +487,17 @@ public class Mission_Ctrl : UIWnd
 			QuestData.GetQuests(ref listIDs);       
 		}
 
-		GameMsg_C2S_GetQuestState       fooMsg = new GameMsg_C2S_GetQuestState();
-		fooMsg.m_QuestIDList.AddRange(listIDs);
-		MainLogic.SendMsg(fooMsg);
+		GameMsg_C2S_GetQuestState       msg = new GameMsg_C2S_GetQuestState();
+		msg.m_QuestIDList.AddRange(listIDs);
+		MainLogic.SendMsg(msg);
 	}
 
 
     public void                 Send_GetReward()
     {
-        GameMsg_C2S_GetReward foo = new GameMsg_C2S_GetReward();
-        foo.m_nQuestID = m_nCurMissionID;
-        MainLogic.SendMsg(foo);
+        GameMsg_C2S_GetReward msg = new GameMsg_C2S_GetReward();
+        msg.m_nQuestID = m_nCurMissionID;
+        MainLogic.SendMsg(msg);
     }
 
     #endregion NetLogic
@@ -604,7 +604,7 @@ public class Mission_Ctrl : UIWnd
         List<CQuestItem> rewardItemsVip;
         QuestData.GetMissionRewardList_Item(nMissionID, true, out rewardItemsVip);
 
-        RewardWithVipWndParam foo = new RewardWithVipWndParam(strTitle, strContent, nMaxBuyCount);
+        RewardWithVipWndParam wndParam = new RewardWithVipWndParam(strTitle, strContent, nMaxBuyCount);
 
         List<RewardItemAndMoney> param = new List<RewardItemAndMoney>();
 
@@ -648,9 +648,9 @@ public class Mission_Ctrl : UIWnd
             param.Add(itemVip);
         }
 
-        foo.SetReward(param);
+        wndParam.SetReward(param);
 
-        UIMgr.ShowUISync(UIFlag.UI_RewardWithVip, foo);
+        UIMgr.ShowUISync(UIFlag.UI_RewardWithVip, wndParam);
     }
 
     #endregion Refresh
