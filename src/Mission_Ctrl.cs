@@ -290,8 +290,8 @@ public class Mission_Ctrl : UIWnd
         {
             for (int i = 0; i < questItem.m_listTarget.Count; i++)
             {
-                curCount += (float)questItem.m_listTarget[i].m_nCompleteCount;
-                nReqCount += (float)questItem.m_listTarget[i].m_nRequireCount;
+                curCount += questItem.m_listTarget[i].m_nCompleteCount;
+                nReqCount += questItem.m_listTarget[i].m_nRequireCount;
             }
             nRate = (curCount / nReqCount);
         }
