@@ -13,7 +13,7 @@ public class SigninData
 
     public static void SetSigninInfo(GameMsg_S2C_GetCheckInInfoResult result)
     {
-        m_CurTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(result.m_nCurTime).ToLocalTime();
+        m_CurTime = GlobalFunc.GetDateTimeByUnsignedInt32From1970(result.m_nCurTime);
         m_HelpText = result.m_strHelpText;
         m_DailyAwards = result.m_DailyAwards;
         m_DailyStates = new List<SigninState>();
