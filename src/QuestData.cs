@@ -1197,7 +1197,7 @@ public class QuestData
     /// </summary>
     /// <param name="questId"></param>
     /// <returns></returns>
-    public static bool ExitQuest(ushort questId)
+    public static bool ExistQuest(ushort questId)
     {
         return m_QuestDic.ContainsKey(questId);
     }
