@@ -219,7 +219,7 @@ public class Mission_Ctrl : UIWnd
 
 	    SaveNecessaryRewardNodeAndDeleteOther( 0 );
 
-        m_RewardPart.AndRewardBegin();
+        m_RewardPart.AddRewardBegin();
 
 	    // Reward value list
 	    List<Quest_Reward_Type> listRewardNormalTypes;

@@ -152,7 +152,7 @@ public class Mission_RewardList : MonoBehaviour
         }
     }
 
-    public void AndRewardBegin()
+    public void AddRewardBegin()
     {
         if (null != m_DragPanel)
         {
