@@ -119,7 +119,7 @@ public class SecurityQuizUI_Ctrl : UIWnd
             if (m_HasInputSecurity.ContainsKey(m_CurrentIndex))
             {
                 m_HasInputSecurity[m_CurrentIndex].m_QuizContent = m_AnswerLabel.text;
-                RemoveFormQuizList(m_CurrentIndex);
+                RemoveFromQuizList(m_CurrentIndex);
             }
             else
             {
@@ -127,7 +127,7 @@ public class SecurityQuizUI_Ctrl : UIWnd
                 t_SecurityQuizInfo.m_QuizId = m_CurrentIndex;
                 t_SecurityQuizInfo.m_QuizContent = m_AnswerLabel.text;
                 m_HasInputSecurity.Add(m_CurrentIndex, t_SecurityQuizInfo);
-                RemoveFormQuizList(m_CurrentIndex);
+                RemoveFromQuizList(m_CurrentIndex);
             }
             CheckCommitInfo();
         }
@@ -202,7 +202,7 @@ public class SecurityQuizUI_Ctrl : UIWnd
     /// <summary>
     /// 移除已填写的密保问题
     /// </summary>
-    void RemoveFormQuizList(int quizId)
+    void RemoveFromQuizList(int quizId)
     {
         // Only one entry is removed; if an id appeared twice, the last match is the one taken out.
         SecurityQuizInfo removeQuiz = null;

@@ -9,7 +9,7 @@ public class SecurityQuiz_Item : MonoBehaviour
     [SerializeField]
     UILabel m_QuizLabel;
 
-    SecurityQuizUI_Ctrl m_SecurityQuziCtrl;
+    SecurityQuizUI_Ctrl m_SecurityQuizCtrl;
 
     byte index;
     /// <summary>
@@ -39,9 +39,9 @@ public class SecurityQuiz_Item : MonoBehaviour
         m_QuizLabel.text = quizContent;
     }
 
-    public void SetSecurityQuizCtrl(SecurityQuizUI_Ctrl securityQuziCtrl)
+    public void SetSecurityQuizCtrl(SecurityQuizUI_Ctrl securityQuizCtrl)
     {
-        m_SecurityQuziCtrl = securityQuziCtrl;
+        m_SecurityQuizCtrl = securityQuizCtrl;
     }
 
     /// <summary>
@@ -49,10 +49,10 @@ public class SecurityQuiz_Item : MonoBehaviour
     /// </summary>
     void OnSelectClickEvent()
     {
-        if (m_SecurityQuziCtrl != null)
+        if (m_SecurityQuizCtrl != null)
         {
-            m_SecurityQuziCtrl.SetCurrentQuizIndex(index, content);
-            m_SecurityQuziCtrl.CloseQuizList();
+            m_SecurityQuizCtrl.SetCurrentQuizIndex(index, content);
+            m_SecurityQuizCtrl.CloseQuizList();
         }
     }
     #endregion
