@@ -331,7 +331,7 @@ public class QuestData
                 // listTypes and listValues stay parallel: entry i of one matches entry i of the
                 // other, and only rewards the quest defines are added.
                 listTypes.Add(type);
-                listValues.Add(Convert.ToInt32(completeItems.Value));
+                listValues.Add(completeItems.Value);
             }
         }
 
