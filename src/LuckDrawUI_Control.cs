@@ -359,10 +359,9 @@ public class LuckDrawUI_Control : UIWnd
         // The argument must be a boxed UInt16; unboxing any other type throws
         // InvalidCastException.
         UInt16 itemId = (UInt16)idObj;
-        int index = (int)CartControl.CartType.FashionCart;
         List<UInt16> itemIdList = new List<ushort>();
         itemIdList.Add(itemId);
-        CartControl.CallMallCart((CartControl.CartType)index, itemIdList);
+        CartControl.CallMallCart(CartControl.CartType.FashionCart, itemIdList);
     }
 
     private void OnClickBtnPreview()
