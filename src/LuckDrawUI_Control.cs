@@ -169,7 +169,7 @@ public class LuckDrawUI_Control : UIWnd
         DoDraw(LuckDrawType.Once);
 
         // Broadcast whether or not the draw later succeeds.
-        Messenger<UInt16>.Broadcast("QuestFunction", 6, MessengerMode.DONT_REQUIRE_LISTENER);
+        Messenger<UInt16>.Broadcast("QuestFunction", (UInt16)CompleteUseFunction.UF_UseLucky, MessengerMode.DONT_REQUIRE_LISTENER);
     }
 
     private void OnClickStartBtnTen()
@@ -203,7 +203,7 @@ public class LuckDrawUI_Control : UIWnd
         }
 
         // Broadcast even when the ten-fold draw was not sent.
-        Messenger<UInt16>.Broadcast("QuestFunction", 8, MessengerMode.DONT_REQUIRE_LISTENER);
+        Messenger<UInt16>.Broadcast("QuestFunction", (UInt16)CompleteUseFunction.UF_TenLucky, MessengerMode.DONT_REQUIRE_LISTENER);
     }
 
     private void DoDraw(object typeCount)
