@@ -174,26 +174,26 @@ public class LuckDrawUI_Control : UIWnd
 
     private void OnClickStartBtnTen()
     {
-        CItemInfo cartInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
-        if (cartInfo != null)
+        CItemInfo cardInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
+        if (cardInfo != null)
         {
-            uint n_curCartCount = NewPlayer.MainPlayer.RoleItem.GetItemTotalCount(LuckDrawData.m_CardId);
+            uint n_curCardCount = NewPlayer.MainPlayer.RoleItem.GetItemTotalCount(LuckDrawData.m_CardId);
             // Ten draws need ten times m_CardCount cards, e.g. 20 when m_CardCount is 2. A single
             // draw is sent without a client-side check.
-            if (n_curCartCount >= LuckDrawData.m_CardCount * 10)
+            if (n_curCardCount >= LuckDrawData.m_CardCount * 10)
             {
                 DoDraw(LuckDrawType.Tenth);
             }
             else
             {
-                string cartName = string.Empty;
+                string cardName = string.Empty;
                 CItemInfo itemInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
                 if (itemInfo != null)
                 {
-                    cartName = itemInfo.m_strName;
+                    cardName = itemInfo.m_strName;
                 }
 
-                string tips = SystemTips.GetTipsContent("LuckDraw_Error_1", new string[] { string.Empty, cartName });
+                string tips = SystemTips.GetTipsContent("LuckDraw_Error_1", new string[] { string.Empty, cardName });
                 TipsBoxControl.ShowYesNoTipsBox(tips, SystemTips.GetTipsContent("All_Buy"), OnGotoMallCart, LuckDrawData.m_CardId, null, null);
             }
         }
@@ -323,14 +323,14 @@ public class LuckDrawUI_Control : UIWnd
         // Error 1 offers to buy draw cards. Other codes show the matching LuckDraw_Error_ tip.
         if (result.m_ErrorType == 1)
         {
-            string cartName = string.Empty;
+            string cardName = string.Empty;
             CItemInfo itemInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
             if (itemInfo != null)
             {
-                cartName = itemInfo.m_strName;
+                cardName = itemInfo.m_strName;
             }
 
-            string tips = SystemTips.GetTipsContent("LuckDraw_Error_" + result.m_ErrorType, new string[] { string.Empty, cartName });
+            string tips = SystemTips.GetTipsContent("LuckDraw_Error_" + result.m_ErrorType, new string[] { string.Empty, cardName });
             TipsBoxControl.ShowYesNoTipsBox(tips, SystemTips.GetTipsContent("All_Buy"), OnGotoMallCart, LuckDrawData.m_CardId, null, null);
             return;
         }
