@@ -733,7 +733,7 @@ public class CartControl : UIWnd
     {
         // The arrow appears only during the mall guide step, with the guide quest state below 4.
         // Hiding checks the same condition.
-        if (NewGuideData.m_GuideQuestState < 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuideMall)
+        if (NewGuideData.m_GuideQuestState < (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuideMall)
         {
             if (NewGuideData.m_GuideBlocking)
             {
@@ -752,7 +752,7 @@ public class CartControl : UIWnd
 
     private void HideNewGuideArrow()
     {
-        if (NewGuideData.m_GuideQuestState < 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuideMall)
+        if (NewGuideData.m_GuideQuestState < (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuideMall)
         {
             GuideArrowControl.DettachGuideArrow();
         }
