@@ -507,11 +507,11 @@ public class CartControl : UIWnd
         if (cartType == CartType.SaveCurrent)
         {
             // SaveCurrent carts buy with flag 1 and all other cart types with flag 0.
-            MallUtil.OnBuy(bill, 1);
+            MallUtil.OnBuy(bill, (byte)MALL_GOODS_BUYFROM_TYPE.GOODS_BUYFROM_TYPE_SAVEMOULD);
         }
         else
         {
-            MallUtil.OnBuy(bill, 0);
+            MallUtil.OnBuy(bill, (byte)MALL_GOODS_BUYFROM_TYPE.GOODS_BUYFROM_TYPE_SHOPCART);
         }
     }
 

@@ -640,10 +640,10 @@ public class UIMallControl : UIWnd
         // the grid.
         if(buyResult.nResult == 0)
         {
-            if(buyResult.nBuyFromType == 0)
+            if(buyResult.nBuyFromType == (byte)MALL_GOODS_BUYFROM_TYPE.GOODS_BUYFROM_TYPE_SHOPCART)
             {
             }
-            else if(buyResult.nBuyFromType == 1)
+            else if(buyResult.nBuyFromType == (byte)MALL_GOODS_BUYFROM_TYPE.GOODS_BUYFROM_TYPE_SAVEMOULD)
             {
                 ClearData();
 
