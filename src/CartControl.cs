@@ -532,7 +532,7 @@ public class CartControl : UIWnd
             // notify quest to check it.
             Messenger<ushort>.Broadcast("QuestFunction", (ushort)EmFuncID.Mall, MessengerMode.DONT_REQUIRE_LISTENER); 
         }
-        else if (4 == infoback.nResult)
+        else if ((int)MallReturnType.MALL_BILL_CASH_NOTENOUGH == infoback.nResult)
         {
             // Result 4 opens the recharge prompt instead of a plain tip.
             QueryWhetherNeedCharge();
