@@ -367,30 +367,30 @@ public class CartControl : UIWnd
     private void PayOff()
     {
         // player's belongs
-        uint roleglod = NewPlayer.MainPlayer.RoleAttr.Pt;
+        uint rolemb = NewPlayer.MainPlayer.RoleAttr.Pt;
         uint rolebindmb = NewPlayer.MainPlayer.RoleAttr.PtBind;
-        uint rolemb = NewPlayer.MainPlayer.RoleAttr.Money;
+        uint roleglod = NewPlayer.MainPlayer.RoleAttr.Money;
 
         // order's belongs
-        uint orderglod = totalActualPrice.PriceM;
+        uint ordermb = totalActualPrice.PriceM;
         uint orderbindmb = totalActualPrice.PriceMbind;
-        uint ordermb = totalActualPrice.PriceG;
+        uint orderglod = totalActualPrice.PriceG;
 
         // Each Extra value starts at the full order amount in its currency and changes only where
         // another currency covers a shortfall. These values only build the confirmation text and
         // are not sent with the bill.
-        uint ExtraMB = orderglod;
+        uint ExtraMB = ordermb;
         uint ExtraBMB = orderbindmb;
-        uint ExtraG = ordermb;
+        uint ExtraG = orderglod;
 
         // in this case, they can buy!
         bool canbuy = false;
 
         // uint subtraction wraps, and the int cast reads the result back as a signed balance, so a
         // negative value is the shortfall in that currency. For example, 30 - 50 gives -20.
-        int dec_mb = (int)(roleglod - orderglod);
+        int dec_mb = (int)(rolemb - ordermb);
         int dec_bmb = (int)(rolebindmb - orderbindmb);
-        int dec_mg = (int)(rolemb - ordermb);
+        int dec_mg = (int)(roleglod - orderglod);
 
         // A shortfall in Pt against PriceM is never covered by the other two currencies, so canbuy
         // stays false and the recharge prompt opens.
@@ -408,15 +408,15 @@ public class CartControl : UIWnd
                     // A Money shortfall is taken from spare PtBind first, then from spare Pt. For
                     // example, Pt 100, PtBind 20 and Money 10 against 50/10/30 give ExtraG 10,
                     // ExtraBMB 20 and ExtraMB 50 + 20 - 10 = 60, which still totals 90.
-                    ExtraG = rolemb;
+                    ExtraG = roleglod;
                     if ((dec_bmb + dec_mg) >= 0)
                     {
-                        ExtraBMB = orderbindmb + ordermb - rolemb;
+                        ExtraBMB = orderbindmb + orderglod - roleglod;
                     }
                     else
                     {
                         ExtraBMB = rolebindmb;
-                        ExtraMB = orderglod + (ordermb - rolemb) - (rolebindmb - orderbindmb);
+                        ExtraMB = ordermb + (orderglod - roleglod) - (rolebindmb - orderbindmb);
                     }
                 }
             }
@@ -428,15 +428,15 @@ public class CartControl : UIWnd
                     // PtBind is short here, and the surplus in Pt covers the missing amount. Every
                     // shortfall in this branch ends up on Pt.
                     ExtraBMB = rolebindmb;
-                    ExtraMB = orderglod + orderbindmb - rolebindmb;
+                    ExtraMB = ordermb + orderbindmb - rolebindmb;
                 }
                 else if ((dec_mb + dec_bmb + dec_mg) >= 0)
                 {
                     canbuy = true;
-                    ExtraG = rolemb;
+                    ExtraG = roleglod;
                     ExtraBMB = rolebindmb;
 
-                    ExtraMB = orderglod + (orderbindmb - rolebindmb) + (ordermb - rolemb);
+                    ExtraMB = ordermb + (orderbindmb - rolebindmb) + (orderglod - roleglod);
                 }
             }
         }
