@@ -490,7 +490,7 @@ public class UIMallControl : UIWnd
 
         // The player's own sex is shown first; ChangeRoleByGender also points the fitting at this
         // model.
-        m_sexyTypeSelf = (Sex_Type)(m_playerMain.RoleAttr.IsBoy ? (int)Sex_Type.Male : (int)Sex_Type.Female);
+        m_sexyTypeSelf = m_playerMain.RoleAttr.IsBoy ? Sex_Type.Male : Sex_Type.Female;
         ChangeRoleByGender(m_sexyTypeSelf);
     }
 
