@@ -745,12 +745,12 @@ public class UIMallControl : UIWnd
         if (null != m_playerOtherSex)
         {
             Fitting.EndFitting(m_playerOtherSex);
-            NewPlayer tempMale = m_playerOtherSex;
+            NewPlayer tempPlayer = m_playerOtherSex;
             // The field is cleared before destruction so that CurrentPlayer, OnHideWnd and
             // ChangeRoleModel stop reaching this model from here on. The next switch to the other
             // gender builds a new one.
             m_playerOtherSex = null;
-            itorRevert = tempMale.DestroyPlayer();
+            itorRevert = tempPlayer.DestroyPlayer();
             while (itorRevert.MoveNext())
                 yield return null;
         }
