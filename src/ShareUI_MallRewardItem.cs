@@ -38,7 +38,7 @@ public class ShareUI_MallRewardItem : MonoBehaviour
         m_RewoardContect.text = info.m_RewordShareStr;
         // The reported offset is 0.8 of a grid cell plus m_OffectY, e.g. a CellHeight of 100 gives
         // 80 + 60 = 140.
-        Vector3 offect = new Vector3(0,(float)(1.0f *m_RewardsGrid.CellHeight* 0.8f));
+        Vector3 offect = new Vector3(0,1.0f *m_RewardsGrid.CellHeight* 0.8f);
         offect.y += m_OffectY;
         m_Control.SetMallRewardPos(offect);
     }
