@@ -169,31 +169,31 @@ public class LuckDrawUI_Control : UIWnd
         DoDraw(LuckDrawType.Once);
 
         // Broadcast whether or not the draw later succeeds.
-        Messenger<UInt16>.Broadcast("QuestFunction", 6, MessengerMode.DONT_REQUIRE_LISTENER);
+        Messenger<UInt16>.Broadcast("QuestFunction", (UInt16)CompleteUseFunction.UF_UseLucky, MessengerMode.DONT_REQUIRE_LISTENER);
     }
 
     private void OnClickStartBtnTen()
     {
-        CItemInfo cartInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
-        if (cartInfo != null)
+        CItemInfo cardInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
+        if (cardInfo != null)
         {
-            uint n_curCartCount = NewPlayer.MainPlayer.RoleItem.GetItemTotalCount(LuckDrawData.m_CardId);
+            uint n_curCardCount = NewPlayer.MainPlayer.RoleItem.GetItemTotalCount(LuckDrawData.m_CardId);
             // Ten draws need ten times m_CardCount cards, e.g. 20 when m_CardCount is 2. A single
             // draw is sent without a client-side check.
-            if (n_curCartCount >= LuckDrawData.m_CardCount * 10)
+            if (n_curCardCount >= LuckDrawData.m_CardCount * 10)
             {
                 DoDraw(LuckDrawType.Tenth);
             }
             else
             {
-                string cartName = string.Empty;
+                string cardName = string.Empty;
                 CItemInfo itemInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
                 if (itemInfo != null)
                 {
-                    cartName = itemInfo.m_strName;
+                    cardName = itemInfo.m_strName;
                 }
 
-                string tips = SystemTips.GetTipsContent("LuckDraw_Error_1", new string[] { string.Empty, cartName });
+                string tips = SystemTips.GetTipsContent("LuckDraw_Error_1", new string[] { string.Empty, cardName });
                 TipsBoxControl.ShowYesNoTipsBox(tips, SystemTips.GetTipsContent("All_Buy"), OnGotoMallCart, LuckDrawData.m_CardId, null, null);
             }
         }
@@ -203,7 +203,7 @@ public class LuckDrawUI_Control : UIWnd
         }
 
         // Broadcast even when the ten-fold draw was not sent.
-        Messenger<UInt16>.Broadcast("QuestFunction", 8, MessengerMode.DONT_REQUIRE_LISTENER);
+        Messenger<UInt16>.Broadcast("QuestFunction", (UInt16)CompleteUseFunction.UF_TenLucky, MessengerMode.DONT_REQUIRE_LISTENER);
     }
 
     private void DoDraw(object typeCount)
@@ -323,14 +323,14 @@ public class LuckDrawUI_Control : UIWnd
         // Error 1 offers to buy draw cards. Other codes show the matching LuckDraw_Error_ tip.
         if (result.m_ErrorType == 1)
         {
-            string cartName = string.Empty;
+            string cardName = string.Empty;
             CItemInfo itemInfo = StaticData.ItemDataMgr.GetByID(LuckDrawData.m_CardId);
             if (itemInfo != null)
             {
-                cartName = itemInfo.m_strName;
+                cardName = itemInfo.m_strName;
             }
 
-            string tips = SystemTips.GetTipsContent("LuckDraw_Error_" + result.m_ErrorType, new string[] { string.Empty, cartName });
+            string tips = SystemTips.GetTipsContent("LuckDraw_Error_" + result.m_ErrorType, new string[] { string.Empty, cardName });
             TipsBoxControl.ShowYesNoTipsBox(tips, SystemTips.GetTipsContent("All_Buy"), OnGotoMallCart, LuckDrawData.m_CardId, null, null);
             return;
         }
@@ -359,10 +359,9 @@ public class LuckDrawUI_Control : UIWnd
         // The argument must be a boxed UInt16; unboxing any other type throws
         // InvalidCastException.
         UInt16 itemId = (UInt16)idObj;
-        int index = (int)CartControl.CartType.FashionCart;
         List<UInt16> itemIdList = new List<ushort>();
         itemIdList.Add(itemId);
-        CartControl.CallMallCart((CartControl.CartType)index, itemIdList);
+        CartControl.CallMallCart(CartControl.CartType.FashionCart, itemIdList);
     }
 
     private void OnClickBtnPreview()

@@ -490,7 +490,7 @@ public class UIMallControl : UIWnd
 
         // The player's own sex is shown first; ChangeRoleByGender also points the fitting at this
         // model.
-        m_sexyTypeSelf = (Sex_Type)(m_playerMain.RoleAttr.IsBoy ? (int)Sex_Type.Male : (int)Sex_Type.Female);
+        m_sexyTypeSelf = m_playerMain.RoleAttr.IsBoy ? Sex_Type.Male : Sex_Type.Female;
         ChangeRoleByGender(m_sexyTypeSelf);
     }
 
@@ -640,10 +640,10 @@ public class UIMallControl : UIWnd
         // the grid.
         if(buyResult.nResult == 0)
         {
-            if(buyResult.nBuyFromType == 0)
+            if(buyResult.nBuyFromType == (byte)MALL_GOODS_BUYFROM_TYPE.GOODS_BUYFROM_TYPE_SHOPCART)
             {
             }
-            else if(buyResult.nBuyFromType == 1)
+            else if(buyResult.nBuyFromType == (byte)MALL_GOODS_BUYFROM_TYPE.GOODS_BUYFROM_TYPE_SAVEMOULD)
             {
                 ClearData();
 
@@ -745,12 +745,12 @@ public class UIMallControl : UIWnd
         if (null != m_playerOtherSex)
         {
             Fitting.EndFitting(m_playerOtherSex);
-            NewPlayer tempMale = m_playerOtherSex;
+            NewPlayer tempPlayer = m_playerOtherSex;
             // The field is cleared before destruction so that CurrentPlayer, OnHideWnd and
             // ChangeRoleModel stop reaching this model from here on. The next switch to the other
             // gender builds a new one.
             m_playerOtherSex = null;
-            itorRevert = tempMale.DestroyPlayer();
+            itorRevert = tempPlayer.DestroyPlayer();
             while (itorRevert.MoveNext())
                 yield return null;
         }
