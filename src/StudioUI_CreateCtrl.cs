@@ -238,14 +238,14 @@ public class StudioUI_CreateCtrl : UIWnd
     {
         // State below 4 points at the photo dock, state 4 points at the return dock, and above 4
         // shows no arrow.
-        if (NewGuideData.m_GuideQuestState < 4)
+        if (NewGuideData.m_GuideQuestState < (byte)NewGuideType.NewGuideEnd)
         {
             if (NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
             {
                 GuideArrowControl.AttachGuideArrow(m_NewGuidePhotoDock, GuideArrowDir.R2L);
             }
         }
-        else if (NewGuideData.m_GuideQuestState == 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
+        else if (NewGuideData.m_GuideQuestState == (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
         {
             GuideArrowControl.AttachGuideArrow(m_NewGuideReturnDock, GuideArrowDir.L2R);
         }
@@ -254,7 +254,7 @@ public class StudioUI_CreateCtrl : UIWnd
     void HideNewGuideArrow()
     {
         // Covers both states (at most 4) in which ShowNewGuideArrow may have attached an arrow.
-        if (NewGuideData.m_GuideQuestState <= 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
+        if (NewGuideData.m_GuideQuestState <= (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
         {
             GuideArrowControl.DettachGuideArrow();
         }

@@ -1155,7 +1155,7 @@ public class StudioUI_InteriorCtrl : UIWnd
     {
         // The close arrow appears only at guide quest state 4, after the pose and photo arrows,
         // which need a state below 4.
-        if ( NewGuideData.m_GuideQuestState == 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
+        if ( NewGuideData.m_GuideQuestState == (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
         {
             GuideArrowControl.AttachGuideArrow(m_NewGuideCloseDock, GuideArrowDir.L2R);
         }
@@ -1163,14 +1163,14 @@ public class StudioUI_InteriorCtrl : UIWnd
 
     private void ShowNewGuideArrow_Photo()
     {
-        if (NewGuideData.m_GuideQuestState < 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
+        if (NewGuideData.m_GuideQuestState < (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
         {
             GuideArrowControl.AttachGuideArrow(m_NewGuidePhotoDock, GuideArrowDir.L2R);
         }
     }
     private void ShowNewGuideArrow()
     {
-        if (NewGuideData.m_GuideQuestState < 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
+        if (NewGuideData.m_GuideQuestState < (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
         {
             GuideArrowControl.AttachGuideArrow(m_NewGuidePoseDock, GuideArrowDir.T2B);
         }
@@ -1178,7 +1178,7 @@ public class StudioUI_InteriorCtrl : UIWnd
     private void HideNewGuideArrow()
     {
         // Uses <= 4 so that it removes whichever of the pose, photo or close arrows is attached.
-        if (NewGuideData.m_GuideQuestState <= 4 && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
+        if (NewGuideData.m_GuideQuestState <= (byte)NewGuideType.NewGuideEnd && NewGuideData.m_CurrentGuideStep == NewGuideStep.GuidePhoto)
         {
             GuideArrowControl.DettachGuideArrow();
         }
